@@ -1,0 +1,16 @@
+using Sage.Data.CRE.Transactional;
+using Sage.BCM.DataTypes; //For AssemblyLocation type
+using Sage.Data.CRE.Marshal;
+
+
+namespace Sage.CRE300.Accounting
+{
+    /// <summary>
+    /// Interface used for creating a General Ledger Transaction Repository
+    /// </summary>
+    public interface IGLTransactionRepository
+    {
+        //*** Record Count ***
+        int GetTransactionCount();
+    }
+}

@@ -1,0 +1,16 @@
+#region Namespace
+
+using System.Windows.Controls;
+
+#endregion
+
+namespace Sage.CRE300.AccountingUI.JC
+{
+    public partial class JCJobSetupNewJobView
+    {
+        public JCJobSetupNewJobView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Sage.CRE300.AccountingUI.JC
+{
+    public partial class JCJobSetupReceivablesView
+    {
+        public JCJobSetupReceivablesView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces
+{
+    public interface ICNContractDescriptionService
+    {
+        string GetContractDescriptionByContract(string contract);
+    }
+}

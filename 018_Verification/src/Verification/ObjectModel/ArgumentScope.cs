@@ -1,0 +1,9 @@
+namespace Sage.Environment.Verification.ObjectModel
+{
+public enum ArgumentScope
+    {
+    None,
+    Global,
+    Private
+    }
+}

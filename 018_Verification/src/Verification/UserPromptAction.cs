@@ -1,0 +1,9 @@
+namespace Sage.Environment.Verification
+{
+public enum UserPromptAction
+    {
+    None,
+    Continue,
+    Cancel
+    }
+}

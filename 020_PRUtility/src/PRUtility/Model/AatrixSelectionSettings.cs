@@ -1,0 +1,7 @@
+namespace PRUtility
+{
+    public class AatrixSelectionSettings
+    {
+        public string StateValue { get; set; }
+    }
+}
