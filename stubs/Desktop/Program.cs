@@ -1,0 +1,82 @@
+// Stand-in for the desktop shell, Setup Central and the native task hosts that launch this product.
+// It opens the company data folder named by --data and starts the task named by its first argument by
+// creating the product's own classes, as the real hosts do.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
+
+namespace Sage.Desktop
+{
+    /// <summary>
+    /// The program's start: <c>Desktop.exe &lt;task&gt; --data &lt;folder&gt;</c>.
+    /// </summary>
+    public static class Program
+    {
+        /// <summary>
+        /// A task the desktop can start: what it is, and how it runs on a company data folder.
+        /// </summary>
+        private sealed class DesktopTask
+        {
+            public string Description;
+            public Func<string, int> Run;
+        }
+
+        /// <summary>
+        /// The tasks by name; each job that a host starts adds its task here.
+        /// </summary>
+        private static readonly SortedDictionary<string, DesktopTask> Tasks = new SortedDictionary<string, DesktopTask>(StringComparer.OrdinalIgnoreCase);
+
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+
+            string taskName = null;
+            string dataFolder = null;
+            for (int i = 0; i < args.Length; i++)
+            {
+                if (args[i] == "--data" && i + 1 < args.Length)
+                {
+                    dataFolder = args[++i];
+                }
+                else if (taskName == null)
+                {
+                    taskName = args[i];
+                }
+            }
+
+            DesktopTask task;
+            if (taskName == null || !Tasks.TryGetValue(taskName, out task))
+            {
+                if (taskName != null)
+                {
+                    Console.Error.WriteLine("Unknown task '{0}'.", taskName);
+                }
+                PrintUsage();
+                return taskName == null ? 0 : 2;
+            }
+            if (dataFolder == null)
+            {
+                Console.Error.WriteLine("The task '{0}' needs a company data folder: --data <folder>.", taskName);
+                return 2;
+            }
+            return task.Run(dataFolder);
+        }
+
+        private static void PrintUsage()
+        {
+            Console.WriteLine("Usage: mono Desktop.exe <task> --data <company data folder>");
+            Console.WriteLine("Tasks:");
+            if (Tasks.Count == 0)
+            {
+                Console.WriteLine("  (none yet)");
+            }
+            foreach (KeyValuePair<string, DesktopTask> entry in Tasks)
+            {
+                Console.WriteLine("  {0,-16}{1}", entry.Key, entry.Value.Description);
+            }
+        }
+    }
+}
