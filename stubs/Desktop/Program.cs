@@ -1,10 +1,14 @@
 // Stand-in for the desktop shell, Setup Central and the native task hosts that launch this product.
 // It opens the company data folder named by --data and starts the task named by its first argument by
-// creating the product's own classes, as the real hosts do.
+// creating the product's own classes, as the real hosts do. Sign-in is a stand-in: the session's user is the
+// account that runs the program.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Threading;
+using Sage.Data.CRE;
+using Sage.Data.CRE.Transactional;
 
 namespace Sage.Desktop
 {
@@ -62,6 +66,8 @@ namespace Sage.Desktop
                 Console.Error.WriteLine("The task '{0}' needs a company data folder: --data <folder>.", taskName);
                 return 2;
             }
+            CompanyDatabase.Open(dataFolder);
+            CRESessionFactory.SetCRESession(new CRESession(Path.GetFullPath(dataFolder), System.Environment.UserName, string.Empty));
             return task.Run(dataFolder);
         }
 

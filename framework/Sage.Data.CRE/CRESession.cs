@@ -1,0 +1,39 @@
+namespace Sage.Data.CRE
+{
+    /// <summary>
+    /// The signed-in session the product's code reads: the company data folder and the user.
+    /// </summary>
+    public class CRESession
+    {
+        public CRESession(string companyDataFolder, string userName, string password)
+        {
+            CompanyDataFolder = companyDataFolder;
+            UserName = userName;
+            Password = password;
+        }
+
+        public string CompanyDataFolder { get; private set; }
+
+        public string UserName { get; private set; }
+
+        public string Password { get; private set; }
+    }
+
+    /// <summary>
+    /// Hands out the current session; the host that starts a task sets it.
+    /// </summary>
+    public static class CRESessionFactory
+    {
+        private static CRESession _session;
+
+        public static CRESession GetCRESession()
+        {
+            return _session;
+        }
+
+        public static void SetCRESession(CRESession session)
+        {
+            _session = session;
+        }
+    }
+}
