@@ -29,7 +29,10 @@ namespace Sage.Desktop
         /// <summary>
         /// The tasks by name; each job that a host starts adds its task here.
         /// </summary>
-        private static readonly SortedDictionary<string, DesktopTask> Tasks = new SortedDictionary<string, DesktopTask>(StringComparer.OrdinalIgnoreCase);
+        private static readonly SortedDictionary<string, DesktopTask> Tasks = new SortedDictionary<string, DesktopTask>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "tasks", new DesktopTask { Description = "the AR desktop tasks and whether the company's country shows them", Run = TaskFolder.Show } },
+        };
 
         [STAThread]
         public static int Main(string[] args)

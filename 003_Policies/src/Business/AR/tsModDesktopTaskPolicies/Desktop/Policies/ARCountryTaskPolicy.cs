@@ -1,7 +1,7 @@
 using System;
 using Sage.UI.AppShell;
 using Sage.Diagnostics;
-using Sage.GoldInterop.tsxCore;
+using static Sage.GoldInterop.tsxCore;
 
 namespace Sage.ELNETIA.Business.AR.Desktop
 {

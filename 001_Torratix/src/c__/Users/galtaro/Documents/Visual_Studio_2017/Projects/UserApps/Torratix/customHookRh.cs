@@ -7,9 +7,9 @@ namespace Sage.AR
     public class ARTaskInfoProviderBase : ITaskInfoProvider
     {
         #region Fields
-        private static readonly string DATAFOLDER_KEY;
-        private static readonly string UID_KEY;
-        private static readonly string PASSWORD_KEY;
+        private static readonly string DATAFOLDER_KEY = "DataFolder";
+        private static readonly string UID_KEY = "UserID";
+        private static readonly string PASSWORD_KEY = "Password";
 
         private string m_listName;
         private short m_recordNum;
