@@ -102,7 +102,7 @@ namespace Sage.STO.CloudIntegration.Common
                 {
                     string given = password == null ? string.Empty : new NetworkCredential(string.Empty, password).Password;
                     return reader.Read() && string.Equals(Convert.ToString(reader[0], CultureInfo.InvariantCulture), given, StringComparison.Ordinal)
-                        && (!administrator || Convert.ToBoolean(reader[1], CultureInfo.InvariantCulture));
+                        && (!administrator || (!(reader[1] is DBNull) && Convert.ToBoolean(reader[1], CultureInfo.InvariantCulture)));
                 }
             }
         }
