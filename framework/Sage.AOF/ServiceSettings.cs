@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace Sage.AOF
+{
+    /// <summary>
+    /// The plain settings file shipped with the framework (<c>Services.xml</c>): the agent factory of each service name and
+    /// the command provider of each command group, as assembly-qualified type names.
+    /// </summary>
+    internal static class ServiceSettings
+    {
+        private static readonly Lazy<XElement> _settings = new Lazy<XElement>(() =>
+        {
+            using (Stream stream = typeof(ServiceSettings).Assembly.GetManifestResourceStream("Services.xml"))
+            {
+                return XDocument.Load(stream).Root;
+            }
+        });
+
+        /// <summary>
+        /// The agent factory type of a service; an unknown service throws.
+        /// </summary>
+        public static Type Service(string name)
+        {
+            return Find("Service", name);
+        }
+
+        /// <summary>
+        /// The command provider type of a command group; an unknown group throws.
+        /// </summary>
+        public static Type CommandGroup(string name)
+        {
+            return Find("CommandGroup", name);
+        }
+
+        private static Type Find(string kind, string name)
+        {
+            XElement entry = _settings.Value.Elements(kind).FirstOrDefault(e => (string)e.Attribute("Name") == name);
+            if (entry == null)
+            {
+                throw new ArgumentException(string.Format("No {0} named {1} in Services.xml.", kind, name));
+            }
+            return Type.GetType((string)entry.Attribute("Type"), true);
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System.Collections;
+
+namespace Sage.AOF
+{
+    /// <summary>
+    /// The scopes of a working set's message boards.
+    /// </summary>
+    public enum WorkingSetScope
+    {
+        Application,
+        Instance,
+        Request,
+        RequestCoherent,
+        Shared,
+        Session
+    }
+
+    /// <summary>
+    /// The named values that the agents of one request read and write: parameters ("@employeeID") and results (the DataSet "PRData").
+    /// </summary>
+    public class WorkingSet
+    {
+        private readonly Hashtable _values = new Hashtable();
+
+        public bool Contains(string key)
+        {
+            return _values.ContainsKey(key);
+        }
+
+        /// <summary>
+        /// The value of a key, or null.
+        /// </summary>
+        public object GetValue(string key)
+        {
+            return _values[key];
+        }
+
+        /// <summary>
+        /// Sets a key's value, adding the key if needed.
+        /// </summary>
+        public void SetValue(string key, object value)
+        {
+            _values[key] = value;
+        }
+
+        /// <summary>
+        /// Adds a key that is not there yet.
+        /// </summary>
+        public void AddValue(string key, object value)
+        {
+            _values.Add(key, value);
+        }
+    }
+}
