@@ -3,7 +3,7 @@ using System.Data;
 using System.Collections;
 using System.Collections.Specialized;
 using Sage.LiveCode.CodeSpace;
-using Sage.Data.CRE.Interfaces;
+using Sage.Data.CRE;
 
 namespace Sage.Data.CRE.AccountsReceivable {
     public class StoredProcedures {

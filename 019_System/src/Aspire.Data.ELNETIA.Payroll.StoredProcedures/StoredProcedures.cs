@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Collections;
-using Sage.Data.CRE.Interfaces;
+using Sage.Data.CRE;
 
 namespace Sage.Data.CRE.Payroll
 {

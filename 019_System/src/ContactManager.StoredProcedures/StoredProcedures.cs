@@ -3,12 +3,12 @@ using System.Data;
 using System.Collections;
 using System.Collections.Specialized;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Interfaces;
+using Sage.Data.CRE;
 using Sage.LiveCode.CodeSpace;
 
 namespace Sage.Data.CRE.Payroll
 {
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		[StoredProcedureColumns(new string[] {"PPAYID","PDESC","PTYPE","PIO","PSAL","PUNITS","PWAOT","PEIHRS","PORD","PSUP","PYTD","PPDESC","PDGL","PDJC","PDEQ","PDBL","PDRACCT","PCRACCT","PCAT","PCALC","PFACTOR","PREGID","PAMT","PFID","PEX11","PEX12","PEX13","PEX21","PEX22","PEX23","PEX31","PEX32","PEX33","PEX11E","PEX12E","PEX13E","PEX21E","PEX22E","PEX23E","PEX31E","PEX32E","PEX33E"})]
 		[StoredProcedureAliasInformation(new string[] {"PPAYID","PDESC","PTYPE","PIO","PSAL","PUNITS","PWAOT","PEIHRS","PORD","PSUP","PYTD","PPDESC","PDGL","PDJC","PDEQ","PDBL","PDRACCT","PCRACCT","PCAT","PCALC","PFACTOR","PREGID","PAMT","PFID","PEX11","PEX12","PEX13","PEX21","PEX22","PEX23","PEX31","PEX32","PEX33","PEX11E","PEX12E","PEX13E","PEX21E","PEX22E","PEX23E","PEX31E","PEX32E","PEX33E"}, new string[] {"PPAYID","PDESC","PTYPE","PIO","PSAL","PUNITS","PWAOT","PEIHRS","PORD","PSUP","PYTD","PPDESC","PDGL","PDJC","PDEQ","PDBL","PDRACCT","PCRACCT","PCAT","PCALC","PFACTOR","PREGID","PAMT","PFID","PEX11","PEX12","PEX13","PEX21","PEX22","PEX23","PEX31","PEX32","PEX33","PEX11E","PEX12E","PEX13E","PEX21E","PEX22E","PEX23E","PEX31E","PEX32E","PEX33E"}, new string[] {"PRS_SYSTEM_PAY"}, new string[] {"PRS_SYSTEM_PAY"})]

@@ -3,10 +3,10 @@ namespace Sage.Data.CRE.Payroll {
     using System.Collections;
     using System.Collections.Specialized;
     using System.Data;
-    using Sage.Data.CRE.Interfaces;
+    using Sage.Data.CRE;
     
     
-    public class StoredProcedures {
+    public partial class StoredProcedures {
         
         [StoredProcedureColumnsAttribute(new string[] {
                     "CCURMTH",
@@ -36,7 +36,7 @@ namespace Sage.Data.CRE.Payroll {
             }
             recordsaffected = 0;
             System.Data.DataTable dataTable0 = null;
-            dataTable0 = dbconnection.ExecuteScan(@"PRM_MASTER_PAYROLL_CONTROLS", @"", filters, parameters, columnList, sortParameters, default(Sage.Data.CRE.Interfaces.LockAction), "");
+            dataTable0 = dbconnection.ExecuteScan(@"PRM_MASTER_PAYROLL_CONTROLS", @"", filters, parameters, columnList, sortParameters, default(Sage.Data.CRE.LockAction), "");
             dataSet.Tables.Add(dataTable0);
             if ((dataTable0 != null)) {
                 dataSet.Tables[0].DefaultView.Sort = @"";
@@ -71,7 +71,7 @@ namespace Sage.Data.CRE.Payroll {
             filters.Add("__paramCCURMTH", (object)__paramCCURMTH);
             filters.Add("__paramCURYR", (object)__paramCURYR);
             System.Data.DataTable dataTable0 = new System.Data.DataTable();
-            dbconnection.ExecuteNonQuery(@"PRM_MASTER_PAYROLL_CONTROLS", @"", filters, parameters, Sage.Data.CRE.Interfaces.QueryType.Update, dataTable0, out recordsaffected);
+            dbconnection.ExecuteNonQuery(@"PRM_MASTER_PAYROLL_CONTROLS", @"", filters, parameters, Sage.Data.CRE.QueryType.Update, dataTable0, out recordsaffected);
             if ((dataTable0.Columns.Count > 0)) {
                 return dataTable0;
             }
@@ -100,7 +100,7 @@ namespace Sage.Data.CRE.Payroll {
             }
             recordsaffected = 0;
             System.Data.DataTable dataTable0 = null;
-            dataTable0 = dbconnection.ExecuteScan(@"PRM_MASTER_PAYROLL_CONTROLS", @"", filters, parameters, columnList, sortParameters, default(Sage.Data.CRE.Interfaces.LockAction), "");
+            dataTable0 = dbconnection.ExecuteScan(@"PRM_MASTER_PAYROLL_CONTROLS", @"", filters, parameters, columnList, sortParameters, default(Sage.Data.CRE.LockAction), "");
             dataSet.Tables.Add(dataTable0);
             if ((dataTable0 != null)) {
                 dataSet.Tables[0].DefaultView.Sort = @"";
@@ -240,7 +240,7 @@ namespace Sage.Data.CRE.Payroll {
             filters.Add("__paramPRTCPT", (object)__paramPRTCPT);
             filters.Add("__paramCPDSGN", (object)__paramCPDSGN);
             System.Data.DataTable dataTable0 = new System.Data.DataTable();
-            dbconnection.ExecuteNonQuery(@"PRM_MASTER_PAYROLL_CONTROLS", @"", filters, parameters, Sage.Data.CRE.Interfaces.QueryType.Update, dataTable0, out recordsaffected);
+            dbconnection.ExecuteNonQuery(@"PRM_MASTER_PAYROLL_CONTROLS", @"", filters, parameters, Sage.Data.CRE.QueryType.Update, dataTable0, out recordsaffected);
             if ((dataTable0.Columns.Count > 0)) {
                 return dataTable0;
             }
@@ -287,7 +287,7 @@ namespace Sage.Data.CRE.Payroll {
             }
             recordsaffected = 0;
             System.Data.DataTable dataTable0 = null;
-            dataTable0 = dbconnection.ExecuteScan(@"PRS_SYSTEM_GL_ENTRY_SETTINGS", @"", filters, parameters, columnList, sortParameters, default(Sage.Data.CRE.Interfaces.LockAction), "");
+            dataTable0 = dbconnection.ExecuteScan(@"PRS_SYSTEM_GL_ENTRY_SETTINGS", @"", filters, parameters, columnList, sortParameters, default(Sage.Data.CRE.LockAction), "");
             dataSet.Tables.Add(dataTable0);
             if ((dataTable0 != null)) {
                 dataSet.Tables[0].DefaultView.Sort = @"";
@@ -327,7 +327,7 @@ namespace Sage.Data.CRE.Payroll {
             filters.Add("__paramHFRINGE", (object)__paramHFRINGE);
             filters.Add("__paramHACRUL", (object)__paramHACRUL);
             System.Data.DataTable dataTable0 = new System.Data.DataTable();
-            dbconnection.ExecuteNonQuery(@"PRS_SYSTEM_GL_ENTRY_SETTINGS", @"", filters, parameters, Sage.Data.CRE.Interfaces.QueryType.Update, dataTable0, out recordsaffected);
+            dbconnection.ExecuteNonQuery(@"PRS_SYSTEM_GL_ENTRY_SETTINGS", @"", filters, parameters, Sage.Data.CRE.QueryType.Update, dataTable0, out recordsaffected);
             if ((dataTable0.Columns.Count > 0)) {
                 return dataTable0;
             }
@@ -357,7 +357,7 @@ namespace Sage.Data.CRE.Payroll {
             }
             recordsaffected = 0;
             System.Data.DataTable dataTable0 = null;
-            dataTable0 = dbconnection.ExecuteScan(@"PRS_SYSTEM_GL_ENTRY_SETTINGS", @"", filters, parameters, columnList, sortParameters, default(Sage.Data.CRE.Interfaces.LockAction), "");
+            dataTable0 = dbconnection.ExecuteScan(@"PRS_SYSTEM_GL_ENTRY_SETTINGS", @"", filters, parameters, columnList, sortParameters, default(Sage.Data.CRE.LockAction), "");
             dataSet.Tables.Add(dataTable0);
             if ((dataTable0 != null)) {
                 dataSet.Tables[0].DefaultView.Sort = @"";
@@ -420,7 +420,7 @@ namespace Sage.Data.CRE.Payroll {
             filters.Add("__paramHACJ", (object)__paramHACJ);
             filters.Add("__paramHMCJ", (object)__paramHMCJ);
             System.Data.DataTable dataTable0 = new System.Data.DataTable();
-            dbconnection.ExecuteNonQuery(@"PRS_SYSTEM_GL_ENTRY_SETTINGS", @"", filters, parameters, Sage.Data.CRE.Interfaces.QueryType.Update, dataTable0, out recordsaffected);
+            dbconnection.ExecuteNonQuery(@"PRS_SYSTEM_GL_ENTRY_SETTINGS", @"", filters, parameters, Sage.Data.CRE.QueryType.Update, dataTable0, out recordsaffected);
             if ((dataTable0.Columns.Count > 0)) {
                 return dataTable0;
             }
@@ -455,7 +455,7 @@ namespace Sage.Data.CRE.Payroll {
             }
             recordsaffected = 0;
             System.Data.DataTable dataTable0 = null;
-            dataTable0 = dbconnection.ExecuteScan(@"PRS_SYSTEM_GL_ENTRY_SETTINGS", @"", filters, parameters, columnList, sortParameters, default(Sage.Data.CRE.Interfaces.LockAction), "");
+            dataTable0 = dbconnection.ExecuteScan(@"PRS_SYSTEM_GL_ENTRY_SETTINGS", @"", filters, parameters, columnList, sortParameters, default(Sage.Data.CRE.LockAction), "");
             dataSet.Tables.Add(dataTable0);
             if ((dataTable0 != null)) {
                 dataSet.Tables[0].DefaultView.Sort = @"";

@@ -3,11 +3,11 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
 using System.Data.OleDb;
-using Sage.Data.CRE.Interfaces;
+using Sage.Data.CRE;
 
 namespace Sage.Data.CRE.Payroll
 {
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		[StoredProcedureAliasInformation(new string[] {"CKEMPID","CKDATE","CKPEDT","CKCSEQ","CKSTAT","CKEIHRS","CKPERS","CKREGH","CKOTH","CKGROSS","CKNET","CKDED","CKDAYS","CKWEEKS"},
 		 new string[] {"CKEMPID","CKDATE","CKPEDT","CKCSEQ","CKSTAT","CKEIHRS","CKPERS","CKREGH","CKOTH","CKGROSS","CKNET","CKDED","CKDAYS","CKWEEKS"},

@@ -3,9 +3,9 @@ using System.Data;
 using System.Collections;
 using System.Collections.Specialized;
 using Sage.LiveCode.CodeSpace;
-using Sage.Data.CRE.Interfaces;
+using Sage.Data.CRE;
 namespace Sage.Data.CRE.Payroll{
-public class StoredProcedures
+public partial class StoredProcedures
 
     {
 

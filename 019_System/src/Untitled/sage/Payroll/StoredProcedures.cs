@@ -3,14 +3,14 @@ namespace Sage.Data.CRE.Payroll
 {
 	
 	
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
-		[global::Sage.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.Payroll.StoredProcedures.dll;Sage.Data.CRE.Payroll.StoredP" +
+		[global::Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.Payroll.StoredProcedures.dll;Sage.Data.CRE.Payroll.StoredP" +
 			"rocedures;spEmployeePays_INSERT [!String:EPEMPID:Default:@EPEMPID], [!Int16:EPPT" +
 			"YPE:Default:@EPPTYPE], [!String:EPPAYID:Default:@EPPAYID], [!Int16:EPCALC:Default" +
 			@":@EPCALC], [!Double:EPAMT:Default:@EPAMT], [!String:EPFID:Default:@EPFID], [!Boolean:EPAUTO:Default:@EPAUTO], [!Int16:EPFREQ:Default:@EPFREQ], [!Double:EPLIMIT:Default:@EPLIMIT], [!Int16:EPPER:Default:@EPPER], [!Byte:EPSEQ:Default:@EPSEQ], [!Double:EPPYUN:Default:@EPPYUN], [!Double:EPYUN:Default:@EPYUN], [!Double:EPPYPAY:Default:@EPPYPAY], [!Double:EPYPAY:Default:@EPYPAY], [!Double:EPPQUN:Default:@EPPQUN], [!Double:EPQUN:Default:@EPQUN], [!Double:EPPQPAY:Default:@EPPQPAY], [!Double:EPQPAY:Default:@EPQPAY], [!Double:EPPMUN:Default:@EPPMUN], [!Double:EPMUN:Default:@EPMUN], [!Double:EPPMPAY:Default:@EPPMPAY], [!Double:EPMPAY:Default:@EPMPAY]")]
-		[global::Sage.StoredProcedureTableNameAttribute("PRM_MASTER_EMPLOYEE_PAY")]
-		[global::Sage.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spEmployeePays_INSERT (@EPEMPID System.String, @EPPTYPE System.In" +
+		[global::Sage.Data.CRE.StoredProcedureTableNameAttribute("PRM_MASTER_EMPLOYEE_PAY")]
+		[global::Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spEmployeePays_INSERT (@EPEMPID System.String, @EPPTYPE System.In" +
 			"t16, @EPPAYID System.String, @EPCALC System.Int16, @EPAMT System.Double, @EPFID" +
 			" System.String, @EPAUTO System.Boolean, @EPFREQ System.Int16, @EPLIMIT System.D" +
 			"ouble, @EPPER System.Int16, @EPSEQ System.Byte, @EPPYUN System.Double, @EPYUN Sy" +
@@ -24,14 +24,14 @@ namespace Sage.Data.CRE.Payroll
 			", @EPFID, @EPAUTO, @EPFREQ, @EPLIMIT, @EPPER, @EPSEQ, @EPPYUN, @EPYUN, @EPPYPAY," +
 			" @EPYPAY, @EPPQUN, @EPQUN, @EPPQPAY, @EPQPAY, @EPPMUN, @EPMUN, @EPPMPAY, @EPMPAY)" +
 			"")]
-		[global::Sage.StoredProcedureAliasInformationAttribute(new string[] {
+		[global::Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {
 		}, new string[] {
 		}, new string[] {
 				"PRM_MASTER_EMPLOYEE_PAY"}, new string[] {
 				"PRM_MASTER_EMPLOYEE_PAY"})]
-		public static global::System.Data.DataTable spEmployeePays_INSERT(string __paramEPEMPID, short __paramEPPTYPE, string __paramEPPAYID, short __paramEPCALC, double __paramEPAMT, string __paramEPFID, bool __paramEPAUTO, short __paramEPFREQ, double __paramEPLIMIT, short __paramEPPER, byte __paramEPSEQ, double __paramEPPYUN, double __paramEPYUN, double __paramEPPYPAY, double __paramEPYPAY, double __paramEPPQUN, double __paramEPQUN, double __paramEPPQPAY, double __paramEPQPAY, double __paramEPPMUN, double __paramEPMUN, double __paramEPPMPAY, double __paramEPMPAY, global::Sage.IDataBridge dbconnection, out int recordsaffected) {
+		public static global::System.Data.DataTable spEmployeePays_INSERT(string __paramEPEMPID, short __paramEPPTYPE, string __paramEPPAYID, short __paramEPCALC, double __paramEPAMT, string __paramEPFID, bool __paramEPAUTO, short __paramEPFREQ, double __paramEPLIMIT, short __paramEPPER, byte __paramEPSEQ, double __paramEPPYUN, double __paramEPYUN, double __paramEPPYPAY, double __paramEPYPAY, double __paramEPPQUN, double __paramEPQUN, double __paramEPPQPAY, double __paramEPQPAY, double __paramEPPMUN, double __paramEPMUN, double __paramEPPMPAY, double __paramEPMPAY, global::Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
 			if ((dbconnection == null)) {
-				throw new global::Sage.StoredProcedureException("Bad Connection");
+				throw new global::Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			recordsaffected = 0;
 			global::System.Collections.Hashtable columnData = new global::System.Collections.Hashtable();
@@ -83,7 +83,7 @@ namespace Sage.Data.CRE.Payroll
 			whereClauseArgs.Add("__paramEPPMPAY", __paramEPPMPAY);
 			whereClauseArgs.Add("__paramEPMPAY", __paramEPMPAY);
 			global::System.Data.DataTable dataTable = new global::System.Data.DataTable();
-			dbconnection.ExecuteNonQuery("PRM_MASTER_EMPLOYEE_PAY", "", whereClauseArgs, columnData, global::Sage.QueryType.StoredProcedure, dataTable, out recordsaffected);
+			dbconnection.ExecuteNonQuery("PRM_MASTER_EMPLOYEE_PAY", "", whereClauseArgs, columnData, global::Sage.Data.CRE.QueryType.StoredProcedure, dataTable, out recordsaffected);
 			if ((dataTable.Columns.Count > 0)) {
 				return dataTable;
 			}
@@ -92,7 +92,7 @@ namespace Sage.Data.CRE.Payroll
 			}
 		}
 		
-		[global::Sage.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.Payroll.StoredProcedures.dll;Sage.Data.CRE.Payroll.StoredP" +
+		[global::Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.Payroll.StoredProcedures.dll;Sage.Data.CRE.Payroll.StoredP" +
 			"rocedures;spEmployeePays_UPDATE [!String:EPEMPID:Default:@EPEMPID], [!String:EPE" +
 			"MPID:Original:@Original_EPEMPID], [!Int16:EPPTYPE:Default:@EPPTYPE], [!Int16:EPPT" +
 			"YPE:Original:@Original_EPPTYPE], [!String:EPPAYID:Default:@EPPAYID], [!String:EP" +
@@ -116,12 +116,12 @@ namespace Sage.Data.CRE.Payroll
 			"MUN:Original:@Original_EPMUN], [!Double:EPPMPAY:Default:@EPPMPAY], [!Double:EPPMPA" +
 			"Y:Original:@Original_EPPMPAY], [!Double:EPMPAY:Default:@EPMPAY], [!Double:EPMPAY:Or" +
 			"iginal:@Original_EPMPAY]")]
-		[global::Sage.StoredProcedureAliasInformationAttribute(new string[] {
+		[global::Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {
 		}, new string[] {
 		}, new string[] {
 				"PRM_MASTER_EMPLOYEE_PAY"}, new string[] {
 				"PRM_MASTER_EMPLOYEE_PAY"})]
-		[global::Sage.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spEmployeePays_UPDATE (@EPEMPID System.String, @Original_EPEMPID Sy" +
+		[global::Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spEmployeePays_UPDATE (@EPEMPID System.String, @Original_EPEMPID Sy" +
 			"stem.String, @EPPTYPE System.Int16, @Original_EPPTYPE System.Int16, @EPPAYID Sys" +
 			"tem.String, @Original_EPPAYID System.String, @EPCALC System.Int16, @Original_EPC" +
 			"ALC System.Int16, @EPAMT System.Double, @Original_EPAMT System.Double, @EPFID Sy" +
@@ -146,15 +146,15 @@ namespace Sage.Data.CRE.Payroll
 			"MPID and EPPTYPE=@Original_EPPTYPE and EPPAYID=@Original_EPPAYID and EPCALC=@Orig" +
 			"inal_EPCALC and EPAMT=@Original_EPAMT and EPFID=@Original_EPFID and EPAUTO=@Origi" +
 			"nal_EPAUTO and EPFREQ=@Original_EPFREQ and EPLIMI")]
-		[global::Sage.StoredProcedureOriginalQueryAttribute("T=@Original_EPLIMIT and EPPER=@Original_EPPER and EPSEQ=@Original_EPSEQ and EPPYUN=@O" +
+		[global::Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("T=@Original_EPLIMIT and EPPER=@Original_EPPER and EPSEQ=@Original_EPSEQ and EPPYUN=@O" +
 			"riginal_EPPYUN and EPYUN=@Original_EPYUN and EPPYPAY=@Original_EPPYPAY and EPYPAY" +
 			"=@Original_EPYPAY and EPPQUN=@Original_EPPQUN and EPQUN=@Original_EPQUN and EPPQP" +
 			"AY=@Original_EPPQPAY and EPQPAY=@Original_EPQPAY and EPPMUN=@Original_EPPMUN and E" +
 			"PMUN=@Original_EPMUN and EPPMPAY=@Original_EPPMPAY and EPMPAY=@Original_EPMPAY")]
-		[global::Sage.StoredProcedureTableNameAttribute("PRM_MASTER_EMPLOYEE_PAY")]
-		public static global::System.Data.DataTable spEmployeePays_UPDATE(string __paramEPEMPID, string __paramOriginal_EPEMPID, short __paramEPPTYPE, short __paramOriginal_EPPTYPE, string __paramEPPAYID, string __paramOriginal_EPPAYID, short __paramEPCALC, short __paramOriginal_EPCALC, double __paramEPAMT, double __paramOriginal_EPAMT, string __paramEPFID, string __paramOriginal_EPFID, bool __paramEPAUTO, bool __paramOriginal_EPAUTO, short __paramEPFREQ, short __paramOriginal_EPFREQ, double __paramEPLIMIT, double __paramOriginal_EPLIMIT, short __paramEPPER, short __paramOriginal_EPPER, byte __paramEPSEQ, byte __paramOriginal_EPSEQ, double __paramEPPYUN, double __paramOriginal_EPPYUN, double __paramEPYUN, double __paramOriginal_EPYUN, double __paramEPPYPAY, double __paramOriginal_EPPYPAY, double __paramEPYPAY, double __paramOriginal_EPYPAY, double __paramEPPQUN, double __paramOriginal_EPPQUN, double __paramEPQUN, double __paramOriginal_EPQUN, double __paramEPPQPAY, double __paramOriginal_EPPQPAY, double __paramEPQPAY, double __paramOriginal_EPQPAY, double __paramEPPMUN, double __paramOriginal_EPPMUN, double __paramEPMUN, double __paramOriginal_EPMUN, double __paramEPPMPAY, double __paramOriginal_EPPMPAY, double __paramEPMPAY, double __paramOriginal_EPMPAY, global::Sage.IDataBridge dbconnection, out int recordsaffected) {
+		[global::Sage.Data.CRE.StoredProcedureTableNameAttribute("PRM_MASTER_EMPLOYEE_PAY")]
+		public static global::System.Data.DataTable spEmployeePays_UPDATE(string __paramEPEMPID, string __paramOriginal_EPEMPID, short __paramEPPTYPE, short __paramOriginal_EPPTYPE, string __paramEPPAYID, string __paramOriginal_EPPAYID, short __paramEPCALC, short __paramOriginal_EPCALC, double __paramEPAMT, double __paramOriginal_EPAMT, string __paramEPFID, string __paramOriginal_EPFID, bool __paramEPAUTO, bool __paramOriginal_EPAUTO, short __paramEPFREQ, short __paramOriginal_EPFREQ, double __paramEPLIMIT, double __paramOriginal_EPLIMIT, short __paramEPPER, short __paramOriginal_EPPER, byte __paramEPSEQ, byte __paramOriginal_EPSEQ, double __paramEPPYUN, double __paramOriginal_EPPYUN, double __paramEPYUN, double __paramOriginal_EPYUN, double __paramEPPYPAY, double __paramOriginal_EPPYPAY, double __paramEPYPAY, double __paramOriginal_EPYPAY, double __paramEPPQUN, double __paramOriginal_EPPQUN, double __paramEPQUN, double __paramOriginal_EPQUN, double __paramEPPQPAY, double __paramOriginal_EPPQPAY, double __paramEPQPAY, double __paramOriginal_EPQPAY, double __paramEPPMUN, double __paramOriginal_EPPMUN, double __paramEPMUN, double __paramOriginal_EPMUN, double __paramEPPMPAY, double __paramOriginal_EPPMPAY, double __paramEPMPAY, double __paramOriginal_EPMPAY, global::Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
 			if ((dbconnection == null)) {
-				throw new global::Sage.StoredProcedureException("Bad Connection");
+				throw new global::Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			recordsaffected = 0;
 			global::System.Collections.Hashtable columnData = new global::System.Collections.Hashtable();
@@ -240,7 +240,7 @@ namespace Sage.Data.CRE.Payroll
 					"QUN = __paramOriginal_EPQUN   AND   EPPQPAY = __paramOriginal_EPPQPAY   AND   EPQP" +
 					"AY = __paramOriginal_EPQPAY   AND   EPPMUN = __paramOriginal_EPPMUN   AND   EPMUN =" +
 					" __paramOriginal_EPMUN   AND   EPPMPAY = __paramOriginal_EPPMPAY   AND   EPMPAY = __" +
-					"paramOriginal_EPMPAY ", whereClauseArgs, columnData, global::Sage.QueryType.SQLStatement, dataTable, out recordsaffected);
+					"paramOriginal_EPMPAY ", whereClauseArgs, columnData, global::Sage.Data.CRE.QueryType.SQLStatement, dataTable, out recordsaffected);
 			if ((dataTable.Columns.Count > 0)) {
 				return dataTable;
 			}
@@ -249,7 +249,7 @@ namespace Sage.Data.CRE.Payroll
 			}
 		}
 		
-		[global::Sage.StoredProcedureAliasInformationAttribute(new string[] {
+		[global::Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {
 				"EPEMPID",
 				"EPPTYPE",
 				"EPPAYID",
@@ -298,10 +298,10 @@ namespace Sage.Data.CRE.Payroll
 				"EPMPAY"}, new string[] {
 				"PRM_MASTER_EMPLOYEE_PAY"}, new string[] {
 				"PRM_MASTER_EMPLOYEE_PAY"})]
-		[global::Sage.StoredProcedureTableNameAttribute("PRM_MASTER_EMPLOYEE_PAY")]
-		[global::Sage.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.Payroll.StoredProcedures.dll;Sage.Data.CRE.Payroll.StoredP" +
+		[global::Sage.Data.CRE.StoredProcedureTableNameAttribute("PRM_MASTER_EMPLOYEE_PAY")]
+		[global::Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.Payroll.StoredProcedures.dll;Sage.Data.CRE.Payroll.StoredP" +
 			"rocedures;spEmployeePaysTableStructure ")]
-		[global::Sage.StoredProcedureColumnsAttribute(new string[] {
+		[global::Sage.Data.CRE.StoredProcedureColumnsAttribute(new string[] {
 				"EPEMPID",
 				"EPPTYPE",
 				"EPPAYID",
@@ -325,13 +325,13 @@ namespace Sage.Data.CRE.Payroll
 				"EPMUN",
 				"EPPMPAY",
 				"EPMPAY"})]
-		[global::Sage.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spEmployeePaysTableStructure () AS SELECT EPEMPID, EPPTYPE, EPPAYI" +
+		[global::Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spEmployeePaysTableStructure () AS SELECT EPEMPID, EPPTYPE, EPPAYI" +
 			"D, EPCALC, EPAMT, EPFID, EPAUTO, EPFREQ, EPLIMIT, EPPER, EPSEQ, EPPYUN, EPYUN, EP" +
 			"PYPAY, EPYPAY, EPPQUN, EPQUN, EPPQPAY, EPQPAY, EPPMUN, EPMUN, EPPMPAY, EPMPAY FRO" +
 			"M PRM_MASTER_EMPLOYEE_PAY WHERE _RNF_=-1,-1")]
-		public static global::System.Data.DataSet spEmployeePaysTableStructure(global::Sage.IDataBridge dbconnection, out int recordsaffected) {
+		public static global::System.Data.DataSet spEmployeePaysTableStructure(global::Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
 			if ((dbconnection == null)) {
-				throw new global::Sage.StoredProcedureException("Bad Connection");
+				throw new global::Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			global::System.Data.DataSet resultsetDataSet = new global::System.Data.DataSet();
 			global::System.Collections.Specialized.StringCollection returnColumns = new global::System.Collections.Specialized.StringCollection();
@@ -363,7 +363,7 @@ namespace Sage.Data.CRE.Payroll
 			global::System.Collections.Hashtable columnData = new global::System.Collections.Hashtable();
 			recordsaffected = 0;
 			global::System.Data.DataTable dataTable = null;
-			dataTable = dbconnection.ExecuteScan("PRM_MASTER_EMPLOYEE_PAY", " _RNF_ = -1,-1 ", whereClauseArgs, sortColumns, returnColumns, columnData, global::Sage.LockAction.None, "");
+			dataTable = dbconnection.ExecuteScan("PRM_MASTER_EMPLOYEE_PAY", " _RNF_ = -1,-1 ", whereClauseArgs, sortColumns, returnColumns, columnData, global::Sage.Data.CRE.LockAction.None, "");
 			resultsetDataSet.Tables.Add(dataTable);
 			if ((dataTable != null)) {
 				resultsetDataSet.Tables[0].DefaultView.Sort = "";
@@ -375,23 +375,23 @@ namespace Sage.Data.CRE.Payroll
 		/// <summary>
 		/// Paramterized query to get the count for employee and paid <br />
 		/// </summary>
-		[global::Sage.StoredProcedureTableNameAttribute("PRM_MASTER_EMPLOYEE_PAY")]
-		[global::Sage.StoredProcedureColumnsAttribute(new string[] {
+		[global::Sage.Data.CRE.StoredProcedureTableNameAttribute("PRM_MASTER_EMPLOYEE_PAY")]
+		[global::Sage.Data.CRE.StoredProcedureColumnsAttribute(new string[] {
 				"EPPAYID"})]
-		[global::Sage.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.Payroll.StoredProcedures.dll;Sage.Data.CRE.Payroll.StoredP" +
+		[global::Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.Payroll.StoredProcedures.dll;Sage.Data.CRE.Payroll.StoredP" +
 			"rocedures;spEmployeePayCountForEmployeeAndPayId [!String:employeeID:Default:@emp" +
 			"loyeeID], [!String:payID:Default:@payID]")]
-		[global::Sage.StoredProcedureAliasInformationAttribute(new string[] {
+		[global::Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {
 				"EPPAYID"}, new string[] {
 				"EPPAYID"}, new string[] {
 				"PRM_MASTER_EMPLOYEE_PAY"}, new string[] {
 				"PRM_MASTER_EMPLOYEE_PAY"})]
-		[global::Sage.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spEmployeePayCountForEmployeeAndPayId (@employeeID System.String" +
+		[global::Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spEmployeePayCountForEmployeeAndPayId (@employeeID System.String" +
 			", @payID System.String) AS SELECT COUNT(EPPAYID) FROM PRM_MASTER_EMPLOYEE_PAY WH" +
 			"ERE EPEMPID=@employeeID and EPPAYID=@payID")]
-		public static global::System.Data.DataSet spEmployeePayCountForEmployeeAndPayId(string __paramemployeeID, string __parampayID, global::Sage.IDataBridge dbconnection, out int recordsaffected) {
+		public static global::System.Data.DataSet spEmployeePayCountForEmployeeAndPayId(string __paramemployeeID, string __parampayID, global::Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
 			if ((dbconnection == null)) {
-				throw new global::Sage.StoredProcedureException("Bad Connection");
+				throw new global::Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			global::System.Data.DataSet resultsetDataSet = new global::System.Data.DataSet();
 			global::System.Collections.Specialized.StringCollection returnColumns = new global::System.Collections.Specialized.StringCollection();
@@ -403,7 +403,7 @@ namespace Sage.Data.CRE.Payroll
 			global::System.Collections.Hashtable columnData = new global::System.Collections.Hashtable();
 			recordsaffected = 0;
 			global::System.Data.DataTable dataTable = null;
-			dataTable = dbconnection.ExecuteScan("PRM_MASTER_EMPLOYEE_PAY", " EPEMPID = __paramemployeeID   AND   EPPAYID = __parampayID ", whereClauseArgs, sortColumns, returnColumns, columnData, global::Sage.LockAction.None, "");
+			dataTable = dbconnection.ExecuteScan("PRM_MASTER_EMPLOYEE_PAY", " EPEMPID = __paramemployeeID   AND   EPPAYID = __parampayID ", whereClauseArgs, sortColumns, returnColumns, columnData, global::Sage.Data.CRE.LockAction.None, "");
 			resultsetDataSet.Tables.Add(dataTable);
 			if ((dataTable != null)) {
 				resultsetDataSet.Tables[0].DefaultView.Sort = "";

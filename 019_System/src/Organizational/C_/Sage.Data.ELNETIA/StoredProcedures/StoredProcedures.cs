@@ -10,7 +10,7 @@ namespace Sage.Data.CRE.Payroll
 ///<summary>
 /// Encapsulates the generated stored procedures for the payroll tables.
 ///</summary>
-public class StoredProcedures
+public partial class StoredProcedures
 {
     #region spUnionLocal
     [StoredProcedureTableName("PRS_SYSTEM_UNION_LOCAL")]

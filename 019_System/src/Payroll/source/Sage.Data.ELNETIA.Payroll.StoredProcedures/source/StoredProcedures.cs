@@ -3,10 +3,8 @@ using System.Data;
 using System.Collections;
 using System.Collections.Specialized;
 using Sage.LiveCode.CodeSpace;
-using Sage.Data.CRE.Payroll.Shared;
 using Sage.Data.CRE.Payroll;
-using Sage.Data.CRE.Books;
-using Sage.Data.CRE.Interfaces;
+using Sage.Data.CRE;
 namespace Sage.Data.CRE.Payroll
 {
 public partial class StoredProcedures

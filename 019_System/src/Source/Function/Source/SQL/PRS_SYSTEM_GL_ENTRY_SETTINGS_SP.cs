@@ -1,9 +1,6 @@
 using System;
-using Sage.LiveCode.CodeSpace.Logical;
 using System.Data;
-using Sage.LiveCode.CodeSpace.Datum;
-using Sage.LiveCode.CodeSpace.Search;
-using Sage.Data.CRE.Interfaces;
+using Sage.Data.CRE;
 using System.Data.SqlTypes;
 
 

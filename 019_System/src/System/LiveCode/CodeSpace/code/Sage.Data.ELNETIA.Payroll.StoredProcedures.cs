@@ -1,9 +1,9 @@
-using Sage.Data.CRE.Interfaces;
+using Sage.Data.CRE;
 using Sage.LiveCode.CodeSpace;
 
 namespace Sage.Data.CRE.Payroll {
 
-	public class StoredProcedures {
+	public partial class StoredProcedures {
 
 		[StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.Payroll.StoredProcedures.dll;Sage.Data.CRE.Payroll.StoredProcedures;spGetSystemSalaryHoursForPayGroup [!String:PRS_SystemPayGroupTableName:Default:@PRS_SystemPayGroupTableName], [!String:payGroupId:Default:@payGroupId]")]
 		[StoredProcedureTableNameAttribute("__paramPRS_SystemPayGroupTableName<PRS_SYSTEM_PAY_GROUP>")]
@@ -12,7 +12,7 @@ namespace Sage.Data.CRE.Payroll {
 		[StoredProcedureColumnsAttribute(new string[] { "GSHRS" })]
 		public static System.Data.DataSet spGetSystemSalaryHoursForPayGroup(System.String __paramPRS_SystemPayGroupTableName, System.String __parampayGroupId, IDataBridge dbconnection, out int recordsaffected) {
 			if (dbconnection == null) {
-				throw new global::Sage.LiveCode.CodeSpace.StoredProcedureException("Bad Connection");
+				throw new global::Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			System.Data.DataSet dataSet_0 = new System.Data.DataSet();
 			System.Collections.Specialized.StringCollection fieldsToRead = new System.Collections.Specialized.StringCollection();
@@ -24,7 +24,7 @@ namespace Sage.Data.CRE.Payroll {
 			System.Collections.Hashtable additionalVariables = new System.Collections.Hashtable();
 			recordsaffected = 0;
 			System.Data.DataTable dataTable_0 = null;
-				dataTable_0 = dbconnection.ExecuteScan("__paramPRS_SystemPayGroupTableName", " GROUP = __parampayGroupId ", symbolHash, parameters, fieldsToRead, additionalVariables, Sage.Data.CRE.Interfaces.LockAction.None, "");
+				dataTable_0 = dbconnection.ExecuteScan("__paramPRS_SystemPayGroupTableName", " GROUP = __parampayGroupId ", symbolHash, parameters, fieldsToRead, additionalVariables, Sage.Data.CRE.LockAction.None, "");
 				dataSet_0.Tables.Add(dataTable_0);
 				if (dataTable_0 != null) {
 					dataSet_0.Tables[0].DefaultView.Sort = "";
@@ -40,7 +40,7 @@ namespace Sage.Data.CRE.Payroll {
 		[StoredProcedureTableNameAttribute("__paramPRM_EmployeePayTableName<PRM_MASTER_EMPLOYEE_PAY>")]
 		public static System.Data.DataSet spGetEmployeeSalaryAmount(System.String __paramPRM_EmployeePayTableName, System.String __paramemployeeId, System.String __parampayId, IDataBridge dbconnection, out int recordsaffected) {
 			if (dbconnection == null) {
-				throw new global::Sage.LiveCode.CodeSpace.StoredProcedureException("Bad Connection");
+				throw new global::Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			System.Data.DataSet dataSet_1 = new System.Data.DataSet();
 			System.Collections.Specialized.StringCollection fieldsToRead = new System.Collections.Specialized.StringCollection();
@@ -53,7 +53,7 @@ namespace Sage.Data.CRE.Payroll {
 			System.Collections.Hashtable additionalVariables = new System.Collections.Hashtable();
 			recordsaffected = 0;
 			System.Data.DataTable dataTable_1 = null;
-				dataTable_1 = dbconnection.ExecuteScan("__paramPRM_EmployeePayTableName", " EPEMPID = __paramemployeeId   AND   EPPAYID = __parampayId ", symbolHash, parameters, fieldsToRead, additionalVariables, Sage.Data.CRE.Interfaces.LockAction.None, "");
+				dataTable_1 = dbconnection.ExecuteScan("__paramPRM_EmployeePayTableName", " EPEMPID = __paramemployeeId   AND   EPPAYID = __parampayId ", symbolHash, parameters, fieldsToRead, additionalVariables, Sage.Data.CRE.LockAction.None, "");
 				dataSet_1.Tables.Add(dataTable_1);
 				if (dataTable_1 != null) {
 					dataSet_1.Tables[0].DefaultView.Sort = "";
@@ -69,7 +69,7 @@ namespace Sage.Data.CRE.Payroll {
 		[StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spGetSystemPayRateForRateIdAndRateKey(@PRS_SystemPayRateTableName String, @rateId String, @rateKey String) AS SELECT RTRATE FROM @PRS_SystemPayRateTableName<PRS_SYSTEM_PAY_RATE_TABLE> WHERE RTID = @rateId AND RTKEY = @rateKey")]
 		public static System.Data.DataSet spGetSystemPayRateForRateIdAndRateKey(System.String __paramPRS_SystemPayRateTableName, System.String __paramrateId, System.String __paramrateKey, IDataBridge dbconnection, out int recordsaffected) {
 			if (dbconnection == null) {
-				throw new global::Sage.LiveCode.CodeSpace.StoredProcedureException("Bad Connection");
+				throw new global::Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			System.Data.DataSet dataSet_2 = new System.Data.DataSet();
 			System.Collections.Specialized.StringCollection fieldsToRead = new System.Collections.Specialized.StringCollection();
@@ -82,7 +82,7 @@ namespace Sage.Data.CRE.Payroll {
 			System.Collections.Hashtable additionalVariables = new System.Collections.Hashtable();
 			recordsaffected = 0;
 			System.Data.DataTable dataTable_2 = null;
-				dataTable_2 = dbconnection.ExecuteScan("__paramPRS_SystemPayRateTableName", " RTID = __paramrateId   AND   RTKEY = __paramrateKey ", symbolHash, parameters, fieldsToRead, additionalVariables, Sage.Data.CRE.Interfaces.LockAction.None, "");
+				dataTable_2 = dbconnection.ExecuteScan("__paramPRS_SystemPayRateTableName", " RTID = __paramrateId   AND   RTKEY = __paramrateKey ", symbolHash, parameters, fieldsToRead, additionalVariables, Sage.Data.CRE.LockAction.None, "");
 				dataSet_2.Tables.Add(dataTable_2);
 				if (dataTable_2 != null) {
 					dataSet_2.Tables[0].DefaultView.Sort = "";
@@ -98,7 +98,7 @@ namespace Sage.Data.CRE.Payroll {
 		[StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spGetSystemPayRateSetting(@PRS_SystemPayRateSettingTableName String) AS SELECT * FROM @PRS_SystemPayRateSettingTableName<PRS_SYSTEM_PAY_RATE_SETTING>")]
 		public static System.Data.DataSet spGetSystemPayRateSetting(System.String __paramPRS_SystemPayRateSettingTableName, IDataBridge dbconnection, out int recordsaffected) {
 			if (dbconnection == null) {
-				throw new global::Sage.LiveCode.CodeSpace.StoredProcedureException("Bad Connection");
+				throw new global::Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			System.Data.DataSet dataSet_3 = new System.Data.DataSet();
 			System.Collections.Specialized.StringCollection fieldsToRead = new System.Collections.Specialized.StringCollection();
@@ -108,7 +108,7 @@ namespace Sage.Data.CRE.Payroll {
 			System.Collections.Hashtable additionalVariables = new System.Collections.Hashtable();
 			recordsaffected = 0;
 			System.Data.DataTable dataTable_3 = null;
-				dataTable_3 = dbconnection.ExecuteScan("__paramPRS_SystemPayRateSettingTableName", "", symbolHash, parameters, fieldsToRead, additionalVariables, Sage.Data.CRE.Interfaces.LockAction.None, "");
+				dataTable_3 = dbconnection.ExecuteScan("__paramPRS_SystemPayRateSettingTableName", "", symbolHash, parameters, fieldsToRead, additionalVariables, Sage.Data.CRE.LockAction.None, "");
 				dataSet_3.Tables.Add(dataTable_3);
 				if (dataTable_3 != null) {
 					dataSet_3.Tables[0].DefaultView.Sort = "";
