@@ -121,6 +121,7 @@ namespace Sage.AOF
     {
         private readonly Dictionary<string, System.Reflection.MethodInfo> _methods = new Dictionary<string, System.Reflection.MethodInfo>();
 
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ReflectionAgentFactory()
         {
             System.Reflection.Assembly assembly = System.Reflection.Assembly.GetCallingAssembly();
