@@ -94,6 +94,18 @@ namespace Enterprise.Tests.Agents
         }
 
         [Fact]
+        public void CreatePRSMakesTheHeaderWhoseBlankGLAccountsCountAsMissing()
+        {
+            WorkingSet ws = new WorkingSet();
+            GetScalarDataAgent missing = new GetScalarDataAgent { CommandGroup = "CRE_PR_DbCommands", Command = "MissingRequiredFieldsCount", ResultingObjectName = "Missing" };
+            missing.Activate(ws);
+            Assert.Equal(0, ws.GetValue("Missing"));
+            new ExecuteNonQueryCommandAgent { CommandGroup = "CRE_PR_DbCommands", Command = "CreatePRS" }.Activate(ws);
+            missing.Activate(ws);
+            Assert.Equal(1, ws.GetValue("Missing"));
+        }
+
+        [Fact]
         public void SchemaOnlyScanReturnsTheColumnsWithoutRows()
         {
             Insert("PRM_MASTER_EMPLOYEE_DEDUCT", "EDEMPID", "E1");
