@@ -13,7 +13,8 @@ namespace Sage.Data.CRE
 {
     /// <summary>
     /// The <see cref="IDataBridge"/> of a company data folder: runs the stored procedures' scans and updates on the
-    /// folder's store (<see cref="CompanyDatabase"/>), inside its open transaction.
+    /// folder's store (<see cref="CompanyDatabase"/>), inside its open transaction. No record locks are kept
+    /// (<see cref="LockAction"/> is accepted as given): the store has one connection per folder.
     /// </summary>
     public class CompanyDataBridge : IDataBridge
     {
