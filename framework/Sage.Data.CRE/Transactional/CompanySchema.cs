@@ -78,7 +78,10 @@ namespace Sage.Data.CRE.Transactional
             FileType = (string)element.Attribute("File");
             IsHeader = element.Attribute("Header") != null;
             Record = (int)(element.Attribute("Record") ?? element.Attribute("Header"));
-            Columns = element.Elements("Column").Select(c => new ColumnSchema((string)c.Attribute("Name"), (string)c.Attribute("Type"))).ToList();
+            Columns = element.Elements("Column").Select(c => new ColumnSchema((string)c.Attribute("Name"), (string)c.Attribute("Type"))
+            {
+                Length = (int?)c.Attribute("Length") ?? 0, Items = ((string)c.Attribute("Items") ?? "").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries)
+            }).ToList();
             foreach (ColumnSchema column in Columns)
             {
                 _columns.Add(column.Name, column);
@@ -152,6 +155,16 @@ namespace Sage.Data.CRE.Transactional
         public Type Type { get; private set; }
 
         public string SqlType { get; private set; }
+
+        /// <summary>
+        /// The field's length in the data dictionary (Length="n"), or 0.
+        /// </summary>
+        public int Length { get; internal set; }
+
+        /// <summary>
+        /// The items of a list field (Items="a|b|c"), in order.
+        /// </summary>
+        public string[] Items { get; internal set; }
 
         /// <summary>
         /// The value read from the store as this column's CLR type (null stays DBNull).
