@@ -1,7 +1,6 @@
 using System.Text;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Sage.ELNETIA.CRESTO.Interfaces;
 namespace Sage.CRE300.Accounting.ARPostingWrapper
 {
     [System.Security.SuppressUnmanagedCodeSecurity]

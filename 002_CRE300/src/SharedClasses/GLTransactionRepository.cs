@@ -1,6 +1,4 @@
 using Sage.Data.CRE.Transactional;
-using Sage.BCM.DataTypes; //For AssemblyLocation type
-using Sage.Data.CRE.Marshal;
 
 
 namespace Sage.CRE300.Accounting

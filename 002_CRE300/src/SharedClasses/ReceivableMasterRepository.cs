@@ -1,11 +1,7 @@
-using Sage.ELNETIA.CRESTO.Interfaces; //For STOSession type
-using Sage.BCM.DataTypes;
 using Sage.Data.CRE.Transactional;
 using Sage.CRE300.Accounting;
 using Sage.CRE300.Accounting.DAL;
 using Sage.CRE300.Accounting.Domain;
-using Sage.Data.CRE.Marshal;
-using Sage.Data.CRE.Interfaces;
 
 namespace Sage.CRE300.Accounting
 {

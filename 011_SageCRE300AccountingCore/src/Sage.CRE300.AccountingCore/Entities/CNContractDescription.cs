@@ -1,4 +1,3 @@
-using Sage.Data.CRE.Interfaces;
 
 
 namespace Sage.CRE300.AccountingCore.Entities

@@ -1,5 +1,4 @@
 using System;
-using Sage.Data.CRE.Interfaces;
 
 namespace Sage.CRE300.AccountingCore.Entities
 {

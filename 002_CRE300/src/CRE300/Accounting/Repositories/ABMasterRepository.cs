@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-using Sage.Data.CRE.Marshal; //For string mapping property names 
 using Sage.Data.CRE.Transactional; //For Repository superclass
-using Sage.Data.CRE.Transactional.Utils; //For query building
 using Sage.CRE300.Accounting.Domain; //For item types
 
 

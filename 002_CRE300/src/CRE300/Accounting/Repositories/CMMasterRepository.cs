@@ -1,17 +1,10 @@
 using System.Collections.Generic;
 
-using Sage.ELNETIA.CRESTO.Interfaces; //For STOSession type
-using Sage.BCM.DataTypes; //For AssemblyLocation type
-using Sage.BCM.Security.SecurityManager;
 using Sage.Data.CRE.Transactional;
-using Sage.Data.CRE.Interfaces;
-using Sage.Data.CRE.Marshal;
 using Sage.CRE300.Accounting;
 using Sage.CRE300.Accounting.DAL;
-using Sage.CRE300.Accounting.Tools;
 using Sage.CRE300.Accounting.DAL.HelperEntitites;
 using Sage.CRE300.Accounting.Domain;
-using Utils = Sage.CRE300.Accounting.Tools.Utils;
 
 namespace Sage.CRE300.Accounting
 {

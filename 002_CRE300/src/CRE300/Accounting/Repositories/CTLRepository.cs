@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Sage.Data.CRE.Transactional;
 using Sage.CRE300.Accounting.Domain;
-using Sage.Data.CRE.Marshal;
 
 namespace Sage.CRE300.Accounting
 {

@@ -1,7 +1,5 @@
 using System;
-using Sage.ELNETIA.CRESTO.Interfaces;
 using Sage.CRE300.Accounting.Domain;
-using Sage.Data.CRE.Marshal;
 using Sage.Data.CRE.Transactional;
 
 namespace Sage.CRE300.Accounting
