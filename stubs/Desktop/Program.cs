@@ -51,6 +51,12 @@ namespace Sage.Desktop
                 }
             }
 
+            if (dataFolder != null)
+            {
+                CompanyDatabase.Open(dataFolder);
+                CRESessionFactory.SetCRESession(new CRESession(Path.GetFullPath(dataFolder), System.Environment.UserName, string.Empty));
+            }
+
             DesktopTask task;
             if (taskName == null || !Tasks.TryGetValue(taskName, out task))
             {
@@ -66,8 +72,6 @@ namespace Sage.Desktop
                 Console.Error.WriteLine("The task '{0}' needs a company data folder: --data <folder>.", taskName);
                 return 2;
             }
-            CompanyDatabase.Open(dataFolder);
-            CRESessionFactory.SetCRESession(new CRESession(Path.GetFullPath(dataFolder), System.Environment.UserName, string.Empty));
             return task.Run(dataFolder);
         }
 
