@@ -34,7 +34,7 @@ namespace Sage.STO.AatrixIntegration.Assemblers
 
     public class CLIMap : AssemblerMap
     {
-        public void SetData(eCSI fieldName, string value)
+        public void SetData(eCLI fieldName, string value)
         {
             SetData(fieldName.ToString(), value);
         }

@@ -25,7 +25,7 @@ namespace Sage.STO.AatrixIntegration.Assemblers
 
     public class CLPMap : AssemblerMap
     {
-        public void SetData(eCSP fieldName, string value)
+        public void SetData(eCLP fieldName, string value)
         {
             SetData(fieldName.ToString(), value);
         }

@@ -1,0 +1,15 @@
+namespace Sage.Logging
+{
+    /// <summary>
+    /// The severity of a log message. (Some callers spell the names in capitals.)
+    /// </summary>
+    public enum LogSeverity
+    {
+        Information = 0,
+        Warning = 1,
+        Error = 2,
+        High = 3,
+        INFO = Information,
+        ERROR = Error,
+    }
+}
