@@ -18,6 +18,8 @@ namespace Sage.STO.AatrixIntegration
         PR_AFFORDABLE_CARE = 6,
         W2Contractors = 7,
         ForeignEmployee = 8,
+        /// <summary>The other payroll forms: quarterly, monthly and annual returns (no name in the code; Unknown means none chosen).</summary>
+        Standard = 9,
     }
 
     /// <summary>
