@@ -30,7 +30,11 @@ namespace Sage.STO.AatrixIntegration.Assemblers
             { "HOLIDAY_PAY_DATE", "HolidayPayDate1" }, { "HOLIDAY_PAY_AMOUNT2", "HolidayPay2" },
             { "HOLIDAY_PAY_AMOUNT3", "HolidayPay3" }, { "PAY1_AMOUNT", "OtherMonies1" }, { "PAY1_CODE", "OtherMoniesCode1" },
             { "PAY2_AMOUNT", "OtherMonies2" }, { "PAY2_CODE", "OtherMoniesCode2" }, { "PAY3_AMOUNT", "OtherMonies3" },
-            { "PAY3_CODE", "OtherMoniesCode3" }, { "CERTIFY", "Certifier" },
+            { "PAY3_CODE", "OtherMoniesCode3" }, { "CERTIFY", "Certifier" }, { "PAY_TYPE", "PayPeriodType" },
+            { "PSL_AMOUNT", "SickLeaveReceived" }, { "PSL_PAY_FROM", "SickLeaveStartDate" }, { "PSL_PAY_TO", "SickLeaveEndDate" },
+            { "MAT_AMOUNT", "MPCPayment" }, { "MAT_PAY_FROM", "MPCPaymentStartDate" }, { "MAT_PAY_TO", "MPCPaymentEndDate" },
+            { "CC_AMOUNT", "GWLIPaymentNotEI" }, { "CC_PAY_FROM", "GWLIPaymentDateNotEI" }, { "CC_PAY_TO", "GWLIPaymentEndDateNotEI" },
+            { "CC_AMOUNT_2", "GWLIPaymentEI" }, { "CC_PAY_FROM_2", "GWLIPaymentStartDateEI" }, { "CC_PAY_TO_2", "GWLIPaymentEndDateEI" },
         };
 
         #endregion
