@@ -1,0 +1,553 @@
+// Stands in for Syncfusion's WinForms grid (Syncfusion.Windows.Forms.Grid): a GridDataBoundGrid over DataGridView.
+// Grid coordinates are Syncfusion's: row 0 is the header row, column 0 the row header; data cells start at (1, 1).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Syncfusion.Windows.Forms.Grid
+{
+	/// <summary>A grid bound to a list (DataTable, DataView, ...) through its GridBoundColumns.</summary>
+	public class GridDataBoundGrid : DataGridView
+	{
+		private readonly HashSet<long> _querying = new HashSet<long>();
+		private GridRowRangeEventArgs _deleting;
+		private bool _wasEditing, _changing;
+
+		public GridDataBoundGrid()
+		{
+			AutoGenerateColumns = false;
+			EditMode = DataGridViewEditMode.EditOnEnter;
+			Model = new GridModel(this);
+			CurrentCell = new GridCurrentCell(this);
+			Binder = new GridModelDataBinder(this);
+			GridBoundColumns = new GridBoundColumnsCollection(this);
+		}
+
+		public GridModel Model { get; }
+		public new GridCurrentCell CurrentCell { get; }
+		public GridModelDataBinder Binder { get; }
+		public GridBoundColumnsCollection GridBoundColumns { get; }
+		public GridControllerOptions ControllerOptions { get; set; }
+		public bool OptimizeInsertRemoveCells { get; set; }
+		public GridShowCurrentCellBorder ShowCurrentCellBorderBehavior { get; set; }
+		public GridSortBehavior SortBehavior { get; set; }
+		public bool UseListChangedEvent { get; set; }
+		public GridStyleInfo TableStyle { get; set; } = new GridStyleInfo();
+		public bool AllowDragSelectedCols { get { return Model.Options.AllowDragSelectedCols; } set { Model.Options.AllowDragSelectedCols = value; } }
+		/// <summary>True between BeginUpdate and EndUpdate; this stand-in has none, so never.</summary>
+		public bool Updating { get { return false; } }
+		public void CancelUpdate() { CancelEdit(); }
+
+		/// <summary>The cell at a grid row and column (header row 0, row header column 0).</summary>
+		public new GridStyleInfo this[int rowIndex, int colIndex] { get { return Model[rowIndex, colIndex]; } }
+
+		/// <summary>Binds the grid: one column per GridBoundColumn (or per list property when none are given).</summary>
+		public new object DataSource
+		{
+			get { return base.DataSource; }
+			set { base.DataSource = null; BuildColumns(value); base.DataSource = value; }
+		}
+
+		/// <summary>Occurs when the user changes the contents of the current cell.</summary>
+		public new event EventHandler CurrentCellChanged;
+		public event GridCurrentCellMovedEventHandler CurrentCellMoved;
+		public event GridCurrentCellActivatingEventHandler CurrentCellActivating;
+		public event ControlEventHandler CurrentCellControlGotFocus;
+		public new event GridRowEventHandler RowLeave;
+		public event GridRowRangeEventHandler RowsDeleting;
+		public event GridRowRangeEventHandler RowsDeleted;
+
+		public void InvalidateRange(GridRangeInfo range) { InvalidateRange(range, GridRangeOptions.None); }
+		public void InvalidateRange(GridRangeInfo range, GridRangeOptions options)
+		{
+			for (int r = range.Top; r <= range.Bottom; r++)
+				if (r > 0 && r <= RowCount) InvalidateRow(r - 1);
+		}
+
+		internal void RefreshColumns()
+		{
+			if (base.DataSource != null) DataSource = base.DataSource;
+		}
+
+		private void BuildColumns(object source)
+		{
+			Columns.Clear();
+			if (source == null) return;
+			PropertyDescriptorCollection props = BindingContext[source, DataMember ?? ""].GetItemProperties();
+			List<GridBoundColumn> bound = new List<GridBoundColumn>(GridBoundColumns);
+			if (bound.Count == 0)
+				foreach (PropertyDescriptor pd in props) bound.Add(new GridBoundColumn { MappingName = pd.Name, HeaderText = pd.Name });
+			foreach (GridBoundColumn bc in bound)
+			{
+				PropertyDescriptor pd = props.Find(bc.MappingName, true);
+				GridStyleInfo s = bc.StyleInfo;
+				Type type = pd != null ? pd.PropertyType : s.CellValueType ?? typeof(string);
+				GridCellModelBase model = s.CellType != null ? Model.CellModels[s.CellType] : null;
+				if (model == null) model = Model.CellModels[type == typeof(bool) ? "CheckBox" : "TextBox"];
+				DataGridViewColumn c = model.CreateColumn(bc, type);
+				c.Name = c.DataPropertyName = bc.MappingName;
+				c.HeaderText = bc.HeaderText ?? bc.MappingName;
+				c.Tag = bc;
+				c.ReadOnly = bc.ReadOnly;
+				c.SortMode = c is DataGridViewTextBoxColumn ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.Programmatic;
+				if (s.HorizontalAlignment == GridHorizontalAlignment.Right) c.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+				else if (s.HorizontalAlignment == GridHorizontalAlignment.Center) c.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+				c.DefaultCellStyle.WrapMode = s.WrapText ? DataGridViewTriState.True : DataGridViewTriState.False;
+				if (s.AutoSize) c.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+				Columns.Add(c);
+			}
+		}
+
+		internal GridBoundColumn BoundColumnAt(int colIndex)
+		{
+			return colIndex > 0 && colIndex <= Columns.Count ? Columns[colIndex - 1].Tag as GridBoundColumn : null;
+		}
+
+		/// <summary>The composed style of a cell: its column's style overlaid with what QueryCellInfo handlers give.</summary>
+		internal GridStyleInfo GetCellStyle(int rowIndex, int colIndex)
+		{
+			GridStyleInfo cell = new GridStyleInfo();
+			if (rowIndex == 0 && colIndex > 0 && colIndex <= Columns.Count) cell.CellValue = Columns[colIndex - 1].HeaderText;
+			else if (rowIndex > 0 && rowIndex <= Rows.Count && colIndex > 0 && colIndex <= Columns.Count)
+			{
+				DataGridViewCell dc = Rows[rowIndex - 1].Cells[colIndex - 1];
+				cell.CellValue = dc.IsInEditMode || dc is DataGridViewCheckBoxCell ? ValueOf(dc) : dc.Value;
+			}
+			long key = ((long)rowIndex << 32) | (uint)colIndex;
+			if (_querying.Add(key))
+				try { Model.RaiseQueryCellInfo(new GridQueryCellInfoEventArgs(rowIndex, colIndex, cell)); }
+				finally { _querying.Remove(key); }
+			GridBoundColumn bc = BoundColumnAt(colIndex);
+			GridStyleInfo style = bc != null && rowIndex > 0 ? new GridStyleInfo(bc.StyleInfo) : new GridStyleInfo();
+			style.ModifyStyle(cell, Syncfusion.Styles.StyleModifyType.Override);
+			style.Owner = this; style.RowIndex = rowIndex; style.ColIndex = colIndex;
+			return style;
+		}
+
+		private static object ValueOf(DataGridViewCell dc)
+		{
+			object v = dc.EditedFormattedValue;
+			if (dc is DataGridViewCheckBoxCell && v is CheckState) return (CheckState)v == CheckState.Checked;
+			return dc is DataGridViewCheckBoxCell || dc is DataGridViewComboBoxCell ? dc.Value : v;
+		}
+
+		internal void SetCellValue(int rowIndex, int colIndex, object value)
+		{
+			if (rowIndex > 0 && rowIndex <= Rows.Count && colIndex > 0 && colIndex <= Columns.Count)
+			{
+				DataGridViewCell dc = Rows[rowIndex - 1].Cells[colIndex - 1];
+				dc.Value = value ?? DBNull.Value;
+				if (dc.IsInEditMode) { _changing = true; try { RefreshEdit(); } finally { _changing = false; } }
+			}
+		}
+
+		private bool Editable(int row, int col)
+		{
+			GridStyleInfo s = GetCellStyle(row + 1, col + 1);
+			return s.Enabled && !s.ReadOnly;
+		}
+
+		protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+		{
+			base.OnCellFormatting(e);
+			if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+			GridStyleInfo s = GetCellStyle(e.RowIndex + 1, e.ColumnIndex + 1);
+			if (!s.BackColor.IsEmpty) e.CellStyle.BackColor = s.BackColor;
+			if (!s.Enabled) e.CellStyle.ForeColor = SystemColors.GrayText;
+		}
+
+		protected override void OnCellEnter(DataGridViewCellEventArgs e)
+		{
+			GridCurrentCellActivatingEventArgs a = new GridCurrentCellActivatingEventArgs(e.RowIndex + 1, e.ColumnIndex + 1);
+			CurrentCellActivating?.Invoke(this, a);
+			DataGridViewCell dc = Rows[e.RowIndex].Cells[e.ColumnIndex];
+			if (!Columns[e.ColumnIndex].ReadOnly && !Rows[e.RowIndex].ReadOnly) dc.ReadOnly = !Editable(e.RowIndex, e.ColumnIndex);
+			base.OnCellEnter(e);
+		}
+
+		protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+		{
+			if (!Editable(e.RowIndex, e.ColumnIndex)) e.Cancel = true;
+			base.OnCellBeginEdit(e);
+			CheckEditMode();
+		}
+
+		protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+		{
+			base.OnEditingControlShowing(e);
+			GridBoundColumn bc = BoundColumnAt(CurrentCell.ColIndex);
+			TextBox tb = e.Control as TextBox;
+			if (tb != null && bc != null) tb.CharacterCasing = bc.StyleInfo.CharacterCasing;
+			e.Control.TextChanged -= EditingControl_TextChanged;
+			e.Control.TextChanged += EditingControl_TextChanged;
+			ComboBox cb = e.Control as ComboBox;
+			if (cb != null) { cb.SelectedIndexChanged -= EditingControl_TextChanged; cb.SelectedIndexChanged += EditingControl_TextChanged; }
+			CurrentCellControlGotFocus?.Invoke(this, new ControlEventArgs(e.Control));
+			GridCellModelBase model = bc != null && bc.StyleInfo.CellType != null ? Model.CellModels[bc.StyleInfo.CellType] : null;
+			if (model != null) model.OnEditingControlShowing(e.Control, CurrentCell.RowIndex, CurrentCell.ColIndex);
+		}
+
+		protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+		{
+			base.OnCellContentClick(e);
+			if (base.CurrentCell is DataGridViewCheckBoxCell && e.RowIndex == CurrentCellAddress.Y && e.ColumnIndex == CurrentCellAddress.X) OnCellContentsChanged();
+		}
+
+		private void OnCellContentsChanged()
+		{
+			if (_changing) return;
+			_changing = true;
+			try
+			{
+				if (base.CurrentCell is DataGridViewCheckBoxCell || base.CurrentCell is DataGridViewComboBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit);
+				CheckEditMode();
+				CurrentCellChanged?.Invoke(this, EventArgs.Empty);
+			}
+			finally { _changing = false; }
+		}
+
+		private void EditingControl_TextChanged(object sender, EventArgs e)
+		{
+			if (sender == EditingControl && IsCurrentCellInEditMode) { NotifyCurrentCellDirty(true); OnCellContentsChanged(); }
+		}
+
+		protected override void OnCurrentCellChanged(EventArgs e)
+		{
+			base.OnCurrentCellChanged(e);
+			CurrentCellMoved?.Invoke(this, new GridCurrentCellMovedEventArgs());
+		}
+
+		/// <summary>Raises RowLeave before the current cell moves to another row; a cancel (or an exception) keeps it.</summary>
+		protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+		{
+			int row = CurrentCellAddress.Y;
+			if (RowLeave != null && row >= 0 && row != rowIndex && row < Rows.Count)
+			{
+				DataRowView drv = Rows[row].DataBoundItem as DataRowView;
+				GridRowEventArgs a = new GridRowEventArgs(row + 1, drv != null && drv.IsNew);
+				try { RowLeave(this, a); }
+				catch (Exception ex)
+				{
+					a.Cancel = true;
+					OnDataError(true, new DataGridViewDataErrorEventArgs(ex, Math.Max(CurrentCellAddress.X, 0), row, DataGridViewDataErrorContexts.Commit));
+				}
+				if (a.Cancel) return false;
+			}
+			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+		}
+
+		protected override void OnRowValidated(DataGridViewCellEventArgs e)
+		{
+			base.OnRowValidated(e);
+			CheckEditMode();
+		}
+
+		protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
+		{
+			base.OnUserDeletingRow(e);
+			_deleting = new GridRowRangeEventArgs(e.Row.Index + 1, e.Row.Index + 1);
+			RowsDeleting?.Invoke(this, _deleting);
+			e.Cancel |= _deleting.Cancel;
+		}
+
+		protected override void OnUserDeletedRow(DataGridViewRowEventArgs e)
+		{
+			base.OnUserDeletedRow(e);
+			if (_deleting != null) RowsDeleted?.Invoke(this, _deleting);
+			_deleting = null;
+		}
+
+		/// <summary>Display-time data errors (a value missing from a combo's list) show the cell blank, as Syncfusion does.</summary>
+		protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+		{
+			if ((e.Context & (DataGridViewDataErrorContexts.Formatting | DataGridViewDataErrorContexts.Display | DataGridViewDataErrorContexts.PreferredSize)) != 0 && e.Exception is ArgumentException)
+			{
+				e.ThrowException = false;
+				return;
+			}
+			base.OnDataError(displayErrorDialogIfNoHandler, e);
+		}
+
+		private void CheckEditMode()
+		{
+			bool editing = Binder.IsEditing;
+			if (editing != _wasEditing) { _wasEditing = editing; Binder.RaiseEditModeChanged(); }
+		}
+	}
+
+	/// <summary>The grid's model: cells by (row, column), cell models, column widths, options.</summary>
+	public class GridModel
+	{
+		private readonly GridDataBoundGrid _grid;
+
+		internal GridModel(GridDataBoundGrid grid)
+		{
+			_grid = grid;
+			Options = new GridModelOptions(grid);
+			ColWidths = new GridModelColWidthsIndexer(grid);
+			CellModels = new GridCellModelCollection();
+			CellModels.Add("TextBox", new GridTextBoxCellModel(this));
+			CellModels.Add("OriginalTextBox", new GridTextBoxCellModel(this));
+			CellModels.Add("ComboBox", new GridComboBoxCellModel(this));
+			CellModels.Add("CheckBox", new GridCheckBoxCellModel(this));
+		}
+
+		public GridModelOptions Options { get; }
+		public GridCellModelCollection CellModels { get; }
+		public GridModelColWidthsIndexer ColWidths { get; }
+		/// <summary>Index of the last row (the append row when the grid offers one).</summary>
+		public int RowCount { get { return _grid.Rows.Count; } }
+		public int ColCount { get { return _grid.Columns.Count; } }
+		public bool Updating { get { return _grid.Updating; } }
+		public void CancelUpdate() { _grid.CancelUpdate(); }
+		/// <summary>The composed style of a cell; setting its CellValue or Text writes the cell.</summary>
+		public GridStyleInfo this[int rowIndex, int colIndex] { get { return _grid.GetCellStyle(rowIndex, colIndex); } }
+		public event GridQueryCellInfoEventHandler QueryCellInfo;
+		internal void RaiseQueryCellInfo(GridQueryCellInfoEventArgs e) { QueryCellInfo?.Invoke(this, e); }
+	}
+
+	public class GridModelOptions
+	{
+		private readonly DataGridView _grid;
+		internal GridModelOptions(DataGridView grid) { _grid = grid; }
+		public bool AllowDragSelectedCols { get { return _grid.AllowUserToOrderColumns; } set { _grid.AllowUserToOrderColumns = value; } }
+	}
+
+	public class GridModelColWidthsIndexer
+	{
+		private readonly DataGridView _grid;
+		internal GridModelColWidthsIndexer(DataGridView grid) { _grid = grid; }
+		public int this[int colIndex]
+		{
+			get { return colIndex == 0 ? _grid.RowHeadersWidth : _grid.Columns[colIndex - 1].Width; }
+			set
+			{
+				if (colIndex == 0) _grid.RowHeadersWidth = value;
+				else if (colIndex > 0 && colIndex <= _grid.Columns.Count) { _grid.Columns[colIndex - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.None; _grid.Columns[colIndex - 1].Width = value; }
+			}
+		}
+	}
+
+	public class GridCellModelCollection
+	{
+		private readonly Dictionary<string, GridCellModelBase> _models = new Dictionary<string, GridCellModelBase>();
+		public void Add(string cellType, GridCellModelBase model) { _models[cellType] = model; }
+		public GridCellModelBase this[string cellType] { get { GridCellModelBase m; return _models.TryGetValue(cellType, out m) ? m : null; } }
+	}
+
+	/// <summary>A cell type. The stand-in's hooks: the column a bound column shows as, and the editing control shown.</summary>
+	public abstract class GridCellModelBase
+	{
+		protected GridCellModelBase(GridModel grid) { Model = grid; }
+		public GridModel Model { get; }
+		protected internal abstract DataGridViewColumn CreateColumn(GridBoundColumn column, Type valueType);
+		protected internal virtual void OnEditingControlShowing(Control control, int rowIndex, int colIndex) { }
+	}
+
+	/// <summary>Text cells; numbers show with the style's CurrencyEdit decimal digits.</summary>
+	public class GridTextBoxCellModel : GridCellModelBase
+	{
+		public GridTextBoxCellModel(GridModel grid) : base(grid) { }
+		protected internal override DataGridViewColumn CreateColumn(GridBoundColumn column, Type valueType)
+		{
+			DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
+			GridStyleInfo s = column.StyleInfo;
+			Type t = Nullable.GetUnderlyingType(valueType) ?? valueType;
+			if (!string.IsNullOrEmpty(s.Format)) c.DefaultCellStyle.Format = s.Format;
+			else if (t == typeof(decimal) || t == typeof(double) || t == typeof(float))
+				c.DefaultCellStyle.Format = (s.CurrencyEdit.CurrencyGroupSeparator == "" ? "F" : "N") + s.CurrencyEdit.CurrencyDecimalDigits;
+			if (t != typeof(string) && t.IsPrimitive) c.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+			c.DefaultCellStyle.NullValue = s.CurrencyEdit.NullString;
+			return c;
+		}
+	}
+
+	/// <summary>Drop-down list cells over the style's DataSource / DisplayMember / ValueMember.</summary>
+	public class GridComboBoxCellModel : GridCellModelBase
+	{
+		public GridComboBoxCellModel(GridModel grid) : base(grid) { }
+		protected internal override DataGridViewColumn CreateColumn(GridBoundColumn column, Type valueType)
+		{
+			GridStyleInfo s = column.StyleInfo;
+			DataGridViewComboBoxColumn c = new DataGridViewComboBoxColumn { CellTemplate = new GridComboBoxCell(), DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton, FlatStyle = FlatStyle.Flat };
+			if (s.DataSource != null)
+			{
+				c.DisplayMember = s.DisplayMember;
+				c.ValueMember = s.ValueMember ?? s.DisplayMember;
+				c.DataSource = s.DataSource;
+			}
+			return c;
+		}
+	}
+
+	/// <summary>A combo-box cell that shows a value by its display member and parses the chosen text back to the value.</summary>
+	internal class GridComboBoxCell : DataGridViewComboBoxCell
+	{
+		private object Map(object key, string from, string to)
+		{
+			IList list = DataSource is IListSource ? ((IListSource)DataSource).GetList() : DataSource as IList;
+			if (list == null || string.IsNullOrEmpty(from) || string.IsNullOrEmpty(to) || key == null || key == DBNull.Value) return null;
+			foreach (object item in list)
+			{
+				PropertyDescriptorCollection pdc = TypeDescriptor.GetProperties(item);
+				if (Equals(Convert.ToString(pdc[from].GetValue(item)), Convert.ToString(key))) return pdc[to].GetValue(item);
+			}
+			return null;
+		}
+
+		protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+		{
+			return Convert.ToString(Map(value, ValueMember, DisplayMember) ?? (value == DBNull.Value ? "" : value));
+		}
+
+		public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+		{
+			object v = Map(formattedValue, DisplayMember, ValueMember);
+			if (v != null) return v;
+			return formattedValue == null || formattedValue.ToString().Length == 0 ? (object)DBNull.Value : formattedValue;
+		}
+	}
+
+	public class GridCheckBoxCellModel : GridCellModelBase
+	{
+		public GridCheckBoxCellModel(GridModel grid) : base(grid) { }
+		protected internal override DataGridViewColumn CreateColumn(GridBoundColumn column, Type valueType)
+		{
+			DataGridViewCheckBoxColumn c = new DataGridViewCheckBoxColumn();
+			if (valueType != typeof(bool) && valueType.IsPrimitive) { c.TrueValue = Convert.ChangeType(1, valueType); c.FalseValue = Convert.ChangeType(0, valueType); }
+			return c;
+		}
+	}
+
+	/// <summary>The grid's current cell (grid coordinates).</summary>
+	public class GridCurrentCell
+	{
+		private readonly GridDataBoundGrid _grid;
+		internal GridCurrentCell(GridDataBoundGrid grid) { _grid = grid; Renderer = new GridCellRendererBase(grid); }
+		public int RowIndex { get { return _grid.CurrentCellAddress.Y + 1; } }
+		public int ColIndex { get { return _grid.CurrentCellAddress.X + 1; } }
+		public bool HasCurrentCell { get { return _grid.CurrentCellAddress.Y >= 0; } }
+		public bool IsEditing { get { return _grid.IsCurrentCellInEditMode; } }
+		public GridCellRendererBase Renderer { get; }
+	}
+
+	public class GridCellRendererBase
+	{
+		private readonly DataGridView _grid;
+		internal GridCellRendererBase(DataGridView grid) { _grid = grid; }
+		/// <summary>The value in the current cell's editing control.</summary>
+		public object ControlValue
+		{
+			get
+			{
+				ComboBox cb = _grid.EditingControl as ComboBox;
+				if (cb != null) return cb.SelectedValue ?? cb.Text;
+				if (_grid.EditingControl != null) return _grid.EditingControl.Text;
+				return _grid.CurrentCell?.EditedFormattedValue;
+			}
+		}
+	}
+
+	/// <summary>The binding of the grid to its list.</summary>
+	public class GridModelDataBinder
+	{
+		private readonly GridDataBoundGrid _grid;
+		internal GridModelDataBinder(GridDataBoundGrid grid) { _grid = grid; }
+		public bool IsEditing
+		{
+			get
+			{
+				DataRowView drv = _grid.CurrentRow?.DataBoundItem as DataRowView;
+				return _grid.IsCurrentRowDirty || (drv != null && (drv.IsEdit || drv.IsNew));
+			}
+		}
+		public bool IsAppendRow { get { return _grid.CurrentRow != null && _grid.CurrentRow.IsNewRow; } }
+		public int CurrentPosition { get { return _grid.BindingContext[_grid.DataSource, _grid.DataMember].Position; } }
+		public event EventHandler EditModeChanged;
+		internal void RaiseEditModeChanged() { EditModeChanged?.Invoke(this, EventArgs.Empty); }
+	}
+
+	/// <summary>A column of a GridDataBoundGrid, bound to the list property named by MappingName.</summary>
+	public class GridBoundColumn
+	{
+		public string HeaderText { get; set; }
+		public string MappingName { get; set; }
+		public bool ReadOnly { get; set; }
+		public object Tag { get; set; }
+		public GridStyleInfo StyleInfo { get; } = new GridStyleInfo();
+	}
+
+	public class GridBoundColumnsCollection : Collection<GridBoundColumn>
+	{
+		private readonly GridDataBoundGrid _grid;
+		internal GridBoundColumnsCollection(GridDataBoundGrid grid) { _grid = grid; }
+		public void AddRange(GridBoundColumn[] columns) { foreach (GridBoundColumn c in columns) Items.Add(c); _grid.RefreshColumns(); }
+		protected override void InsertItem(int index, GridBoundColumn item) { base.InsertItem(index, item); _grid.RefreshColumns(); }
+		protected override void RemoveItem(int index) { base.RemoveItem(index); _grid.RefreshColumns(); }
+	}
+
+	/// <summary>A range of grid cells; only whole rows here.</summary>
+	public class GridRangeInfo
+	{
+		private GridRangeInfo(int top, int bottom) { Top = top; Bottom = bottom; }
+		public int Top { get; }
+		public int Bottom { get; }
+		public static GridRangeInfo Row(int rowIndex) { return new GridRangeInfo(rowIndex, rowIndex); }
+	}
+
+	public delegate void GridQueryCellInfoEventHandler(object sender, GridQueryCellInfoEventArgs e);
+	public class GridQueryCellInfoEventArgs : EventArgs
+	{
+		public GridQueryCellInfoEventArgs(int rowIndex, int colIndex, GridStyleInfo style) { RowIndex = rowIndex; ColIndex = colIndex; Style = style; }
+		public int RowIndex { get; }
+		public int ColIndex { get; }
+		public GridStyleInfo Style { get; }
+	}
+
+	public delegate void GridCurrentCellActivatingEventHandler(object sender, GridCurrentCellActivatingEventArgs e);
+	public class GridCurrentCellActivatingEventArgs : CancelEventArgs
+	{
+		public GridCurrentCellActivatingEventArgs(int rowIndex, int colIndex) { RowIndex = rowIndex; ColIndex = colIndex; }
+		public int RowIndex { get; }
+		public int ColIndex { get; }
+	}
+
+	public delegate void GridCurrentCellMovedEventHandler(object sender, GridCurrentCellMovedEventArgs e);
+	public class GridCurrentCellMovedEventArgs : EventArgs { }
+
+	public delegate void GridRowEventHandler(object sender, GridRowEventArgs e);
+	public class GridRowEventArgs : CancelEventArgs
+	{
+		public GridRowEventArgs(int rowIndex, bool isAddNew) { RowIndex = rowIndex; IsAddNew = isAddNew; }
+		public int RowIndex { get; }
+		public bool IsAddNew { get; }
+	}
+
+	public delegate void GridRowRangeEventHandler(object sender, GridRowRangeEventArgs e);
+	public class GridRowRangeEventArgs : CancelEventArgs
+	{
+		public GridRowRangeEventArgs(int from, int to) { From = from; To = to; }
+		public int From { get; }
+		public int To { get; }
+	}
+
+	[Flags]
+	public enum GridControllerOptions { None = 0, ClickCells = 1, DragSelectRowOrColumn = 2, ResizeCells = 4, SelectCells = 8, DragColumnHeader = 16, ExcelLikeSelection = 32, ExcelMouseSelection = 64, Clipboard = 128, FAST_DATAREPLACE = 256 }
+	public enum GridShowCurrentCellBorder { AlwaysVisible, GrayWhenLostFocus, RemoveCurrentCellBorder, HideFocusWhenEnabled, GreenWhenActive }
+	public enum GridSortBehavior { None, SingleClick, DoubleClick, Prefix }
+	public enum GridRangeOptions { None }
+	public enum GridHorizontalAlignment { Left, Center, Right }
+	public enum GridDropDownStyle { Editable, Exclusive, DropDownList, AutoComplete }
+	public enum GridShowButtons { Hide, Show, ShowCurrentRow, ShowCurrentCell }
+}
+
+namespace Syncfusion.Windows.Forms.Grid.Grouping
+{
+	/// <summary>Only named by a using directive.</summary>
+	internal class NamespacePlaceholder { }
+}
