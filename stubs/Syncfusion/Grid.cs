@@ -15,7 +15,6 @@ namespace Syncfusion.Windows.Forms.Grid
 	public class GridDataBoundGrid : DataGridView
 	{
 		private readonly HashSet<long> _querying = new HashSet<long>();
-		private GridRowRangeEventArgs _deleting;
 		private bool _wasEditing, _changing;
 
 		public GridDataBoundGrid()
@@ -76,6 +75,8 @@ namespace Syncfusion.Windows.Forms.Grid
 
 		private void BuildColumns(object source)
 		{
+			Dictionary<string, int> widths = new Dictionary<string, int>();
+			foreach (DataGridViewColumn old in Columns) if (old.AutoSizeMode == DataGridViewAutoSizeColumnMode.None) widths[old.Name] = old.Width;
 			Columns.Clear();
 			if (source == null) return;
 			PropertyDescriptorCollection props = BindingContext[source, DataMember ?? ""].GetItemProperties();
@@ -98,7 +99,9 @@ namespace Syncfusion.Windows.Forms.Grid
 				if (s.HorizontalAlignment == GridHorizontalAlignment.Right) c.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 				else if (s.HorizontalAlignment == GridHorizontalAlignment.Center) c.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 				c.DefaultCellStyle.WrapMode = s.WrapText ? DataGridViewTriState.True : DataGridViewTriState.False;
-				if (s.AutoSize) c.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+				int width;
+				if (widths.TryGetValue(c.Name, out width)) { c.AutoSizeMode = DataGridViewAutoSizeColumnMode.None; c.Width = width; }
+				else if (s.AutoSize) c.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
 				Columns.Add(c);
 			}
 		}
@@ -226,7 +229,7 @@ namespace Syncfusion.Windows.Forms.Grid
 		protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
 		{
 			int row = CurrentCellAddress.Y;
-			if (RowLeave != null && row >= 0 && row != rowIndex && row < Rows.Count)
+			if (RowLeave != null && row >= 0 && rowIndex >= 0 && row != rowIndex && row < Rows.Count)
 			{
 				DataRowView drv = Rows[row].DataBoundItem as DataRowView;
 				GridRowEventArgs a = new GridRowEventArgs(row + 1, drv != null && drv.IsNew);
@@ -247,19 +250,21 @@ namespace Syncfusion.Windows.Forms.Grid
 			CheckEditMode();
 		}
 
-		protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
+		/// <summary>Delete on selected rows: RowsDeleting (cancelable), the rows removed from the list, RowsDeleted.</summary>
+		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 		{
-			base.OnUserDeletingRow(e);
-			_deleting = new GridRowRangeEventArgs(e.Row.Index + 1, e.Row.Index + 1);
-			RowsDeleting?.Invoke(this, _deleting);
-			e.Cancel |= _deleting.Cancel;
-		}
-
-		protected override void OnUserDeletedRow(DataGridViewRowEventArgs e)
-		{
-			base.OnUserDeletedRow(e);
-			if (_deleting != null) RowsDeleted?.Invoke(this, _deleting);
-			_deleting = null;
+			if (e.KeyCode != Keys.Delete || IsCurrentCellInEditMode || !AllowUserToDeleteRows || SelectedRows.Count == 0) return base.ProcessDataGridViewKey(e);
+			List<int> rows = new List<int>();
+			foreach (DataGridViewRow r in SelectedRows) if (!r.IsNewRow) rows.Add(r.Index);
+			if (rows.Count == 0) return true;
+			rows.Sort();
+			GridRowRangeEventArgs a = new GridRowRangeEventArgs(rows[0] + 1, rows[rows.Count - 1] + 1);
+			RowsDeleting?.Invoke(this, a);
+			if (a.Cancel) return true;
+			CurrencyManager cm = (CurrencyManager)BindingContext[base.DataSource, DataMember ?? ""];
+			for (int i = rows.Count - 1; i >= 0; i--) cm.RemoveAt(rows[i]);
+			RowsDeleted?.Invoke(this, a);
+			return true;
 		}
 
 		/// <summary>Display-time data errors (a value missing from a combo's list) show the cell blank, as Syncfusion does.</summary>
@@ -429,8 +434,8 @@ namespace Syncfusion.Windows.Forms.Grid
 	{
 		private readonly GridDataBoundGrid _grid;
 		internal GridCurrentCell(GridDataBoundGrid grid) { _grid = grid; Renderer = new GridCellRendererBase(grid); }
-		public int RowIndex { get { return _grid.CurrentCellAddress.Y + 1; } }
-		public int ColIndex { get { return _grid.CurrentCellAddress.X + 1; } }
+		public int RowIndex { get { return _grid.CurrentCellAddress.Y < 0 ? -1 : _grid.CurrentCellAddress.Y + 1; } }
+		public int ColIndex { get { return _grid.CurrentCellAddress.X < 0 ? -1 : _grid.CurrentCellAddress.X + 1; } }
 		public bool HasCurrentCell { get { return _grid.CurrentCellAddress.Y >= 0; } }
 		public bool IsEditing { get { return _grid.IsCurrentCellInEditMode; } }
 		public GridCellRendererBase Renderer { get; }
