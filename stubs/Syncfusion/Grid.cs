@@ -117,10 +117,7 @@ namespace Syncfusion.Windows.Forms.Grid
 			GridStyleInfo cell = new GridStyleInfo();
 			if (rowIndex == 0 && colIndex > 0 && colIndex <= Columns.Count) cell.CellValue = Columns[colIndex - 1].HeaderText;
 			else if (rowIndex > 0 && rowIndex <= Rows.Count && colIndex > 0 && colIndex <= Columns.Count)
-			{
-				DataGridViewCell dc = Rows[rowIndex - 1].Cells[colIndex - 1];
-				cell.CellValue = dc.IsInEditMode || dc is DataGridViewCheckBoxCell ? ValueOf(dc) : dc.Value;
-			}
+				cell.CellValue = Rows[rowIndex - 1].Cells[colIndex - 1].Value;
 			long key = ((long)rowIndex << 32) | (uint)colIndex;
 			if (_querying.Add(key))
 				try { Model.RaiseQueryCellInfo(new GridQueryCellInfoEventArgs(rowIndex, colIndex, cell)); }
@@ -130,13 +127,6 @@ namespace Syncfusion.Windows.Forms.Grid
 			style.ModifyStyle(cell, Syncfusion.Styles.StyleModifyType.Override);
 			style.Owner = this; style.RowIndex = rowIndex; style.ColIndex = colIndex;
 			return style;
-		}
-
-		private static object ValueOf(DataGridViewCell dc)
-		{
-			object v = dc.EditedFormattedValue;
-			if (dc is DataGridViewCheckBoxCell && v is CheckState) return (CheckState)v == CheckState.Checked;
-			return dc is DataGridViewCheckBoxCell || dc is DataGridViewComboBoxCell ? dc.Value : v;
 		}
 
 		internal void SetCellValue(int rowIndex, int colIndex, object value)
