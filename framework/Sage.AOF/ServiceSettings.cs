@@ -35,6 +35,19 @@ namespace Sage.AOF
             return Find("CommandGroup", name);
         }
 
+        /// <summary>
+        /// The "CommandGroup:Command" that serves an entity's method ("PRData", "GetAllPRDesc"); an unknown one throws.
+        /// </summary>
+        public static string Entity(string name, string method)
+        {
+            XElement entry = _settings.Value.Elements("Entity").FirstOrDefault(e => (string)e.Attribute("Name") == name && (string)e.Attribute("Method") == method);
+            if (entry == null)
+            {
+                throw new ArgumentException(string.Format("No entity {0},{1} in Services.xml.", name, method));
+            }
+            return (string)entry.Attribute("Command");
+        }
+
         private static Type Find(string kind, string name)
         {
             XElement entry = _settings.Value.Elements(kind).FirstOrDefault(e => (string)e.Attribute("Name") == name);
