@@ -36,16 +36,17 @@ namespace Sage.AOF
         }
 
         /// <summary>
-        /// The "CommandGroup:Command" that serves an entity's method ("PRData", "GetAllPRDesc"); an unknown one throws.
+        /// The entry that serves an entity's method ("PRData", "GetAllPRDesc"): a Command ("CommandGroup:Command"), or a Table
+        /// scanned with a Where clause; an unknown one throws.
         /// </summary>
-        public static string Entity(string name, string method)
+        public static XElement Entity(string name, string method)
         {
             XElement entry = _settings.Value.Elements("Entity").FirstOrDefault(e => (string)e.Attribute("Name") == name && (string)e.Attribute("Method") == method);
             if (entry == null)
             {
                 throw new ArgumentException(string.Format("No entity {0},{1} in Services.xml.", name, method));
             }
-            return (string)entry.Attribute("Command");
+            return entry;
         }
 
         private static Type Find(string kind, string name)

@@ -1,8 +1,10 @@
 using System.Collections;
 using System.Data;
+using System.Xml.Linq;
 using Sage.AOF;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
+using Sage.Data.CRE.Transactional;
 
 namespace Sage.Business.AOF
 {
@@ -17,7 +19,8 @@ namespace Sage.Business.AOF
     }
 
     /// <summary>
-    /// Hands out the entity service of a session.
+    /// Hands out the entity service of a session: it serves each entity method from what Services.xml names for it, a
+    /// command of a command group (a stored procedure) or a scan of a table.
     /// </summary>
     public static class EntityServiceFactory
     {
@@ -45,6 +48,18 @@ namespace Sage.Business.AOF
 
             public DataSet GetEntity(string entityName, string methodName, Hashtable inputParams)
             {
+                XElement entry = ServiceSettings.Entity(entityName, methodName);
+                if (entry.Attribute("Table") != null)
+                {
+                    Hashtable parameters = new Hashtable();
+                    foreach (DictionaryEntry p in inputParams ?? new Hashtable())
+                    {
+                        parameters["__param" + ((string)p.Key).TrimStart('@')] = p.Value;
+                    }
+                    DataSet result = new DataSet(entityName);
+                    result.Tables.Add(new CompanyDataBridge(CompanyDatabase.Open(CompanyDataFolder)).ExecuteScan((string)entry.Attribute("Table"), (string)entry.Attribute("Where") ?? "", parameters, null, null, null, LockAction.None, (string)entry.Attribute("OrderBy")));
+                    return result;
+                }
                 WorkingSet workingSet = Run(new GetDataAgent { ParentDataSetName = entityName, ResultingTableName = methodName }, entityName, methodName, inputParams);
                 return (DataSet)workingSet.GetValue(entityName);
             }
@@ -56,7 +71,7 @@ namespace Sage.Business.AOF
 
             private WorkingSet Run(DataAgent agent, string entityName, string methodName, Hashtable inputParams)
             {
-                string[] command = ServiceSettings.Entity(entityName, methodName).Split(':');
+                string[] command = ((string)ServiceSettings.Entity(entityName, methodName).Attribute("Command")).Split(':');
                 agent.CommandGroup = command[0];
                 agent.Command = command[1];
                 WorkingSet workingSet = new WorkingSet();

@@ -4,7 +4,6 @@ using Syncfusion.Windows.Forms.Grid;
 using Sage.Windows.Forms.AOF;
 using Sage.Windows.Forms.CRE.Payroll;
 using Sage.Windows.Forms.AOF.STO;
-using Sage.Windows.Forms.AOF.Toolbox;
 using Sage.Windows.Forms.CRE.Controls;
 
 namespace Sage.Windows.Forms.CRE.Payroll.Employees
