@@ -1,4 +1,6 @@
 using System.Collections;
+using System.Collections.Generic;
+using Sage.Messaging;
 
 namespace Sage.AOF
 {
@@ -21,6 +23,8 @@ namespace Sage.AOF
     public class WorkingSet
     {
         private readonly Hashtable _values = new Hashtable();
+        private readonly Dictionary<WorkingSetScope, IMessageBoard> _boards = new Dictionary<WorkingSetScope, IMessageBoard>();
+        private static readonly Dictionary<WorkingSetScope, IMessageBoard> _sharedBoards = new Dictionary<WorkingSetScope, IMessageBoard>();
 
         public bool Contains(string key)
         {
@@ -49,6 +53,24 @@ namespace Sage.AOF
         public void AddValue(string key, object value)
         {
             _values.Add(key, value);
+        }
+
+        /// <summary>
+        /// The message board of a scope: one for the whole program for Application, Shared and Session, else this working set's own.
+        /// </summary>
+        public IMessageBoard MessageBoard(WorkingSetScope scope = WorkingSetScope.Request)
+        {
+            bool shared = scope == WorkingSetScope.Application || scope == WorkingSetScope.Shared || scope == WorkingSetScope.Session;
+            Dictionary<WorkingSetScope, IMessageBoard> boards = shared ? _sharedBoards : _boards;
+            lock (boards)
+            {
+                IMessageBoard board;
+                if (!boards.TryGetValue(scope, out board))
+                {
+                    boards[scope] = board = new Sage.Messaging.MessageBoard();
+                }
+                return board;
+            }
         }
     }
 }
