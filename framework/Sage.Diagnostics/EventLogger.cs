@@ -25,5 +25,13 @@ namespace Sage.Diagnostics
         {
             Trace.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} {1}: {2}", type, source, message));
         }
+
+        /// <summary>
+        /// Writes an exception as an error event.
+        /// </summary>
+        public static void LogException(Exception exception)
+        {
+            WriteMessage(exception.Source ?? "", exception.ToString(), MessageType.Error);
+        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using Sage.AOF;
 using System.Reflection;
-using Sage.AOF.Agents;
 
 
 namespace Sage.Business.CRE.ProjectManagement

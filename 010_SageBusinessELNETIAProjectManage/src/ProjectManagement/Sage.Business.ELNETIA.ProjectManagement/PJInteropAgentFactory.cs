@@ -1,5 +1,4 @@
 using Sage.AOF;
-using Sage.AOF.Agents;
 
 namespace Sage.Business.CRE.ProjectManagement
 {

@@ -1,12 +1,9 @@
 using System;
 using Sage.AOF;
-using Sage.AOF.Agents;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Serialization;
 using System.Windows.Forms;
 using System.Data;
-using Sage.Windows.Forms.CRE.Shared;
 using Sage.Business.CRE;
 
 namespace Sage.Business.CRE.ProjectManagement

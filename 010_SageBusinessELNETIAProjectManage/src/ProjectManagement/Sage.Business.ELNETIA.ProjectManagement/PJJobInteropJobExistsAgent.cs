@@ -1,8 +1,6 @@
 using System;
 using Sage.AOF;
-using Sage.AOF.Agents;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Serialization;
 using System.Windows.Forms;
 using System.Data;
 using System.Runtime.InteropServices;
