@@ -27,6 +27,14 @@ namespace Sage.Business.AOF
         }
 
         /// <summary>
+        /// Runs "Service:Command" with the given parameters and returns the working set value of one result key.
+        /// </summary>
+        public Hashtable ExecuteAndReturn(string serviceCommand, Hashtable parameters, string resultKey)
+        {
+            return ExecuteAndReturn(serviceCommand, parameters, new[] { resultKey });
+        }
+
+        /// <summary>
         /// Runs "Service:Command" with the given parameters and returns the working set values of the result keys.
         /// </summary>
         public Hashtable ExecuteAndReturn(string serviceCommand, Hashtable parameters, string[] resultKeys)

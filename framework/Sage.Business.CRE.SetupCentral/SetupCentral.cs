@@ -132,6 +132,15 @@ namespace Sage.Business.CRE.SetupCentral
 
         public string GLBaseAccountsDataTableName { get; set; }
 
+        /// <summary>
+        /// The same table, by the name of the general ledger's full accounts table.
+        /// </summary>
+        public string GLFullAccountsDataTableName
+        {
+            get { return GLBaseAccountsDataTableName; }
+            set { GLBaseAccountsDataTableName = value; }
+        }
+
         protected override void OnActivate()
         {
             DataTable table = WorkingSetTables.Find(workingSet, DataSetName, DataTableName);

@@ -20,7 +20,11 @@ namespace Sage.Business.CRE
         /// </summary>
         public enum RowDeletionManagement
         {
-            RemoveAfterSave
+            RemoveAfterSave,
+            SetDeletedValueIfRowNotNew,
+            DetectAndManage,
+            DeleteSourceRowsWhenValueChanges,
+            DeleteOnSourceDeletion
         }
 
         public string SourceTableName { get; set; }
@@ -39,16 +43,14 @@ namespace Sage.Business.CRE
             {
                 return;
             }
-            table.TableNewRow += (sender, e) =>
+            // As the columns' defaults: a new row takes them without column change events, which other agents' rules would see.
+            foreach (ColumnSchema column in schema.Columns.Where(c => table.Columns.Contains(c.Name) && c.Type != typeof(DateTime)))
             {
-                foreach (ColumnSchema column in schema.Columns.Where(c => table.Columns.Contains(c.Name) && c.Type != typeof(DateTime)))
+                if (table.Columns[column.Name].DefaultValue == DBNull.Value && table.Columns[column.Name].DataType == column.Type)
                 {
-                    if (e.Row.IsNull(column.Name))
-                    {
-                        e.Row[column.Name] = column.EmptyValue();
-                    }
+                    table.Columns[column.Name].DefaultValue = column.EmptyValue();
                 }
-            };
+            }
         }
     }
 
@@ -59,6 +61,24 @@ namespace Sage.Business.CRE
     public class UniqueIDValidationAgent : Agent
     {
         private readonly Hashtable _parameterMap = new Hashtable();
+        private readonly List<string> _keySegments = new List<string>();
+        private readonly List<string> _additionalRequiredKeySegments = new List<string>();
+
+        /// <summary>
+        /// The columns that make up the ID.
+        /// </summary>
+        public List<string> KeySegments
+        {
+            get { return _keySegments; }
+        }
+
+        /// <summary>
+        /// The columns a row must have filled to be added.
+        /// </summary>
+        public List<string> AdditionalRequiredKeySegments
+        {
+            get { return _additionalRequiredKeySegments; }
+        }
 
         public string DataSetName { get; set; }
 
@@ -83,6 +103,14 @@ namespace Sage.Business.CRE
             if (table != null)
             {
                 table.ColumnChanging += Table_ColumnChanging;
+                table.RowChanging += (sender, e) =>
+                {
+                    string empty = _additionalRequiredKeySegments.FirstOrDefault(c => e.Action == DataRowAction.Add && Convert.ToString(e.Row[c]).Trim().Length == 0);
+                    if (empty != null)
+                    {
+                        throw new RowColumnException(e.Row, empty, empty + " is required.", DataRowAction.Add);
+                    }
+                };
             }
         }
 
@@ -129,6 +157,34 @@ namespace Sage.Business.CRE
 
         public string DataTableName { get; set; }
 
+        private readonly Hashtable _signedNumericOverrides = new Hashtable();
+        private readonly Hashtable _maximumValueOverrides = new Hashtable();
+        private readonly System.Collections.Specialized.StringCollection _additionalRequiredFields = new System.Collections.Specialized.StringCollection();
+
+        /// <summary>
+        /// Numeric columns whose sign the dictionary overrides: false refuses negative values.
+        /// </summary>
+        public Hashtable SignedNumericOverrides
+        {
+            get { return _signedNumericOverrides; }
+        }
+
+        /// <summary>
+        /// The greatest value of numeric columns, where the dictionary's is overridden.
+        /// </summary>
+        public Hashtable MaximumValueOverrides
+        {
+            get { return _maximumValueOverrides; }
+        }
+
+        /// <summary>
+        /// Columns beside the key that an added or changed row must have filled.
+        /// </summary>
+        public System.Collections.Specialized.StringCollection AdditionalRequiredFields
+        {
+            get { return _additionalRequiredFields; }
+        }
+
         protected TableSchema Schema
         {
             get { return CompanySchema.Instance.FindTable(SourceTableName); }
@@ -147,7 +203,7 @@ namespace Sage.Business.CRE
                 foreach (DataColumn column in table.Columns)
                 {
                     Validate(row, column.ColumnName, row[column]);
-                    if (key.Contains(column.ColumnName) && Convert.ToString(row[column]).Trim().Length == 0)
+                    if ((key.Contains(column.ColumnName) || _additionalRequiredFields.Contains(column.ColumnName)) && Convert.ToString(row[column]).Trim().Length == 0)
                     {
                         throw new RowColumnException(row, column.ColumnName, column.ColumnName + " is required.", DataRowAction.Change);
                     }
@@ -165,6 +221,19 @@ namespace Sage.Business.CRE
             if (column != null && column.Length > 0 && text != null && text.Length > column.Length)
             {
                 throw new RowColumnException(row, columnName, string.Format("{0} holds at most {1} characters.", columnName, column.Length), DataRowAction.Change);
+            }
+            if (value is string || value is bool || value is DateTime || value is DBNull || !(value is IConvertible))
+            {
+                return;
+            }
+            double number = Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
+            if (number < 0 && false.Equals(_signedNumericOverrides[columnName]))
+            {
+                throw new RowColumnException(row, columnName, string.Format("{0} cannot be negative.", columnName), DataRowAction.Change);
+            }
+            if (_maximumValueOverrides.ContainsKey(columnName) && number > Convert.ToDouble(_maximumValueOverrides[columnName], System.Globalization.CultureInfo.InvariantCulture))
+            {
+                throw new RowColumnException(row, columnName, string.Format("{0} cannot be greater than {1}.", columnName, _maximumValueOverrides[columnName]), DataRowAction.Change);
             }
         }
     }

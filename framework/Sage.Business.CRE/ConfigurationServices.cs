@@ -26,9 +26,20 @@ namespace Sage.Business.CRE
             }
         }
 
+        /// <summary>
+        /// ApplicationInstalled(@abbr) sets "ApplicationInstalled": whether the control file has the application.
+        /// </summary>
+        private sealed class ApplicationInstalledAgent : Agent
+        {
+            protected override void OnActivate()
+            {
+                workingSet.SetValue("ApplicationInstalled", Count(CompanyDatabase.Open(Folder(workingSet)), "SELECT COUNT(*) FROM [TS_CONTROL_FILE] WHERE [APPABBR] = @1", workingSet.GetValue("@abbr")) > 0);
+            }
+        }
+
         public IAgent GetAgent(string agentId)
         {
-            return agentId == "FileExists" ? new FileExistsAgent() : null;
+            return agentId == "FileExists" ? new FileExistsAgent() : agentId == "ApplicationInstalled" ? new ApplicationInstalledAgent() : null;
         }
 
         internal static string Folder(WorkingSet workingSet)

@@ -37,6 +37,11 @@ namespace Sage.Business.Shared
             get { return _returnParams; }
         }
 
+        /// <summary>
+        /// Whether the return params are copied back into the caller's working set (the default).
+        /// </summary>
+        public bool ExportReturnParams { get; set; } = true;
+
         protected override void OnActivate()
         {
             Call(workingSet);
@@ -59,7 +64,7 @@ namespace Sage.Business.Shared
                 .ExecuteAndReturn(Service + ":" + Command, parameters, _returnParams.Cast<string>().Concat(resultKeys).ToArray());
             foreach (string name in _returnParams)
             {
-                if (results[name] != null)
+                if (ExportReturnParams && results[name] != null)
                 {
                     caller.SetValue(name, results[name]);
                 }

@@ -38,12 +38,30 @@ namespace Sage.Data.AOF
     public class RowColumnException : Exception
     {
         public RowColumnException(DataRow row, string columnName, string message, DataRowAction action)
+            : this(row, columnName, message, action, MessageType.Error)
+        {
+        }
+
+        public RowColumnException(DataRow row, string columnName, string message, DataRowAction action, MessageType type)
             : base(message)
         {
             Row = row;
             ColumnName = columnName;
             Action = action;
+            Type = type;
         }
+
+        /// <summary>
+        /// How a refused value is reported.
+        /// </summary>
+        public enum MessageType
+        {
+            Error,
+            Warning,
+            Information
+        }
+
+        public MessageType Type { get; private set; }
 
         public DataRow Row { get; private set; }
 

@@ -6,6 +6,7 @@ namespace Sage.ELNETIA.GeneralLedger.Public
     public static class GLServiceConstants
     {
         public const string AccountingPeriodTableName = "GLAccountingPeriods";
+        public const string AccountsTableName = "GLAccounts";
         public const string FiscalYearEnd = "FiscalYearEnd";
         public const string IntercompanyAccountsTableName = "GLIntercompanyAccounts";
         public const string IntercompanyPayableBaseAccount = "IntercompanyPayableBaseAccount";

@@ -3,9 +3,7 @@ using System.Data;
 
 using Sage.Business.CRE.Payroll.Common;
 using Sage.AOF;
-using Sage.AOF.DetailReporting;
 using Sage.Business.AOF;
-using Sage.AOF.UIActivation;
 using Sage.Business.Shared;
 using Sage.Business.CRE.SetupCentral;
 using Sage.Business.CRE.Payroll;

@@ -5,15 +5,10 @@ using System.Text;
 using Sage.Business.CRE.Payroll.Common;
 using Sage.ELNETIA.Payroll.Public;
 using Sage.AOF;
-using Sage.AOF.DetailReporting;
-using Sage.AOF.Scripting;
-using Sage.AOF.Security;
 using Sage.Business.Shared;
 using Sage.Data.AOF;
 using Sage.Business.AOF;
-using Sage.Data.Shared;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
 
 namespace Sage.Business.CRE.Payroll.Agents
 {

@@ -3,16 +3,10 @@ using System.Xml.XPath;
 using Sage.AOF;
 using Sage.Data;
 using Sage.Data.AOF;
-using Sage.Data.Shared;
 using Sage.Business.AOF;
 using Sage.Business.Shared;
-using Sage.AOF.Scripting;
-using Sage.AOF.Security;
-using Sage.AOF.DetailReporting;
 using Sage.Business.CRE.Payroll.Common;
-using Sage.Business.CRE.Connect.Services;
 using Sage.Business.CRE.Payroll.Agents;
-using Sage.Business.CRE.Connect.Services.Agents;
 
 namespace Sage.Business.CRE.Payroll.AgentFactories
 {

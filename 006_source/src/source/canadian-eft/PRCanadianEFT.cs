@@ -1,6 +1,4 @@
 using System;
-using Sage.CommFin.Data.UI;
-using Sage.Data.SQLAccess;
 using System.Runtime.InteropServices;
 using Sage.Business.CRE.ElectronicFundsTransfer;
 using Sage.ELNETIA.Payroll.Public;

@@ -4,7 +4,7 @@ using Sage.Data.AOF;
 using Sage.Business.CRE.Payroll.Agents;
 using Sage.Business.CRE.Payroll.AgentFactories;
 using Sage.Business.Shared;
-using Sage.Business.CRE.FormattingService;
+using FormattingService = Sage.Business.CRE.FormattingService;
 using Sage.Logging;
 using Sage.Data.MetaData;
 

@@ -2,9 +2,7 @@ using System;
 
 using Sage.Business.CRE.Payroll.Common;
 using Sage.AOF;
-using Sage.AOF.DetailReporting;
 using Sage.Business.AOF;
-using Sage.AOF.UIActivation;
 using Sage.Business.Shared;
 using Sage.Business.CRE.SetupCentral;
 using Sage.Business.CRE.Payroll;
@@ -44,6 +42,18 @@ namespace Sage.Business.CRE.Payroll
         protected static GetDataAgent NewGetDataAgent(string strCommand, string strTableName)
         {
             return NewGetDataAgent("CRE_PR_DbCommands", strCommand, strTableName, "PRData");
+        }
+
+        /// <summary>
+        /// Get GetDataAgent configuration with default DataSetName (PRData).
+        /// </summary>
+        /// <param name="strCommandGroup">CommandGroup.</param>
+        /// <param name="strCommand">Command.</param>
+        /// <param name="strTableName">ResultingTableName and DataTableName.</param>
+        /// <returns>The GetDataAgent.</returns>
+        protected static GetDataAgent NewGetDataAgent(string strCommandGroup, string strCommand, string strTableName)
+        {
+            return NewGetDataAgent(strCommandGroup, strCommand, strTableName, "PRData");
         }
 
         /// <summary>
@@ -167,7 +177,7 @@ namespace Sage.Business.CRE.Payroll
 		/// <param name="strTableName">Return Table name.</param>
 		/// <param name="tableColumns">Return Table's columns.</param>
 		/// <returns>The CustomFileConfigLoaderAgent</returns>
-		protected static IAgent NewCustomFileConfigLoaderAgent(string strUpdateID, string strFileAbbr, String sourceTableName, string strTableName, string[] tableColumns)
+		protected static IAgent NewCustomFileConfigLoaderAgent(string strUpdateID, string strFileAbbr, String sourceTableName, string strTableName, params string[] tableColumns)
 		{
 			Sage.Business.CRE.SetupCentral.CustomFileConfigLoaderAgent agent = new Sage.Business.CRE.SetupCentral.CustomFileConfigLoaderAgent();
 			agent.SourceTableName = sourceTableName;

@@ -1,7 +1,6 @@
 using Sage.AOF;
 using Sage.Data.AOF;
 using Sage.ELNETIA.Payroll.Public;
-using Sage.ELNETIA.Public;
 using Sage.Business.CRE.Payroll.Agents;
 
 namespace Sage.Business.CRE.Payroll.AgentFactories
