@@ -46,9 +46,13 @@ namespace Sage.Windows.Forms.AOF.STO
 
         private static string Literal(GridDataBoundGrid grid, int rowIndex, string column)
         {
-            DataGridViewColumn c = grid.Columns[column];
-            object value = c != null && rowIndex > 0 && rowIndex <= grid.Rows.Count ? grid.Rows[rowIndex - 1].Cells[c.Index].Value : null;
-            Type type = c != null && c.ValueType != null ? Nullable.GetUnderlyingType(c.ValueType) ?? c.ValueType : typeof(string);
+            DataRowView item = rowIndex > 0 && rowIndex <= grid.Rows.Count ? grid.Rows[rowIndex - 1].DataBoundItem as DataRowView : null;
+            if (item == null || !item.Row.Table.Columns.Contains(column))
+            {
+                return "NULL";
+            }
+            Type type = item.Row.Table.Columns[column].DataType;
+            object value = grid.Rows[rowIndex - 1].Cells[column].Value;
             if (type == typeof(bool))
             {
                 return true.Equals(value) ? "true" : "false";

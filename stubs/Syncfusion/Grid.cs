@@ -81,6 +81,7 @@ namespace Syncfusion.Windows.Forms.Grid
 			if (source == null) return;
 			PropertyDescriptorCollection props = BindingContext[source, DataMember ?? ""].GetItemProperties();
 			List<GridBoundColumn> bound = new List<GridBoundColumn>(GridBoundColumns);
+			List<DataGridViewColumn> autoSized = new List<DataGridViewColumn>();
 			if (bound.Count == 0)
 				foreach (PropertyDescriptor pd in props) bound.Add(new GridBoundColumn { MappingName = pd.Name, HeaderText = pd.Name });
 			foreach (GridBoundColumn bc in bound)
@@ -101,9 +102,11 @@ namespace Syncfusion.Windows.Forms.Grid
 				c.DefaultCellStyle.WrapMode = s.WrapText ? DataGridViewTriState.True : DataGridViewTriState.False;
 				int width;
 				if (widths.TryGetValue(c.Name, out width)) { c.AutoSizeMode = DataGridViewAutoSizeColumnMode.None; c.Width = width; }
-				else if (s.AutoSize) c.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
 				Columns.Add(c);
+				if (s.AutoSize && !widths.ContainsKey(c.Name)) autoSized.Add(c);
 			}
+			// Mono sizes auto-sized columns on each Add, before the rows hold the new column's cells: size them once all are in.
+			foreach (DataGridViewColumn c in autoSized) c.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
 		}
 
 		internal GridBoundColumn BoundColumnAt(int colIndex)
@@ -176,10 +179,15 @@ namespace Syncfusion.Windows.Forms.Grid
 			GridBoundColumn bc = BoundColumnAt(CurrentCell.ColIndex);
 			TextBox tb = e.Control as TextBox;
 			if (tb != null && bc != null) tb.CharacterCasing = bc.StyleInfo.CharacterCasing;
-			e.Control.TextChanged -= EditingControl_TextChanged;
-			e.Control.TextChanged += EditingControl_TextChanged;
+			// A combo box's own selection changes as it is set up for the cell (Mono selects the first item): only the user's choice counts.
 			ComboBox cb = e.Control as ComboBox;
-			if (cb != null) { cb.SelectedIndexChanged -= EditingControl_TextChanged; cb.SelectedIndexChanged += EditingControl_TextChanged; }
+			if (cb != null)
+			{
+				cb.SelectionChangeCommitted -= EditingControl_TextChanged; cb.SelectionChangeCommitted += EditingControl_TextChanged;
+				object value = base.CurrentCell.Value;
+				if (!string.IsNullOrEmpty(cb.ValueMember) && value != null && value != DBNull.Value) cb.SelectedValue = value;
+			}
+			else { e.Control.TextChanged -= EditingControl_TextChanged; e.Control.TextChanged += EditingControl_TextChanged; }
 			CurrentCellControlGotFocus?.Invoke(this, new ControlEventArgs(e.Control));
 			GridCellModelBase model = bc != null && bc.StyleInfo.CellType != null ? Model.CellModels[bc.StyleInfo.CellType] : null;
 			if (model != null) model.OnEditingControlShowing(e.Control, CurrentCell.RowIndex, CurrentCell.ColIndex);
