@@ -571,7 +571,12 @@ namespace Sage.Windows.Forms.AOF
 
         private static void NumberKeyPress(object sender, KeyPressEventArgs e)
         {
-            GridBoundColumn column = ((IDataGridViewEditingControl)sender).EditingControlDataGridView.CurrentCell.OwningColumn.Tag as GridBoundColumn;
+            Control grid = (Control)sender;
+            while (!(grid is DataGridView))
+            {
+                grid = grid.Parent;
+            }
+            GridBoundColumn column = ((DataGridView)grid).CurrentCell.OwningColumn.Tag as GridBoundColumn;
             if (column == null || column.StyleInfo.CellType != "NumericEdit")
             {
                 return;

@@ -38,7 +38,12 @@ namespace Sage.Windows.Forms.CRE.Controls
             {
                 return;
             }
-            DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)box.EditingControlDataGridView.CurrentCell;
+            Control grid = box.Parent;
+            while (!(grid is DataGridView))
+            {
+                grid = grid.Parent;
+            }
+            DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)((DataGridView)grid).CurrentCell;
             DataTable list = _provider.GridDataSource;
             cell.DataSource = list;
             box.DataSource = list;

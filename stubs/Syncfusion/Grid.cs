@@ -186,6 +186,8 @@ namespace Syncfusion.Windows.Forms.Grid
 				cb.SelectionChangeCommitted -= EditingControl_TextChanged; cb.SelectionChangeCommitted += EditingControl_TextChanged;
 				object value = base.CurrentCell.Value;
 				if (!string.IsNullOrEmpty(cb.ValueMember) && value != null && value != DBNull.Value) cb.SelectedValue = value;
+				((IDataGridViewEditingControl)cb).EditingControlValueChanged = false;
+				NotifyCurrentCellDirty(false);
 			}
 			else { e.Control.TextChanged -= EditingControl_TextChanged; e.Control.TextChanged += EditingControl_TextChanged; }
 			CurrentCellControlGotFocus?.Invoke(this, new ControlEventArgs(e.Control));
@@ -412,7 +414,8 @@ namespace Syncfusion.Windows.Forms.Grid
 		{
 			object v = Map(formattedValue, DisplayMember, ValueMember);
 			if (v != null) return v;
-			return formattedValue == null || formattedValue.ToString().Length == 0 ? (object)DBNull.Value : formattedValue;
+			// No item chosen (a value missing from the list shows blank): the cell keeps its value.
+			return formattedValue == null || formattedValue.ToString().Length == 0 ? (RowIndex >= 0 ? Value ?? DBNull.Value : DBNull.Value) : formattedValue;
 		}
 	}
 
