@@ -49,7 +49,12 @@ namespace Syncfusion.Windows.Forms.Grid
 		public new object DataSource
 		{
 			get { return base.DataSource; }
-			set { base.DataSource = null; BuildColumns(value); base.DataSource = value; }
+			set
+			{
+				base.DataSource = null; BuildColumns(value); base.DataSource = value;
+				// The editor opened while binding shows no value yet: open it again on the bound cell.
+				if (IsCurrentCellInEditMode) { CancelEdit(); EndEdit(); BeginEdit(true); }
+			}
 		}
 
 		/// <summary>Occurs when the user changes the contents of the current cell.</summary>
@@ -184,8 +189,14 @@ namespace Syncfusion.Windows.Forms.Grid
 			if (cb != null)
 			{
 				cb.SelectionChangeCommitted -= EditingControl_TextChanged; cb.SelectionChangeCommitted += EditingControl_TextChanged;
-				object value = base.CurrentCell.Value;
-				if (!string.IsNullOrEmpty(cb.ValueMember) && value != null && value != DBNull.Value) cb.SelectedValue = value;
+				string value = Convert.ToString(base.CurrentCell.Value);
+				int index = -1;
+				for (int i = 0; i < cb.Items.Count && value.Length > 0; i++)
+				{
+					PropertyDescriptor pd = string.IsNullOrEmpty(cb.ValueMember) ? null : TypeDescriptor.GetProperties(cb.Items[i])[cb.ValueMember];
+					if (Convert.ToString(pd != null ? pd.GetValue(cb.Items[i]) : cb.Items[i]) == value) index = i;
+				}
+				cb.SelectedIndex = index;
 				((IDataGridViewEditingControl)cb).EditingControlValueChanged = false;
 				NotifyCurrentCellDirty(false);
 			}
@@ -241,7 +252,13 @@ namespace Syncfusion.Windows.Forms.Grid
 				}
 				if (a.Cancel) return false;
 			}
-			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+			try { return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+			catch (Exception ex) when (!(ex is InvalidOperationException))
+			{
+				// Mono lets a row the list refuses (a rule of the table) escape the move; the grid shows it as a data error and stays.
+				OnDataError(true, new DataGridViewDataErrorEventArgs(ex, Math.Max(CurrentCellAddress.X, 0), Math.Max(row, 0), DataGridViewDataErrorContexts.Commit));
+				return false;
+			}
 		}
 
 		protected override void OnRowValidated(DataGridViewCellEventArgs e)
