@@ -72,7 +72,8 @@ namespace Sage.Business.CRE.SetupCentral
                 ColumnSchema column = schema.Column(name);
                 table.Columns.Add(name, column.Type);
                 XAttribute value = settings == null ? null : settings.Attribute(name);
-                row[name] = value == null ? column.EmptyValue() : column.ToClr(value.Value);
+                // A setting not configured is empty text, else no value (for the agents that prefill it).
+                row[name] = value == null || value.Value.Length == 0 ? (column.Type == typeof(string) ? column.EmptyValue() : DBNull.Value) : column.ToClr(value.Value);
             }
             table.Rows.Add(row);
             table.AcceptChanges();

@@ -113,6 +113,23 @@ namespace Enterprise.Tests.Payroll
         }
 
         [Fact]
+        public void TimeWorkedOnAStateReachesItsSUITaxAndIsWrittenInOneGo()
+        {
+            Run("CreatePRM", null);
+            Insert("PRM_MASTER_EMPLOYEE", "EMPID", "E1", "ENAME", "Smith; Ann");
+            Insert("PRM_MASTER_EMPLOYEE_STATE", "EMPID2", "E1", "E2WORK2", "CA");
+            Insert("PRM_MASTER_EMPLOYEE_TAX", "ETEMPID", "E1", "ETLEV", (short)2, "ETTXID", "CASUI_E");
+            DataSet data = (DataSet)Run("PRGetEmployeeStatesAndTaxesForEnteringTimeWorked", "PRData");
+            DataRow state = data.Tables["PREmployeeStates"].Rows[0];
+            state["E2QREGH"] = 40.0;
+            state["E2QOTH"] = 5.0;
+            Assert.Throws<RowColumnException>(() => state["E2QOTH"] = 99960.0);
+            Assert.Equal("Smith; Ann", state["ENAME"]);
+            Assert.EndsWith("time worked totals: 1 changed", (string)_service.ExecuteAndReturn("PR_Entity_Commands:PRUpdateEmployeeStatesAndTaxesForEnteringTimeWorked", new Hashtable { { "PRData", data } }, "TimeWorkedChangeLog")["TimeWorkedChangeLog"]);
+            Assert.Equal(45.0, Table("GetAllEmployeeTax", "PREmployeeTax").Rows[0]["ETQSUIH"]);
+        }
+
+        [Fact]
         public void ADeductionAmountThatBreaksItsCalculationMethodIsRefused()
         {
             CreateFilesAndIDs();
@@ -148,8 +165,11 @@ namespace Enterprise.Tests.Payroll
         }
 
         [Fact]
-        public void GLAccountsAreKeptInTheConfigurationUntilThePRSFileExistsThenInTheFile()
+        public void SettingsAreKeptInTheConfigurationUntilTheFileExistsThenInTheFile()
         {
+            DataRow periods = Table("GetPRAccountingPeriods", "PRAccountingPeriods").Rows[0];
+            Assert.Equal((ushort)DateTime.Now.Month, periods["CCURMTH"]);
+            Assert.Equal(new DateTime(DateTime.Now.Year, 12, 31), periods["CURYR"]);
             DataSet data = (DataSet)Run("GetPRGLAccounts", "PRData");
             data.Tables["PRGLAccounts"].Rows[0]["HEARN"] = "5000";
             Run("UpdatePRGLAccounts", null, "PRData", data);
