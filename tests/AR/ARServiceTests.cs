@@ -87,6 +87,34 @@ namespace Enterprise.Tests.AR
         }
 
         [Fact]
+        public void AccountingPeriodsFollowTheFiscalYearEndOfTheGeneralLedger()
+        {
+            DataTable periods = new DataTable("GLAccountingPeriods");
+            periods.Columns.Add("FiscalYearEnd", typeof(DateTime));
+            periods.Rows.Add(new DateTime(2026, 12, 31));
+            DataTable arPeriods = ((DataSet)Run("GetARAccountingPeriods", "ARData", "GLAccountingPeriods", periods)).Tables["ARAccountingPeriods"];
+            Assert.Equal(new DateTime(2026, 12, 31), arPeriods.Rows[0]["SYED"]);
+            periods.Rows[0]["FiscalYearEnd"] = new DateTime(2027, 6, 30);
+            Assert.Equal(new DateTime(2027, 6, 30), arPeriods.Rows[0]["SYED"]);
+        }
+
+        [Fact]
+        public void GLPrefillFillsOnlyEmptyAccountsFromTheBaseAccounts()
+        {
+            DataSet arData = new DataSet();
+            DataTable accounts = arData.Tables.Add("ARGLAccounts");
+            accounts.Columns.Add("SARACT");
+            accounts.Columns.Add("SBDACT");
+            accounts.Rows.Add("", "6000");
+            DataTable baseAccounts = arData.Tables.Add("GLBaseAccounts");
+            baseAccounts.Columns.Add("ARAccountsReceivable");
+            baseAccounts.Columns.Add("ARBadDebt");
+            baseAccounts.Rows.Add("1100", "6100");
+            Run("PrefillARGLAccountsFromConfiguration", "ARData", "ARData", arData);
+            Assert.Equal(new object[] { "1100", "6000" }, accounts.Rows[0].ItemArray);
+        }
+
+        [Fact]
         public void NewCustomersReachTheAddressBookAndIdsStayUnique()
         {
             DataSet arData = (DataSet)Run("GetARAllCustomers", "ARData");
