@@ -9,14 +9,4 @@ namespace Sage.Logging
         Warning,
         Error
     }
-
-    /// <summary>
-    /// How much a log entry matters.
-    /// </summary>
-    public enum LogSeverity
-    {
-        Low,
-        Medium,
-        High
-    }
 }
