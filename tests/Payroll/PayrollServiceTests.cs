@@ -141,6 +141,25 @@ namespace Enterprise.Tests.Payroll
             Assert.Equal("EDAMT", refused.ColumnName);
             Assert.Equal("A percent of gross amount can have at most two decimal places.", refused.Message);
             Assert.Equal("Enter the deduction ID first.", Assert.Throws<RowColumnException>(() => deductions.NewRow()["EDAMT"] = 1.0).Message);
+            Assert.Throws<RowColumnException>(() => row["EDBNKI"] = 123456789u);
+            row["EDBNKI"] = 11000015u;
+        }
+
+        [Fact]
+        public void ACanadianEmployeesSocialInsuranceNumberIsChecked()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-CA");
+            try
+            {
+                DataRow employee = Table("GetAllPREmployees", "PREmployee").NewRow();
+                Assert.Contains("not valid", Assert.Throws<RowColumnException>(() => employee["ESIN"] = "046454287").Message);
+                employee["ESIN"] = "046454286";
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
