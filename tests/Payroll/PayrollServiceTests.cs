@@ -113,6 +113,20 @@ namespace Enterprise.Tests.Payroll
         }
 
         [Fact]
+        public void UpdateAllEmployeeDataWritesNothingWhenOnePartIsRefused()
+        {
+            Run("CreatePRM", null);
+            DataSet data = ((DataSet)Run("GetAllEmployeeData", "PRData")).Copy();
+            data.Tables["PREmployee"].Rows.Add(data.Tables["PREmployee"].NewRow().ItemArray);
+            data.Tables["PREmployee"].Rows[0]["EMPID"] = "E1";
+            data.Tables["PREmployee"].Rows[0]["LASTNAME"] = "Smith";
+            data.Tables["PREmployeeStates"].Rows.Add(data.Tables["PREmployeeStates"].NewRow());
+            data.Tables["PREmployeeStates"].Rows[0]["EMPID2"] = "E1";
+            Assert.Equal("E2WORK2", Assert.Throws<RowColumnException>(() => Run("UpdateAllEmployeeData", null, "PRData", data)).ColumnName);
+            Assert.Empty(Table("GetAllPREmployees", "PREmployee").Rows);
+        }
+
+        [Fact]
         public void TimeWorkedOnAStateReachesItsSUITaxAndIsWrittenInOneGo()
         {
             Run("CreatePRM", null);
