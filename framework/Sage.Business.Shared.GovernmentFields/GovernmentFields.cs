@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Linq;
 using Sage.AOF;
-using Sage.Business.CRE;
 using Sage.Data.AOF;
 
 namespace Sage.Business.Shared.GovernmentFields
