@@ -82,6 +82,9 @@ namespace Enterprise.Tests.Payroll
             Assert.Equal(true, _service.ExecuteAndReturn("DataFolderConfigurationService:FileExists", new Hashtable { { "@filename", "system" }, { "@extension", "PRS" } }, "FileExists")["FileExists"]);
             Assert.Single(Table("GetPRControls", "PRControls").Rows);
             Assert.Equal(1, Run("MissingRequiredFields", "MissingRequiredFieldsCount"));
+            Assert.Equal(false, Run("ApplyPRSOverridesIfBLInstalled", "ApplicationInstalled"));
+            Insert("TS_CONTROL_FILE", "APPABBR", "BL");
+            Assert.Equal(true, Run("ApplyPRSOverridesIfBLInstalled", "ApplicationInstalled"));
         }
 
         [Fact]
