@@ -6,7 +6,6 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
    using Sage.CRE300.AccountingCore.Interfaces;
    using Sage.CRE300.AcctgInfrastructure.DataMappers;
    using Sage.Data.CRE;
-   using Sage.Data.CRE.Marshal;
    using Sage.Data.CRE.Transactional;
 
    /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Sage.CRE300.AccountingCore.Interfaces;
 using Sage.CRE300.AccountingCore.Entities;
-using Sage.CRE300.AccountingCore.SearchInterface;
 #region Sage.ERP Using Statements
 
 using Sage.Data.CRE;

@@ -5,7 +5,6 @@ using Sage.CRE300.AccountingCore.Interfaces;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
 using Sage.CRE300.AcctgInfrastructure.DataMappers;
-using Sage.ASBS.Extension;
 
 namespace Sage.CRE300.AcctgInfrastructure.Repositories
 {

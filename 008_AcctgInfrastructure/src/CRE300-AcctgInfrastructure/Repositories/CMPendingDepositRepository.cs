@@ -1,7 +1,6 @@
 using System;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
-using Sage.CRE300.AccountingCore.Metadata;
 using Sage.CRE300.AccountingCore.Interfaces;
 using Sage.CRE300.AccountingCore.Entities;
 using Sage.CRE300.AcctgInfrastructure.DataMappers;

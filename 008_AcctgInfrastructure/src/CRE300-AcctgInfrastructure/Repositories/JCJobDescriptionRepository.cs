@@ -3,7 +3,6 @@ using Sage.Data.CRE.Transactional;
 using Sage.CRE300.AccountingCore.Entities;
 using Sage.CRE300.AccountingCore.Interfaces;
 using Sage.CRE300.AcctgInfrastructure.DataMappers;
-using Sage.ASBS.Extension;
 
 namespace Sage.CRE300.AcctgInfrastructure.Repositories
 {

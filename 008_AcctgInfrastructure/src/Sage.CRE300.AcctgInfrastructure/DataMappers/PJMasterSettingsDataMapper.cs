@@ -4,7 +4,6 @@ using System.Security;
 using Sage.CRE300.AccountingCore;
 using Sage.CRE300.Accounting;
 using Sage.CRE300.AccountingCore.Entities;
-using Sage.Data;
 using Sage.Data.CRE;
 
 namespace Sage.CRE300.AcctgInfrastructure.DataMappers

@@ -2,7 +2,7 @@ using System;
 
 namespace Sage.CRE300.AccountingCore.Entities
 {
-    public class APVendor : EntityBase<String>
+    public partial class APVendor : EntityBase<String>
     {
         private APVendorData _data;
 

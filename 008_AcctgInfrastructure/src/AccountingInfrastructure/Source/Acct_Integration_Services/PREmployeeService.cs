@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using Sage.CRE300.AccountingCore.Entities;
 using Sage.CRE300.AccountingCore.Interfaces;
-using Sage.CRE300.AccountingCore.Repositories;
 
 namespace Sage.CRE300.AcctgInfrastructure.Services
 {

@@ -7,10 +7,7 @@ using Sage.CRE300.AccountingCore.Entities;
 using Sage.CRE300.AccountingCore.Interfaces;
 using Sage.CRE300.Accounting;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Linking;
-using Sage.Data.CRE.Server;
 using Sage.Data.CRE.Transactional;
-using Sage.Data.CRE.Util;
 
 #endregion
 

@@ -6,7 +6,6 @@ using Sage.CRE300.AcctgInfrastructure.DataMappers;
 using Sage.CRE300.AccountingCore.Entities;
 using Sage.CRE300.AccountingCore.Interfaces;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Server;
 using Sage.Data.CRE.Transactional;
 
 #endregion

@@ -14,6 +14,6 @@ namespace Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces
         /// <param name="init">Will the system reinitialize its posting servers</param>
         /// <param name="message">Authored message passed back to caller</param>
         /// <returns>Number of errors encountered during the post routine.</returns>
-        int ARPost(string batchID, int batchSource, bool init, out string message);
+        int ARPost(string batchID, int batchSource, bool doInterface, out string errorMessage);
     }
 }

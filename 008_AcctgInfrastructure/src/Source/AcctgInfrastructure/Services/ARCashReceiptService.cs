@@ -8,7 +8,6 @@ using Sage.CRE300.AccountingCore.Interfaces;
 using Sage.CRE300.AccountingCore.Models;
 using Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using Sage.CRE300.AcctgInfrastructure.Resources;
-using Sage.CRE300.Database;
 
 namespace Sage.CRE300.AcctgInfrastructure.Services
 {

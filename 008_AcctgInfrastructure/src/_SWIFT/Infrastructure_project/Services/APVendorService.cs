@@ -1,7 +1,6 @@
 using System;
 using Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using Sage.CRE300.AccountingCore.Entities;
-using Sage.CRE300.AccountingCore.Entities.SecurityTasks;
 using Sage.CRE300.AccountingCore.Interfaces;
 using Sage.CRE300.AcctgInfrastructure.Repositories;
 using Sage.CRE300.Accounting;

@@ -2,7 +2,6 @@ using System;
 using Sage.Data.CRE;
 using System.Collections.Generic;
 using System.Data.Common;
-using Sage.Data.CRE.Provider;
 using Sage.CRE300.AccountingCore.Entities;
 
 namespace Sage.CRE300.AcctgInfrastructure.DataMappers
