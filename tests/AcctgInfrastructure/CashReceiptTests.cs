@@ -43,5 +43,21 @@ namespace Enterprise.Tests.AcctgInfrastructure
             Assert.Equal(-100, payment.Amount);
             Assert.Equal(0, folder.Distributions.GetAllDistributionsForInvoice(new ARStatusKey { Customer = "C1", StatusType = 1, StatusDate = new System.DateTime(2026, 2, 1), StatusSeq = 2 }).Single().Amount);
         }
+    
+        [Fact]
+        public void DepositIdTakenAlreadyIsSkipped()
+        {
+            var folder = new ReceivablesFolder();
+            folder.Deposits.Add(new ARDeposit { PrimaryKey = folder.DepositKey("SPS0000001"), Amount = 5 });
+            ARDeposit deposit;
+            ARDepositItem item;
+            ReceivablesFolder.NewReceipt(100, out deposit, out item);
+
+            folder.Service.CreateManualCashReceipt(deposit, item, folder.FirstInvoicePaid(), "");
+
+            Assert.Equal("SPS0000002", item.DepositId);
+            Assert.Equal(100, folder.Deposits.Get(folder.DepositKey("SPS0000002")).Amount);
+            Assert.Equal(5, folder.Deposits.Get(folder.DepositKey("SPS0000001")).Amount);
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Sage.Business.CRE;
 using Sage.CRE300.Accounting;
 using Sage.CRE300.AccountingCore.Entities;
+using Sage.CRE300.AccountingCore.Models;
 using Sage.CRE300.AcctgInfrastructure.Repositories;
 using Sage.CRE300.AcctgInfrastructure.Services;
 using Sage.Data.CRE;
@@ -62,7 +63,7 @@ namespace Enterprise.Tests.AcctgInfrastructure
                 new ARCashReceiptDistributionService(Distributions, companyInfo, bankAccounts, glAccounts),
                 new ARCashReceiptTransactionService(Transactions, settings), Deposits, DepositItems, Statuses, Distributions, Activities, artSettings,
                 companyInfo, bankAccounts, settings, glAccounts, new DatabaseTransactionService(), new ARPostingService(3206, Arm, 0, Art, 0, Ara, 0, 0, 0, 0, 0, 0, 0, Cmm, 0),
-                new REPService(Payments, DepositItems, new RepositoryUnitOfWork(Folder)));
+                Rep = new REPService(Payments, DepositItems, new RepositoryUnitOfWork(Folder)));
         }
 
         public string Folder { get; private set; }
@@ -93,9 +94,21 @@ namespace Enterprise.Tests.AcctgInfrastructure
 
         public ARCashReceiptService Service { get; private set; }
 
+        public REPService Rep { get; private set; }
+
         public ARDepositKey DepositKey(string depositId)
         {
             return new ARDepositKey { BankAccount = "1010", DepositDate = DepositDate, DepositId = depositId };
+        }
+
+        /// <summary>
+        /// The open invoices of C1 with the first paid in full.
+        /// </summary>
+        public ARCashReceipt FirstInvoicePaid()
+        {
+            ARCashReceipt receipt = Service.GetCashReceiptForCustomer("C1");
+            receipt.Invoices[0].AppliedAmount = receipt.Invoices[0].Distributions[0].AppliedAmount = 100;
+            return receipt;
         }
 
         /// <summary>
