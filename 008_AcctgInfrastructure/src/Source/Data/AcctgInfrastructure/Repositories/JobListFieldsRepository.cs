@@ -26,7 +26,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
 
             if (_fileNum != 0 && !string.IsNullOrEmpty(entity.Job))
             {
-                GenericRecord<JobListFields> gr = new GenericRecord<JobListFields>(_fileNum, _dataFolder, 32, DataMapper);
+                GenericRecord<JobListFields> gr = new GenericRecord<JobListFields>(_fileNum, _dataFolder, 1, DataMapper);
 
                 gr.Data = entity;
 

@@ -27,7 +27,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
 
             if (_fileNum != 0 && !string.IsNullOrEmpty(entity.Job))
             {
-                GenericRecord<JobAllFields> gr = new GenericRecord<JobAllFields>(_fileNum, _dataFolder, 32, DataMapper);
+                GenericRecord<JobAllFields> gr = new GenericRecord<JobAllFields>(_fileNum, _dataFolder, 1, DataMapper);
 
                 gr.Data = entity;
 
