@@ -50,10 +50,10 @@ int tclPInvokeWrapperGetCustomList(int maxCharsAllowed, int fieldCode, char *lis
     return 0;
 }
 
-/* tcl.dll: a field's width; 0 = the standard width. */
+/* tcl.dll: a field's width; no custom widths are kept, so every ID field has the standard width of 10. */
 int tclPInvokeWrapperGetFieldWidth(int fieldCode, int sectionNumber)
 {
-    return 0;
+    return 10;
 }
 
 /* tcl.dll: whether a field is kept in capitals. */

@@ -36,10 +36,13 @@ namespace Sage.CRE300.AcctgInfrastructure.Services
             repEntity.TransactionID = spsResponse.TransactionID;
             repEntity.VANReference = spsResponse.VANReference;
             repEntity.AuthCode = spsResponse.AuthCode;
-            repEntity.Last4 = spsResponse.Last4;
+            repEntity.AVSResult = spsResponse.AVSResult;
+            repEntity.CVVResult = spsResponse.CVVResult;
+            repEntity.AccountLastFour = spsResponse.Last4;
             repEntity.PaymentTypeID = spsResponse.PaymentTypeID;
             repEntity.PaymentDescription = spsResponse.PaymentDescription;
             repEntity.Amount = (double)spsResponse.Amount;
+            repEntity.Reference1 = spsResponse.Reference1;
             if (arDepositItem != null)
             {
                 repEntity.BankAccount = arDepositItem.BankAccount;

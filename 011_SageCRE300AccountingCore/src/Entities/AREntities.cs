@@ -729,7 +729,7 @@ namespace Sage.CRE300.AccountingCore.Entities
     }
 
     /// <summary>
-    /// An electronic payment received through the payment gateway.
+    /// An electronic payment received through the payment gateway, and the deposit item it is linked to.
     /// </summary>
     public class ReceivableElectronicPayment : EntityBase<string>
     {
@@ -743,6 +743,72 @@ namespace Sage.CRE300.AccountingCore.Entities
 
         public string BankAccount { get; set; }
 
+        public string Customer { get; set; }
+
+        public string MerchantID { get; set; }
+
+        public string MerchantKey { get; set; }
+
+        public string TransactionID { get; set; }
+
+        public string VANReference { get; set; }
+
+        public string AuthCode { get; set; }
+
+        public string AVSResult { get; set; }
+
+        public string CVVResult { get; set; }
+
+        public string AccountLastFour { get; set; }
+
+        public string PaymentTypeID { get; set; }
+
+        public string PaymentType { get; set; }
+
+        public string PaymentDescription { get; set; }
+
+        public double Amount { get; set; }
+
+        public double TaxAmount { get; set; }
+
+        public double ShippingAmount { get; set; }
+
+        public DateTime? PaymentDate { get; set; }
+
+        public DateTime? PaymentTime { get; set; }
+
+        public string Reference1 { get; set; }
+
+        public string PayerName { get; set; }
+
+        public string FirstName { get; set; }
+
+        public string MiddleInitial { get; set; }
+
+        public string LastName { get; set; }
+
+        public string Address1 { get; set; }
+
+        public string Address2 { get; set; }
+
+        public string City { get; set; }
+
+        public string State { get; set; }
+
+        public string Zip { get; set; }
+
+        public string Country { get; set; }
+
+        public string EmailAddress { get; set; }
+
+        public string Telephone { get; set; }
+
+        public string Fax { get; set; }
+
+        public string Notes { get; set; }
+
+        public bool Voided { get; set; }
+
         public bool Linked { get; set; }
 
         public DateTime? DepositDate { get; set; }
@@ -751,32 +817,10 @@ namespace Sage.CRE300.AccountingCore.Entities
 
         public ushort DepositItem { get; set; }
 
-        public string Customer { get; set; }
-
-        public double Amount { get; set; }
-
-        public string TransactionID { get; set; }
-
-        public string VANReference { get; set; }
-
-        public string AuthCode { get; set; }
-
-        public string Last4 { get; set; }
-
-        public string PaymentTypeID { get; set; }
-
-        public string PaymentDescription { get; set; }
-
-        public DateTime? TransactionDate { get; set; }
-
-        public string Reference1 { get; set; }
-
-        public short Status { get; set; }
-
-        public string MerchantID { get; set; }
-
         public string OperatorStamp { get; set; }
 
         public DateTime DateTimeStamp { get; set; }
+
+        public System.Collections.ArrayList Links { get; set; }
     }
 }
