@@ -89,7 +89,8 @@ namespace Sage.Business.CRE
         }
 
         /// <summary>
-        /// The items of a field's custom list in item order, blank values left out; column 2 holds the value.
+        /// A field's custom list: the blank item (item 0) first, then the stored items in item order with blank values
+        /// left out; column 2 holds the value.
         /// </summary>
         public DataTable GetSanitizedCustomListForFieldCode(int fieldCode)
         {
@@ -97,6 +98,7 @@ namespace Sage.Business.CRE
             table.Columns.Add("FieldCode", typeof(int));
             table.Columns.Add("Item", typeof(short));
             table.Columns.Add("Value", typeof(string));
+            table.Rows.Add(fieldCode, (short)0, string.Empty);
             using (var command = CompanyDatabase.Open(_dataFolder).CreateCommand("SELECT [FIELDCODE], [ITEM], [VALUE] FROM [TS_CUSTOM_LIST] WHERE [FIELDCODE] = @code AND TRIM([VALUE]) <> '' ORDER BY [ITEM]"))
             {
                 command.Parameters.AddWithValue("@code", fieldCode);
