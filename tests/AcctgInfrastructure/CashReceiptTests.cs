@@ -59,5 +59,30 @@ namespace Enterprise.Tests.AcctgInfrastructure
             Assert.Equal(100, folder.Deposits.Get(folder.DepositKey("SPS0000002")).Amount);
             Assert.Equal(5, folder.Deposits.Get(folder.DepositKey("SPS0000001")).Amount);
         }
+    
+        [Fact]
+        public void ReceiptThatFailsToPostLeavesNothingBehind()
+        {
+            var folder = new ReceivablesFolder(new FailingPosting());
+            ARDeposit deposit;
+            ARDepositItem item;
+            ReceivablesFolder.NewReceipt(100, out deposit, out item);
+
+            var error = Assert.Throws<System.Exception>(() => folder.Service.CreateManualCashReceipt(deposit, item, folder.FirstInvoicePaid(), ""));
+
+            Assert.Equal("Batch is locked.", error.Message);
+            Assert.Null(folder.Deposits.Get(folder.DepositKey("SPS0000001")));
+            Assert.Equal(2, folder.Statuses.GetAllOpenInvoicesForCustomer("C1").Count());
+            Assert.Equal(8u, folder.Service.IncrementAndReturnLastRun());
+        }
+
+        private sealed class FailingPosting : Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces.IARPostingService
+        {
+            public int ARPost(string batchID, int batchSource, bool doInterface, out string errorMessage)
+            {
+                errorMessage = "Batch is locked.";
+                return 1;
+            }
+        }
     }
 }

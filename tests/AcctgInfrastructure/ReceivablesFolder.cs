@@ -4,6 +4,7 @@ using Sage.Business.CRE;
 using Sage.CRE300.Accounting;
 using Sage.CRE300.AccountingCore.Entities;
 using Sage.CRE300.AccountingCore.Models;
+using Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using Sage.CRE300.AcctgInfrastructure.Repositories;
 using Sage.CRE300.AcctgInfrastructure.Services;
 using Sage.Data.CRE;
@@ -19,7 +20,7 @@ namespace Enterprise.Tests.AcctgInfrastructure
     {
         public static readonly DateTime DepositDate = new DateTime(2026, 3, 2);
 
-        public ReceivablesFolder()
+        public ReceivablesFolder(IARPostingService posting = null)
         {
             Folder = TestFolders.NewFolder();
             CRESessionFactory.SetCRESession(new CRESession(Folder, "anna", ""));
@@ -62,7 +63,7 @@ namespace Enterprise.Tests.AcctgInfrastructure
             Service = new ARCashReceiptService(new ARCashReceiptBatchService(Batches, processing),
                 new ARCashReceiptDistributionService(Distributions, companyInfo, bankAccounts, glAccounts),
                 new ARCashReceiptTransactionService(Transactions, settings), Deposits, DepositItems, Statuses, Distributions, Activities, artSettings,
-                companyInfo, bankAccounts, settings, glAccounts, new DatabaseTransactionService(), new ARPostingService(3206, Arm, 0, Art, 0, Ara, 0, 0, 0, 0, 0, 0, 0, Cmm, 0),
+                companyInfo, bankAccounts, settings, glAccounts, new DatabaseTransactionService(), posting ?? new ARPostingService(3206, Arm, 0, Art, 0, Ara, 0, 0, 0, 0, 0, 0, 0, Cmm, 0),
                 Rep = new REPService(Payments, DepositItems, new RepositoryUnitOfWork(Folder)));
         }
 
