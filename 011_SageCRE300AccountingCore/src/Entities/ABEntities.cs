@@ -137,31 +137,18 @@ namespace Sage.CRE300.AccountingCore.Entities
         public DateTime DateTimeStamp { get; set; }
 
         public override ABAddressKey PrimaryKey
-
         {
-
-        get { return new ABAddressKey { ContactID = ContactID, AddressType = (AddressTypeEnum)AddressType }; }
-
-        set
-
-        {
-
-        ContactID = value.ContactID;
-
-        AddressType = (short)value.AddressType;
-
+            get { return new ABAddressKey { ContactID = ContactID, AddressType = (AddressTypeEnum)AddressType }; }
+            set
+            {
+                ContactID = value.ContactID;
+                AddressType = (short)value.AddressType;
+            }
         }
-
-        }
-
-        
 
         /// <summary>
-
         /// The kinds of address a contact has.
-
         /// </summary>
-
         public enum AddressTypeEnum : short { Business = 1, Billing = 2, Shipping = 3, Home = 4, Other = 5 }
     }
 

@@ -329,16 +329,15 @@ namespace Sage.CRE300.AccountingCore.Entities
 
         public DateTime DateTimeStamp { get; set; }
 
-        public PostedStatus PostStatus { get { return (PostedStatus)PostStatusValue; } set { PostStatusValue = (short)value; } }
-
-        
+        public PostedStatus PostStatus
+        {
+            get { return (PostedStatus)PostStatusValue; }
+            set { PostStatusValue = (short)value; }
+        }
 
         /// <summary>
-
         /// Where a deposit is in posting.
-
         /// </summary>
-
         public enum PostedStatus : short { NotPosted = 0, PendingPost = 1, Posted = 2 }
     }
 
@@ -483,7 +482,7 @@ namespace Sage.CRE300.AccountingCore.Entities
     }
 
     /// <summary>
-    /// 
+    /// The general settings of the new AR transactions file (the last run).
     /// </summary>
     public class ARTGeneralSettings : EntityBase<short>
     {
@@ -493,7 +492,7 @@ namespace Sage.CRE300.AccountingCore.Entities
     }
 
     /// <summary>
-    /// 
+    /// The AR processing settings (the last batch).
     /// </summary>
     public class ARMProcessingSettings : EntityBase<short>
     {
@@ -503,7 +502,7 @@ namespace Sage.CRE300.AccountingCore.Entities
     }
 
     /// <summary>
-    /// 
+    /// The AR settings: year end, journals, balance sheet accounts, default prefix.
     /// </summary>
     public class ARMSettings : EntityBase<short>
     {

@@ -80,28 +80,19 @@ namespace Sage.CRE300.AccountingCore.Entities
         public DateTime DateTimeStamp { get; set; }
 
         public override PREmpDependentsKey PrimaryKey
-
         {
-
-        get { return new PREmpDependentsKey { EmployeeID = EmployeeId, PayrollYear = PayrollYear, DependentSequence = DependentSequence }; }
-
-        set
-
-        {
-
-        EmployeeId = value.EmployeeID;
-
-        PayrollYear = value.PayrollYear;
-
-        DependentSequence = value.DependentSequence;
-
-        }
-
+            get { return new PREmpDependentsKey { EmployeeID = EmployeeId, PayrollYear = PayrollYear, DependentSequence = DependentSequence }; }
+            set
+            {
+                EmployeeId = value.EmployeeID;
+                PayrollYear = value.PayrollYear;
+                DependentSequence = value.DependentSequence;
+            }
         }
     }
 
     /// <summary>
-    /// 
+    /// The payroll master settings: the current year and the ACA defaults.
     /// </summary>
     public class PRMasterSettings : EntityBase<short>
     {
