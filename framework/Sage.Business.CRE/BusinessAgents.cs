@@ -227,7 +227,7 @@ namespace Sage.Business.CRE
     /// Formats field values for display and the user's terms in texts. The company keeps no field masks or terms, so values and
     /// texts read as stored.
     /// </summary>
-    public class FormattingService
+    public partial class FormattingService
     {
         public string ReplaceDescriptions(string text)
         {
