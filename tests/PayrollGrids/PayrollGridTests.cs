@@ -182,7 +182,7 @@ namespace Enterprise.Tests.PayrollGrids
         }
 
         [Fact]
-        public void TimeWorkedGridShowsTheEmployeesStatesAndTakesTheHoursWorked()
+        public void TimeWorkedGridShowsTheEmployeesStatesAndTakesTheHoursWorkedWhichUndoTakesBack()
         {
             DataTable states = ((DataSet)Run("PRGetEmployeeStatesAndTaxesForEnteringTimeWorked", "PRData")).Tables["PREmployeeStates"];
             EmployeeTimeWorkedGrid control = new EmployeeTimeWorkedGrid();
@@ -193,6 +193,8 @@ namespace Enterprise.Tests.PayrollGrids
             Assert.True(Cell(grid, 0, "ENAME").ReadOnly);
             Type(grid, 0, "E2QREGH", "480");
             Assert.Equal(480.0, states.Rows[0]["E2QREGH"]);
+            grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "&Undo").PerformClick();
+            Assert.Equal(0.0, states.Rows[0]["E2QREGH"]);
         }
     }
 }
