@@ -352,7 +352,7 @@ namespace Sage.Windows.Forms.AOF
     }
 
     /// <summary>
-    /// Inserts a row (an append of a new row to the list) and deletes the selected rows, as the Delete key does.
+    /// Goes to the append row to insert a row, and deletes the current row as the Delete key does.
     /// </summary>
     public class GridRowCommandsAgent : GridAgent
     {
@@ -370,9 +370,7 @@ namespace Sage.Windows.Forms.AOF
             {
                 if (grid.CurrentRow != null && !grid.CurrentRow.IsNewRow)
                 {
-                    grid.CurrentRow.Selected = true;
-                    grid.Select();
-                    SendKeys.Send("{DELETE}");
+                    grid.Binder.RemoveRecords(grid.CurrentRow.Index, grid.CurrentRow.Index);
                 }
             });
         }

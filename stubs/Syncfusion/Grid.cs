@@ -273,15 +273,20 @@ namespace Syncfusion.Windows.Forms.Grid
 			if (e.KeyCode != Keys.Delete || IsCurrentCellInEditMode || !AllowUserToDeleteRows || SelectedRows.Count == 0) return base.ProcessDataGridViewKey(e);
 			List<int> rows = new List<int>();
 			foreach (DataGridViewRow r in SelectedRows) if (!r.IsNewRow) rows.Add(r.Index);
-			if (rows.Count == 0) return true;
+			DeleteRows(rows);
+			return true;
+		}
+
+		internal void DeleteRows(List<int> rows)
+		{
+			if (rows.Count == 0) return;
 			rows.Sort();
 			GridRowRangeEventArgs a = new GridRowRangeEventArgs(rows[0] + 1, rows[rows.Count - 1] + 1);
 			RowsDeleting?.Invoke(this, a);
-			if (a.Cancel) return true;
+			if (a.Cancel) return;
 			CurrencyManager cm = (CurrencyManager)BindingContext[base.DataSource, DataMember ?? ""];
 			for (int i = rows.Count - 1; i >= 0; i--) cm.RemoveAt(rows[i]);
 			RowsDeleted?.Invoke(this, a);
-			return true;
 		}
 
 		/// <summary>Display-time data errors (a value missing from a combo's list) show the cell blank, as Syncfusion does.</summary>
@@ -481,6 +486,13 @@ namespace Syncfusion.Windows.Forms.Grid
 	{
 		private readonly GridDataBoundGrid _grid;
 		internal GridModelDataBinder(GridDataBoundGrid grid) { _grid = grid; }
+		/// <summary>Removes the records (positions in the list) from..to, as the Delete key does (RowsDeleting, RowsDeleted).</summary>
+		public void RemoveRecords(int fromRecord, int toRecord)
+		{
+			List<int> rows = new List<int>();
+			for (int i = fromRecord; i <= toRecord; i++) rows.Add(i);
+			_grid.DeleteRows(rows);
+		}
 		public bool IsEditing
 		{
 			get

@@ -151,7 +151,7 @@ namespace Enterprise.Tests.PayrollGrids
         }
 
         [Fact]
-        public void FringesGridOpensTheFrequencyWhenAutoCalcIsChecked()
+        public void FringesGridOpensTheFrequencyWhenAutoCalcIsCheckedAndDeletesTheRow()
         {
             DataTable fringes = Details().Tables["PREmployeeFringes"];
             EmployeeFringesGrid control = new EmployeeFringesGrid();
@@ -163,6 +163,8 @@ namespace Enterprise.Tests.PayrollGrids
             Cell(grid, 0, "EFAUTO").CellValue = true;
             Assert.True(Cell(grid, 0, "EFFREQ").Enabled);
             Assert.Equal(true, fringes.Rows[0]["EFAUTO"]);
+            grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "&Delete Row").PerformClick();
+            Assert.Equal(DataRowState.Deleted, fringes.Rows[0].RowState);
         }
 
         [Fact]
