@@ -11,34 +11,8 @@ using Sage.CRE300.AccountingUI.Setup;
 
 namespace Sage.CRE300.AccountingUI.JC
 {
-    [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-    public partial class JobCostSetupWindow : Window, IComponentConnector
+    public partial class JobCostSetupWindow : Window
     {
-
-        [SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
-        internal Grid LayoutRoot;
-
-        [SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
-        internal ColumnDefinition OptionColumn;
-
-        [SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
-        internal ColumnDefinition OptionContentColumn;
-
-        [SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
-        internal ColumnDefinition MainContentColumn;
-
-        [SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
-        internal Grid FindGrid;
-
-        [SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
-        internal Button FindBackButton;
-
-        [SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
-        internal Grid MainWindow;
-
-        [SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
-        internal Button SearchButton;
-        private bool _contentLoaded;
 
         private double _optionColumnWidth = 125;
 
@@ -94,60 +68,6 @@ namespace Sage.CRE300.AccountingUI.JC
         private void FindBackButton_Click(object sender, RoutedEventArgs e)
         {
             CollapseFindColumn();
-        }
-
-        [DebuggerNonUserCode]
-        public void InitializeComponent()
-        {
-            if (_contentLoaded)
-                return;
-
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/Sage.CRE300.AccountingUI;component/jc/jobcostsetupwindow.xaml", System.UriKind.Relative);
-
-        
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-        }
-
-        [DebuggerNonUserCode]
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes")]
-        [SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
-        [SuppressMessage("Microsoft.Performance", "CA1800:DoNotCastUnnecessarily")]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    this.LayoutRoot =  ((Grid)(target));
-                    return;
-                case 2:
-                    this.OptionColumn =  ((ColumnDefinition)(target));
-                    return;
-                case 3:
-                    this.OptionContentColumn =  ((ColumnDefinition)(target));
-                    return;
-                case 4:
-                    this.MainContentColumn =  ((ColumnDefinition)(target));
-                    return;
-                case 5:
-                    this.FindGrid =  ((Grid)(target));
-                    return;
-                case 6:
-                    this.FindBackButton =  ((Button)(target));
-                    this.FindBackButton.Click += FindBackButton_Click;
-                    return;
-                case 7:
-                    this.MainWindow =  ((Grid)(target));
-                    return;
-                case 8:
-                    this.SearchButton =  ((Button)(target));
-                    this.SearchButton.Click += new System.Windows.RoutedEventHandler(this.SearchButton_Click);
-                    return;
-                default:
-                    this._contentLoaded = true;
-                    return;
-            }
         }
     }
 }

@@ -12,31 +12,11 @@ namespace Sage.CRE300.AccountingUI.Setup
     /// <summary>
     /// Interaction logic for SetupExpanderContentView.xaml
     /// </summary>
-    [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-    public partial class SetupExpanderContentView : UserControl, IComponentConnector
+    public partial class SetupExpanderContentView : UserControl
     {
-        private bool _contentLoaded;
         public SetupExpanderContentView()
         {
             this.InitializeComponent();
-        }
-        [DebuggerNonUserCode]
-        public void InitializeComponent()
-        {
-            if (this._contentLoaded)
-            {
-                return;
-            }
-            this._contentLoaded = true;
-            Uri resourceLocator = new Uri("/Sage.CRE300.AccountingUI;component/setup/setupexpandercontentview.xaml", UriKind.Relative);
-            Application.LoadComponent(this, resourceLocator);
-        }
-        [DebuggerNonUserCode]
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes"), SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity"), SuppressMessage("Microsoft.Performance", "CA1800:DoNotCastUnnecessarily")]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            this._contentLoaded = true;
         }
     }
 }

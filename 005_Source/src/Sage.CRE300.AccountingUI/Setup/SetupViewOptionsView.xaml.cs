@@ -9,31 +9,11 @@ using System;
 
 namespace Sage.CRE300.AccountingUI.Setup
 {
-    [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-    public partial class SetupViewOptionsView : UserControl, IComponentConnector
+    public partial class SetupViewOptionsView : UserControl
     {
-        private bool _contentLoaded;
         public SetupViewOptionsView()
         {
             this.InitializeComponent();
-        }
-        [DebuggerNonUserCode]
-        public void InitializeComponent()
-        {
-            if (this._contentLoaded)
-            {
-                return;
-            }
-            this._contentLoaded = true;
-            Uri resourceLocator = new Uri("/Sage.CRE300.AccountingUI;component/setup/setupviewoptionsview.xaml", UriKind.Relative);
-            Application.LoadComponent(this, resourceLocator);
-        }
-        [DebuggerNonUserCode]
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes"), SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity"), SuppressMessage("Microsoft.Performance", "CA1800:DoNotCastUnnecessarily")]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            this._contentLoaded = true;
         }
     }
 }
