@@ -12,7 +12,12 @@ namespace Sage.Business.CRE
     {
         Accrual,
         CashOnly,
-        AccrualAndCash
+        AccrualAndCash,
+        // The other names 005 uses for the same methods.
+        AccrualBasis = Accrual,
+        AcctgOnly = Accrual,
+        CashBasis = CashOnly,
+        Cash = CashOnly
     }
 
     /// <summary>

@@ -77,12 +77,12 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments
         
         public void ShowErrorMessage(string message)
         {
-            MessageBox.Show(message, Resources.IDS_ERROR_CAPTION, MessageBoxButton.OK, MessageBoxImage.Error);
+            MessageBox.Show(message, Properties.Resources.IDS_ERROR_CAPTION, MessageBoxButton.OK, MessageBoxImage.Error);
         }
 
         public void ShowMessage(string message)
         {
-            MessageBox.Show(message, Resources.IDS_INFORMATION_CAPTION, MessageBoxButton.OK, MessageBoxImage.Information);
+            MessageBox.Show(message, Properties.Resources.IDS_INFORMATION_CAPTION, MessageBoxButton.OK, MessageBoxImage.Information);
         }
 
         public string MessageCaption { get; set; }

@@ -5,7 +5,7 @@ namespace Sage.CRE300.AccountingCore.Entities
     /// <summary>
     /// An AR status record: an invoice, a customer credit or another open item of a customer.
     /// </summary>
-    public class ARStatus : EntityBase<ARStatusKey>
+    public partial class ARStatus : EntityBase<ARStatusKey>
     {
         public override ARStatusKey PrimaryKey
         {
@@ -294,7 +294,7 @@ namespace Sage.CRE300.AccountingCore.Entities
     /// <summary>
     /// An AR deposit of a bank account.
     /// </summary>
-    public class ARDeposit : EntityBase<ARDepositKey>
+    public partial class ARDeposit : EntityBase<ARDepositKey>
     {
         public override ARDepositKey PrimaryKey
         {
@@ -357,7 +357,7 @@ namespace Sage.CRE300.AccountingCore.Entities
     /// <summary>
     /// An item of an AR deposit: one customer's cash receipt.
     /// </summary>
-    public class ARDepositItem : EntityBase<ARDepositItemKey>
+    public partial class ARDepositItem : EntityBase<ARDepositItemKey>
     {
         public override ARDepositItemKey PrimaryKey
         {
@@ -731,7 +731,7 @@ namespace Sage.CRE300.AccountingCore.Entities
     /// <summary>
     /// An electronic payment received through the payment gateway.
     /// </summary>
-    public class ReceivableElectronicPayment : EntityBase<string>
+    public partial class ReceivableElectronicPayment : EntityBase<string>
     {
         public override string PrimaryKey
         {

@@ -99,7 +99,7 @@ namespace Sage.CRE300.AccountingCore.Entities
     /// <summary>
     /// The entities a unit of work is to save, each with the repository that saves it.
     /// </summary>
-    public class EntityContainer
+    public partial class EntityContainer
     {
         private readonly List<IEntityBase> _entities = new List<IEntityBase>();
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Sage.CRE300.AccountingCore.Entities;
 using Sage.CRE300.AccountingCore.Interfaces;
@@ -23,6 +24,7 @@ namespace Sage.CRE300.AccountingCore.Interfaces
     /// </summary>
     public interface IARDepositService
     {
+        IEnumerable<ARDeposit> GetDeposits(string bankAccount, DateTime depositFromDate, DateTime depositToDate);
     }
 }
 
@@ -74,6 +76,11 @@ namespace Sage.CRE300.AccountingCore.Services
         public ARDepositService(IARDepositRepository arDepositRepository)
         {
             _arDepositRepository = arDepositRepository;
+        }
+
+        public IEnumerable<ARDeposit> GetDeposits(string bankAccount, DateTime depositFromDate, DateTime depositToDate)
+        {
+            return _arDepositRepository.GetDepositsForBankAccountAndDepositDateRange(bankAccount, depositFromDate, depositToDate);
         }
     }
 }

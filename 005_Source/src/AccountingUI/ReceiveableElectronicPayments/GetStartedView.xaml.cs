@@ -3,7 +3,6 @@ using Sage.CRE300.AccountingUI.Properties;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Navigation;
-using tsHelpProvider;
 using System.Diagnostics;
 
 namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments 

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using Sage.CRE300.AccountingUI.Interfaces;
 using Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel;
 using Sage.CRE300.AccountingUI.Properties;
-using tsHelpProvider;
 
 namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments
 {

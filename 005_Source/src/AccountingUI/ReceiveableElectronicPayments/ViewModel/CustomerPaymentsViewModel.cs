@@ -1485,10 +1485,10 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel
 			{
 				string GLPeriodValidationMessage = "";
 				var wasValidated = _arCashReceiptService.ValidateDepositDateAndGLPeriod(
-					bankAccount: SelectedBankAccount,
+					bankAcct: SelectedBankAccount,
 					depositDate: DepositDate,
-					glPrefix: SelectedCustomerGLPrefix,
-					failureDescription: out GLPeriodValidationMessage);
+					customerGLPrefix: SelectedCustomerGLPrefix,
+					errorOrWarnMsg: out GLPeriodValidationMessage);
 
 				if (!wasValidated)
 				{
@@ -1788,7 +1788,7 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel
                         {
                             BankAccount = SelectedBankAccount,
                             DepositDate = DepositDate,
-                            DepItemTypeNumber = (ushort)DepositItemTypes.IndexOf(SelectedDepositItemType),
+                            DepItemTypeNumber = (short)DepositItemTypes.IndexOf(SelectedDepositItemType),
                             DepItemType = SelectedDepositItemType, 
                             Customer = SelectedCustomer,
                             Payer = SelectedPayer == null ? string.Empty:SelectedPayer.Contact,

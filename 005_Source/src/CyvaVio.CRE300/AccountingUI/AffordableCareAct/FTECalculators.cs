@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sage.CRE300.Accounting.AffordableCareAct;
-using Sage.CRE300.Accounting.AffordableCareAct.Domain;
 
 namespace Sage.CRE300.AccountingUI.AffordableCareAct
 {

@@ -145,7 +145,7 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel
             Func<int, Tuple<IList<string>, string>> getCustomListFunc = code =>
             {
                 string displayDescription;
-                var repTermList = RepTermCodeWrapper.GetCustomList(code, out displayDescription);
+                IList<string> repTermList = RepTermCodeWrapper.GetCustomList(code, out displayDescription);
                 return Tuple.Create(repTermList, displayDescription);
             };
 

@@ -1,7 +1,6 @@
 using System;
 using Sage.CRE300.AccountingCore.Entities;
-using Sage.CRE300.Accounting.Entities;
-using Sage.CRE300.AccountingCore.Repositories;
+using Sage.CRE300.AccountingUI.Setup;
 using Sage.CRE300.AccountingCore.Interfaces;
 
 namespace Sage.CRE300.AccountingUI.JC

@@ -1,6 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 using Sage.UI.Help;
+using HelpProvider = Sage.UI.Help.HelpProvider;
 
 namespace Sage.CRE300.AccountingUI
 {

@@ -9,6 +9,7 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments
     using Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel;
     using Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel.Helpers;
     using Sage.CRE300.AccountingUI.Interfaces;
+    using Sage.CRE300.AcctgInfrastructure.Interfaces;
     using Sage.Data.CRE;
     using System;
     using System.Runtime.InteropServices;
@@ -54,36 +55,36 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments
                 string strPath = CRESessionFactory.GetCRESession().CompanyDataFolder;
 
                 // Setup repositories and data access services.  
-                AcctgInfrastructure.Interfaces.Repositories_Interfaces.IARElectronicPaymentRepository repoElecPayment = new ARElectronicPaymentRepository();
+                AccoutingCore.Interfaces.IReceivableElectronicPaymentRepository repoElecPayment = new ARElectronicPaymentRepository();
                 repoElecPayment.OpenSession(strPath, araFileNum);
 
-                using (AcctgInfrastructure.Interfaces.Repositories_Interfaces.ICMMasterRepository repoCMMaster = new CMMasterRepository())
+                using (CMMasterRepository repoCMMaster = new CMMasterRepository())
                 {
                     repoCMMaster.OpenSession(strPath, cmmFileNum);
 
-                    AcctgInfrastructure.Interfaces.Repositories_Interfaces.IARDepositItemRepository repoDeposit = new ARDepositItemRepository();
+                    AccoutingCore.Interfaces.IARDepositItemRepository repoDeposit = new ARDepositItemRepository();
                     repoDeposit.OpenSession(strPath, araFileNum);
 
-                    AcctgInfrastructure.Interfaces.Repositories_Interfaces.IARDepositRepository repoARDeposit = new AcctgInfrastructure.Repositories.ARDepositRepository();
+                    AccoutingCore.Interfaces.IARDepositRepository repoARDeposit = new AcctgInfrastructure.Repositories.ARDepositRepository();
                     repoARDeposit.OpenSession(strPath, araFileNum);
                     AccoutingCore.Interfaces.IARDepositService depositService = new AccoutingCore.Services.ARDepositService(repoARDeposit);
 
-                    AcctgInfrastructure.Interfaces.Repositories_Interfaces.ISPSFeeRepository repoSPSFee = new AcctgInfrastructure.Repositories.SPSFeeRepository();
+                    AccoutingCore.Interfaces.ISPSFeeRepository repoSPSFee = new AcctgInfrastructure.Repositories.SPSFeeRepository();
                     repoSPSFee.OpenSession(strPath, 0);   // 2nd param doesn't matter for SPSFee.
 
-                    AcctgInfrastructure.Interfaces.Repositories_Interfaces.ISPSPaymentTypeRepository repoSPSPaymentType = new AcctgInfrastructure.Repositories.SPSPaymentTypeRepository();
+                    AccoutingCore.Interfaces.ISPSPaymentTypeRepository repoSPSPaymentType = new AcctgInfrastructure.Repositories.SPSPaymentTypeRepository();
                     repoSPSPaymentType.OpenSession(strPath, 0);
 
-                    AcctgInfrastructure.Interfaces.Repositories_Interfaces.IMerchantAccountRepository repoMerchantAcct = new AcctgInfrastructure.Repositories.MerchantAccountRepository();
+                    AccoutingCore.Interfaces.IMerchantAccountRepository repoMerchantAcct = new AcctgInfrastructure.Repositories.MerchantAccountRepository();
                     repoMerchantAcct.OpenSession(strPath, cmmFileNum);
 
                     AccoutingCore.Interfaces.ISagePaymentSettingsService sagePaymentSettingsService = new SagePaymentSettingsService(repoMerchantAcct, new Sage.CRE300.AcctgInfrastructure.Repositories.RepositoryUnitOfWork(strPath));
 
-                    using (IARMasterRepository repoMaster = new ARMasterRepository())
+                    using (ARMasterRepository repoMaster = new ARMasterRepository())
                     {
                         repoMaster.OpenSession(strPath, armFileNum);
 
-                        AcctgInfrastructure.Interfaces.Repositories_Interfaces.IARCustomerFieldsForSPSRepository repoARCustomerFieldsForSPS = new ARCustomerFieldsForSPSRepository();
+                        AccoutingCore.Interfaces.IARCustomerFieldsForSPSRepository repoARCustomerFieldsForSPS = new ARCustomerFieldsForSPSRepository();
                         repoARCustomerFieldsForSPS.OpenSession(strPath, armFileNum);
 
                         ARCustomerService customerService = new ARCustomerService(repoMaster, repoARCustomerFieldsForSPS);
@@ -105,22 +106,22 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments
                         ARStatusRepository repoARStatus = new ARStatusRepository();
                         repoARStatus.OpenSession(strPath, araFileNum);
 
-                        AcctgInfrastructure.Interfaces.Repositories_Interfaces.IARDistributionRepository repoARDistribution = new ARDistributionRepository();
+                        AccoutingCore.Interfaces.IARDistributionRepository repoARDistribution = new ARDistributionRepository();
                         repoARDistribution.OpenSession(strPath, araFileNum);
 
-                        AcctgInfrastructure.Interfaces.Repositories_Interfaces.IARActivityRepository repoARActivity = new ARActivityRepository();
+                        AccoutingCore.Interfaces.IARActivityRepository repoARActivity = new ARActivityRepository();
                         repoARActivity.OpenSession(strPath, araFileNum);
 
-                        AcctgInfrastructure.Interfaces.Repositories_Interfaces.IARTGeneralSettingsRepository repoARTSettings = new ARTGeneralSettingsRepository();
+                        AccoutingCore.Interfaces.IARTGeneralSettingsRepository repoARTSettings = new ARTGeneralSettingsRepository();
                         repoARTSettings.OpenSession(strPath, newARTFileNum);
 
-                        AcctgInfrastructure.Interfaces.Repositories_Interfaces.IARMProcessingSettingsRepository repoARMProcessingSettings = new Sage.CRE300.AcctgInfrastructure.Repositories.ARMProcessingSettingsRepository();
+                        AccoutingCore.Interfaces.IARMProcessingSettingsRepository repoARMProcessingSettings = new Sage.CRE300.AcctgInfrastructure.Repositories.ARMProcessingSettingsRepository();
                         repoARMProcessingSettings.OpenSession(strPath, armFileNum);
 
                         // Setup and initialize dependencies.
                         SDKCore.ICompanyInfo companyInfo = new SDKCore.CompanyInfoServices().GetCompanyInfo();
 
-                        AcctgInfrastructure.Interfaces.Repositories_Interfaces.IARMSettingsRepository repoARMSettings = new Sage.CRE300.AcctgInfrastructure.Repositories.ARMSettingsRepository();
+                        AccoutingCore.Interfaces.IARMSettingsRepository repoARMSettings = new Sage.CRE300.AcctgInfrastructure.Repositories.ARMSettingsRepository();
                         repoARMSettings.OpenSession(strPath, armFileNum);
                         AcctgInfrastructure.Services.ARMSettingsService settingsService = new AcctgInfrastructure.Services.ARMSettingsService(repoARMSettings);
 
@@ -149,18 +150,18 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments
                                                                                            , settingsService, GLAccountService, transactionService, postingService);
 
                         // Create contact service
-                        AcctgInfrastructure.Interfaces.Repositories_Interfaces.IARContactRepository repoARContact = new ARContactRepository();
+                        AccoutingCore.Interfaces.IARContactRepository repoARContact = new ARContactRepository();
                         repoARContact.OpenSession(strPath, arsFileNum);
 
                         AcctgInfrastructure.Services.ARContactService contactService = new AcctgInfrastructure.Services.ARContactService(repoARContact);
 
                         // Create job description service
-                        AcctgInfrastructure.Interfaces.Repositories_Interfaces.IJCJobDescriptionRepository repoJCJobDesc = new JCJobDescriptionRepository();
+                        AccoutingCore.Interfaces.IJCJobDescriptionRepository repoJCJobDesc = new JCJobDescriptionRepository();
                         repoJCJobDesc.OpenSession(strPath, jcmFileNum);
 
                         AcctgInfrastructure.Services.JCJobDescriptionService jobDescService = new AcctgInfrastructure.Services.JCJobDescriptionService(repoJCJobDesc);
 
-                        AcctgInfrastructure.Interfaces.Repositories_Interfaces.ICNContractDescriptionRepository repoCNContractDesc = new CNContractDescriptionRepository();
+                        AccoutingCore.Interfaces.ICNContractDescriptionRepository repoCNContractDesc = new CNContractDescriptionRepository();
                         repoCNContractDesc.OpenSession(strPath, cncFileNum);
 
                         AcctgInfrastructure.Services.CNContractDescriptionService contractDescService = new AcctgInfrastructure.Services.CNContractDescriptionService(repoCNContractDesc);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Linq.Expressions;
-using Sage.CRE300.AccountingCore.DataAccess;
 using Sage.CRE300.AccountingCore.Entities;
 using Sage.CRE300.AccountingUI.MvvmInfrastructure;
 using Sage.CRE300.AccountingUI.Properties;

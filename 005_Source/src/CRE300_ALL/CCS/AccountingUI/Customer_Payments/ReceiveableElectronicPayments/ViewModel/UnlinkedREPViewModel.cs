@@ -8,7 +8,6 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel
     using System.Collections.ObjectModel;
     using System.Threading;
     using Sage.CRE300.AccountingCore;
-    using Sage.CRE300.AccountingUI.ManageCommon;
     using Sage.CRE300.AcctgInfrastructure.Services.Void;
     using Sage.Data.CRE;
     using Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces;
@@ -19,7 +18,6 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel
     using Sage.CRE300.AcctgInfrastructure.Interfaces;
     using Sage.CRE300.AccountingUI.MvvmInfrastructure;
     using Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel.Helpers;
-    using Sage.Ebiz.SPS.BusinessPayments;
     using Sage.CRE300.AccountingCore.Entities;
     using Sage.Business.CRE;
 

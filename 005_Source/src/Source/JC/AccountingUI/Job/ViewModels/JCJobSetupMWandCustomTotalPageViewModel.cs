@@ -1,0 +1,53 @@
+using Sage.CRE300.AccountingCore.Entities;
+
+namespace Sage.CRE300.AccountingUI.JC
+{
+    /// <summary>
+    /// A view model for JCJobSetupMWandCustomTotalView: the job it shows.
+    /// </summary>
+    public class JCJobSetupMWandCustomTotalPageViewModel : ViewModelBase
+    {
+        #region Data Members
+
+        private string _name;
+
+        // Model
+        private JobAllFields _model;
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// Gets or sets the name of the page.
+        /// </summary>
+        public string Name
+        {
+            get { return _name; }
+            set
+            {
+                if (_name != value)
+                {
+                    _name = value;
+                    RaisePropertyChanged("Name");
+                }
+            }
+        }
+
+        public JobAllFields JobModel
+        {
+            get
+            {
+                return _model;
+            }
+            set
+            {
+                if (_model != value)
+                {
+                    _model = value;
+                    RaisePropertyChanged("JobModel");
+                }
+            }
+        }
+        #endregion
+    }
+}
