@@ -26,22 +26,30 @@ namespace Sage.Business.CRE
     public interface ICompanyInfo
     {
         AccountingMethodEnum AccountingMethod { get; }
+
+        string CompanyName { get; }
     }
 
     /// <summary>
-    /// Reads the company information of the session's folder from its control file (table <c>TS_CONTROL_FILE</c>, application GL).
+    /// Reads the company information of the session's folder from its control file (table <c>TS_CONTROL_FILE</c>, application GL;
+    /// the company's name from the first application row that holds one).
     /// </summary>
     public class CompanyInfoServices
     {
         public ICompanyInfo GetCompanyInfo()
         {
             object method = ControlFile.Read("GL", "ACCTGMETHOD");
-            return new CompanyInfo { AccountingMethod = method == null ? AccountingMethodEnum.Accrual : (AccountingMethodEnum)Convert.ToInt32(method) };
+            using (var command = CompanyDatabase.Open(CRESessionFactory.GetCRESession().CompanyDataFolder).CreateCommand("SELECT [COMPANYNAME] FROM [TS_CONTROL_FILE] WHERE [COMPANYNAME] <> '' LIMIT 1"))
+            {
+                return new CompanyInfo { AccountingMethod = method == null ? AccountingMethodEnum.Accrual : (AccountingMethodEnum)Convert.ToInt32(method), CompanyName = Convert.ToString(command.ExecuteScalar()) };
+            }
         }
 
         private class CompanyInfo : ICompanyInfo
         {
             public AccountingMethodEnum AccountingMethod { get; set; }
+
+            public string CompanyName { get; set; }
         }
     }
 
@@ -88,13 +96,19 @@ namespace Sage.Business.CRE
     {
         private readonly string _dataFolder;
 
+        public FormattingService()
+            : this(CRESessionFactory.GetCRESession().CompanyDataFolder, string.Empty, string.Empty)
+        {
+        }
+
         public FormattingService(string dataFolder, string userName, string password)
         {
             _dataFolder = dataFolder;
         }
 
         /// <summary>
-        /// The items of a field's custom list in item order, blank values left out; column 2 holds the value.
+        /// A field's custom list: the blank item (item 0) first, then the stored items in item order with blank values
+        /// left out; column 2 holds the value.
         /// </summary>
         public DataTable GetSanitizedCustomListForFieldCode(int fieldCode)
         {
@@ -102,6 +116,7 @@ namespace Sage.Business.CRE
             table.Columns.Add("FieldCode", typeof(int));
             table.Columns.Add("Item", typeof(short));
             table.Columns.Add("Value", typeof(string));
+            table.Rows.Add(fieldCode, (short)0, string.Empty);
             using (var command = CompanyDatabase.Open(_dataFolder).CreateCommand("SELECT [FIELDCODE], [ITEM], [VALUE] FROM [TS_CUSTOM_LIST] WHERE [FIELDCODE] = @code AND TRIM([VALUE]) <> '' ORDER BY [ITEM]"))
             {
                 command.Parameters.AddWithValue("@code", fieldCode);
