@@ -1,3 +1,5 @@
+using System;
+
 namespace Sage.Data.CRE
 {
     /// <summary>
@@ -20,7 +22,8 @@ namespace Sage.Data.CRE
     }
 
     /// <summary>
-    /// Hands out the current session; the host that starts a task sets it.
+    /// Hands out the current session; the host that starts a task sets it. The session's folder is also put in the
+    /// environment (CRE_DATA_FOLDER), where the native tcl.dll stand-in reads the folder's custom lists.
     /// </summary>
     public static class CRESessionFactory
     {
@@ -34,6 +37,7 @@ namespace Sage.Data.CRE
         public static void SetCRESession(CRESession session)
         {
             _session = session;
+            Environment.SetEnvironmentVariable("CRE_DATA_FOLDER", session == null ? null : session.CompanyDataFolder);
         }
     }
 }

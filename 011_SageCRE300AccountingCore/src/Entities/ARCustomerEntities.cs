@@ -67,6 +67,8 @@ namespace Sage.CRE300.AccountingCore.Entities
 
         public string Trade { get; set; }
 
+        public string AutoText { get; set; }
+
         public string OperatorStamp { get; set; }
 
         public DateTime DateTimeStamp { get; set; }

@@ -1,0 +1,27 @@
+namespace Sage.Logging
+{
+    /// <summary>
+    /// Where a log entry goes: the event log, or the LS1 log.
+    /// </summary>
+    public enum LogType
+    {
+        EVENT,
+        LS1
+    }
+
+    /// <summary>
+    /// One entry of the product's log, written by <see cref="Create"/>.
+    /// </summary>
+    public interface ILogEntry
+    {
+        LogType LogType { get; set; }
+
+        LogSeverity Severity { get; set; }
+
+        string Message { get; set; }
+
+        string Task { get; set; }
+
+        void Create();
+    }
+}
