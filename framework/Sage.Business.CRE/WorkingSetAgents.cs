@@ -154,7 +154,7 @@ namespace Sage.Business.CRE
             string log = workingSet.GetValue(LogWorkingSetKey) as string;
             if (!string.IsNullOrEmpty(log))
             {
-                EventLogger.WriteMessage(InstanceName, log + "\n" + workingSet.GetValue(LogDetailWorkingSetKey), LogType == LogType.Error ? MessageType.Error : MessageType.Information);
+                EventLogger.WriteMessage(InstanceName, log + "\n" + workingSet.GetValue(LogDetailWorkingSetKey), LogSeverity == LogSeverity.Error ? MessageType.Error : MessageType.Information);
             }
         }
     }
