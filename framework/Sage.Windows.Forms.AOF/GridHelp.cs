@@ -50,24 +50,14 @@ namespace Sage.Windows.Forms.AOF
         public string HelpFile { get; set; }
 
         /// <summary>
-        /// Shows the help of a column: its page, else its topic ("major_minor.htm"), else the help file's contents.
+        /// Shows the help of a column through the product's help provider: its page, else its topic ("major_minor.htm").
         /// </summary>
         public void ShowHelp(Control parent, string columnName)
         {
             ColumnHelp help = _columnHelp.Find(h => h.ColumnName == columnName);
             string file = help != null && !string.IsNullOrEmpty(help.HelpFile) ? help.HelpFile : HelpFile;
-            if (help == null)
-            {
-                Help.ShowHelp(parent, file);
-            }
-            else if (!string.IsNullOrEmpty(help.HelpPage))
-            {
-                Help.ShowHelp(parent, file, HelpNavigator.Topic, help.HelpPage);
-            }
-            else
-            {
-                Help.ShowHelp(parent, file, HelpNavigator.Topic, string.Format("{0}_{1}.htm", help.MajorID, help.MinorID));
-            }
+            string page = help == null ? "" : !string.IsNullOrEmpty(help.HelpPage) ? help.HelpPage : string.Format("{0}_{1}.htm", help.MajorID, help.MinorID);
+            new Sage.UI.Help.HelpProvider().ShowHelpPage(parent, file, page);
         }
     }
 }
