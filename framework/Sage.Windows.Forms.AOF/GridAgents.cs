@@ -361,7 +361,7 @@ namespace Sage.Windows.Forms.AOF
             GridDataBoundGrid grid = GridControl;
             AddMenuItem("&Insert Row", Keys.Control | Keys.Insert, (sender, e) =>
             {
-                if (grid.AllowUserToAddRows && grid.Rows.Count > 0)
+                if (grid.Rows.Count > 0)
                 {
                     ((DataGridView)grid).CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[grid.CurrentCellAddress.X < 0 ? 0 : grid.CurrentCellAddress.X];
                 }

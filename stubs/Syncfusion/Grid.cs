@@ -15,7 +15,8 @@ namespace Syncfusion.Windows.Forms.Grid
 	public class GridDataBoundGrid : DataGridView
 	{
 		private readonly HashSet<long> _querying = new HashSet<long>();
-		private bool _wasEditing, _changing;
+		private bool _wasEditing, _changing, _appendRow, _pendingChanged;
+		private DataRowView _pending;
 
 		public GridDataBoundGrid()
 		{
@@ -51,7 +52,13 @@ namespace Syncfusion.Windows.Forms.Grid
 			get { return base.DataSource; }
 			set
 			{
+				_pending = null;
 				base.DataSource = null; BuildColumns(value); base.DataSource = value;
+				// The append row: a new item of the list at its end (Mono's own new row commits as it is entered).
+				IBindingList list = value == null ? null : ((CurrencyManager)BindingContext[value, DataMember ?? ""]).List as IBindingList;
+				AllowUserToAddRows = false;
+				_appendRow = list != null && list.AllowNew && !ReadOnly;
+				AddAppendRow();
 				// The editor opened while binding shows no value yet: open it again on the bound cell.
 				if (IsCurrentCellInEditMode) { CancelEdit(); EndEdit(); BeginEdit(true); }
 			}
@@ -112,6 +119,29 @@ namespace Syncfusion.Windows.Forms.Grid
 			}
 			// Mono sizes auto-sized columns on each Add, before the rows hold the new column's cells: size them once all are in.
 			foreach (DataGridViewColumn c in autoSized) c.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+		}
+
+		internal bool IsAppendRow(int row)
+		{
+			return _pending != null && row >= 0 && row < Rows.Count && Rows[row].DataBoundItem == _pending;
+		}
+
+		/// <summary>Adds the append row when there is none (after the last one became an item or was left untouched).</summary>
+		private void AddAppendRow()
+		{
+			if (!_appendRow || (_pending != null && _pending.IsNew) || base.DataSource == null) return;
+			CurrencyManager cm = (CurrencyManager)BindingContext[base.DataSource, DataMember ?? ""];
+			if (_pending != null) cm.Refresh();
+			int position = cm.Position;
+			_pending = ((IBindingList)cm.List).AddNew() as DataRowView;
+			_pendingChanged = false;
+			if (position >= 0 && position < cm.Count) cm.Position = position;
+		}
+
+		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+		{
+			if (IsAppendRow(e.RowIndex)) _pendingChanged = true;
+			base.OnCellValueChanged(e);
 		}
 
 		internal GridBoundColumn BoundColumnAt(int colIndex)
@@ -252,7 +282,23 @@ namespace Syncfusion.Windows.Forms.Grid
 				}
 				if (a.Cancel) return false;
 			}
-			try { return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+			if (row != rowIndex && IsAppendRow(row) && !_pendingChanged && !IsCurrentCellDirty)
+			{
+				// Leaving the append row untouched: it is no item.
+				if (IsCurrentCellInEditMode) CancelEdit();
+				_pending.CancelEdit();
+				_pending = null;
+			}
+			try
+			{
+				bool moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+				if (moved && _appendRow && (_pending == null || !_pending.IsNew))
+				{
+					if (IsHandleCreated) BeginInvoke((MethodInvoker)AddAppendRow);
+					else AddAppendRow();
+				}
+				return moved;
+			}
 			catch (Exception ex) when (!(ex is InvalidOperationException))
 			{
 				// Mono lets a row the list refuses (a rule of the table) escape the move; the grid shows it as a data error and stays.
@@ -279,6 +325,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
 		internal void DeleteRows(List<int> rows)
 		{
+			rows.RemoveAll(r => IsAppendRow(r));
 			if (rows.Count == 0) return;
 			rows.Sort();
 			GridRowRangeEventArgs a = new GridRowRangeEventArgs(rows[0] + 1, rows[rows.Count - 1] + 1);
@@ -501,7 +548,7 @@ namespace Syncfusion.Windows.Forms.Grid
 				return _grid.IsCurrentRowDirty || (drv != null && (drv.IsEdit || drv.IsNew));
 			}
 		}
-		public bool IsAppendRow { get { return _grid.CurrentRow != null && _grid.CurrentRow.IsNewRow; } }
+		public bool IsAppendRow { get { return _grid.CurrentRow != null && _grid.IsAppendRow(_grid.CurrentRow.Index); } }
 		public int CurrentPosition { get { return _grid.BindingContext[_grid.DataSource, _grid.DataMember].Position; } }
 		public event EventHandler EditModeChanged;
 		internal void RaiseEditModeChanged() { EditModeChanged?.Invoke(this, EventArgs.Empty); }

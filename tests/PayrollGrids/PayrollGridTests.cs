@@ -125,7 +125,7 @@ namespace Enterprise.Tests.PayrollGrids
             GridDataBoundGrid grid = Show(control);
             control.Initialize("E1", pays, new SettingsCoordinator());
 
-            Assert.Equal(new object[] { "REG", "SAL" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["EPPAYID"].Value));
+            Assert.Equal(new object[] { "REG", "SAL", "" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["EPPAYID"].Value));
             Assert.Equal("Hourly", grid.Rows[0].Cells["EPPTYPE"].FormattedValue);
             Assert.False(Cell(grid, 0, "EPAUTO").Enabled);
             Assert.False(Cell(grid, 0, "EPLIMIT").Enabled);
@@ -133,6 +133,30 @@ namespace Enterprise.Tests.PayrollGrids
             Assert.Equal(new object[] { "REG", "SAL" }, ((DataTable)((DataGridViewComboBoxColumn)grid.Columns["EPPAYID"]).DataSource).Rows.Cast<DataRow>().Select(r => r["PPAYID"]));
             Type(grid, 1, "EPAMT", "1250.5");
             Assert.Equal(1250.5, pays.Select("EPPAYID = 'SAL'").Single()["EPAMT"]);
+        }
+
+        [Fact]
+        public void APayIDChosenInTheAppendRowAddsAPayOfItsTypeAndAnUntouchedAppendRowAddsNothing()
+        {
+            Insert("PRS_SYSTEM_PAY", "PPAYID", "OT", "PTYPE", (short)2, "PCALC", (short)1);
+            DataTable pays = Details().Tables["PREmployeePays"];
+            EmployeePaysGrid control = new EmployeePaysGrid();
+            GridDataBoundGrid grid = Show(control);
+            control.Initialize("E1", pays, new SettingsCoordinator());
+            Application.DoEvents();
+
+            ((DataGridView)grid).CurrentCell = grid.Rows[2].Cells["EPPAYID"];
+            ((ComboBox)grid.EditingControl).SelectedValue = "OT";
+            grid.NotifyCurrentCellDirty(true);
+            grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            ((DataGridView)grid).CurrentCell = grid.Rows[0].Cells["EPPTYPE"];
+            Application.DoEvents();
+            Assert.Equal((short)2, pays.Select("EPPAYID = 'OT'").Single()["EPPTYPE"]);
+            Assert.Equal(4, grid.Rows.Count);
+            ((DataGridView)grid).CurrentCell = grid.Rows[3].Cells["EPPAYID"];
+            ((DataGridView)grid).CurrentCell = grid.Rows[0].Cells["EPPTYPE"];
+            Assert.Equal(3, pays.Rows.Count);
+            Assert.Equal("", string.Concat(grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.ErrorText)));
         }
 
         [Fact]
