@@ -21,10 +21,11 @@ namespace Sage.AOF
     public class WorkingSet
     {
         private readonly Hashtable _values = new Hashtable();
+        private static readonly Hashtable _sessionValues = new Hashtable();
 
         public bool Contains(string key)
         {
-            return _values.ContainsKey(key);
+            return _values.ContainsKey(key) || _sessionValues.ContainsKey(key);
         }
 
         /// <summary>
@@ -32,7 +33,7 @@ namespace Sage.AOF
         /// </summary>
         public object GetValue(string key)
         {
-            return _values[key];
+            return _values.ContainsKey(key) ? _values[key] : _sessionValues[key];
         }
 
         /// <summary>
@@ -41,6 +42,14 @@ namespace Sage.AOF
         public void SetValue(string key, object value)
         {
             _values[key] = value;
+        }
+
+        /// <summary>
+        /// Sets a key's value in a scope: Session, Shared and Application values are seen by every working set of the program.
+        /// </summary>
+        public void SetValue(string key, object value, WorkingSetScope scope)
+        {
+            (scope == WorkingSetScope.Session || scope == WorkingSetScope.Shared || scope == WorkingSetScope.Application ? _sessionValues : _values)[key] = value;
         }
 
         /// <summary>

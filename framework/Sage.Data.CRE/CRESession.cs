@@ -12,6 +12,14 @@ namespace Sage.Data.CRE
             Password = password;
         }
 
+        /// <summary>
+        /// The current session's folder and user.
+        /// </summary>
+        public CRESession()
+            : this(CRESessionFactory.GetCRESession().CompanyDataFolder, CRESessionFactory.GetCRESession().UserName, CRESessionFactory.GetCRESession().Password)
+        {
+        }
+
         public string CompanyDataFolder { get; private set; }
 
         public string UserName { get; private set; }

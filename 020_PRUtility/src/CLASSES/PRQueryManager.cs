@@ -1,7 +1,5 @@
-using AatrixIntegration.Aatrix.Shared.Assemblers;
 using AatrixUtility;
 using PRUtility;
-using Sage.Data.CRE.Payroll.PagerInfo;
 using Sage.STO.AatrixIntegration;
 using Sage.STO.AatrixIntegration.Assemblers;
 using System;
@@ -13,7 +11,7 @@ using System.Linq;
 using System.Xml;
 namespace Sage.STO.AatrixQueryManager
 {
-	public class PRQueryManager : AatrixDataRetriever
+	public partial class PRQueryManager : AatrixDataRetriever
 	{
 		private DataTable _companyTable;
 

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-using PRBusinessLayer;
 
 using Sage.AOF;
 using Sage.STO.AatrixIntegration;

@@ -93,7 +93,7 @@ namespace Sage.STO.AatrixIntegration.Assemblers
     public enum eESI
     {
         STATE, CHECK_DATE, PIM_ID, UNUSED, TOTAL_WAGES_AND_TIPS, TAXABLE_WAGES_AND_TIPS, TIPS, AMOUNT, RATE, HOURS,
-        DAYS, WEEKS, PAY_PERIOD_START, PAY_PERIOD_END
+        DAYS, WEEKS, PAY_PERIOD_START, PAY_PERIOD_END, ACCOUNT_NUMBER
     }
 
     /// <summary>Fields of the ALE record (applicable large employer, ACA), by position.</summary>
@@ -162,6 +162,9 @@ namespace Sage.STO.AatrixIntegration.Assemblers
     /// <summary>Fields of the GEN record: none is set by any caller yet.</summary>
     public enum eGEN
     {
+        CHECK_DATE, TOTAL_HOURS, GROSS_PAY, NET_PAY, PAY_PERIOD_START, PAY_PERIOD_END, SOCIAL_WAGES, SOCIAL_WITHHELD,
+        SOCIAL_EMPLOYER_MATCH, SOCIAL_TIPS, MEDICARE_WAGES, MEDICARE_WITHHELD, MEDICARE_EMPLOYER_MATCH, FEDERAL_WAGES,
+        FEDERAL_WITHHELD, FUTA_WAGES, TAXABLE_FUTA_WAGES, FUTA_LIABILITY, EIC, ADDL_MEDICARE_WAGES, ADDL_MEDICARE_TAX
     }
 
     /// <summary>Fields of the AGG record: none is set by any caller yet.</summary>

@@ -1,25 +1,6 @@
 using System;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
-using AatrixInterface.DataFileInterface;
-using PRBusinessLayer;
-using Sage.ELNETIA.AatrixUtility.NodeDescriptionSpace;
-using Sage.ELNETIA.Payroll.Diagnostics;
-using Sage.CRE300.Accounting;
-using CRECommon.Interfaces;
-using Sage.ELNETIA.Common.Utilities;
-using Sage.ELNETIA.Payroll.Common.Utilities;
-using Sage.ELNETIA.Shared.Common.Utilities;
-using Sage.ELNETIA.Payroll.Services.Utilities;
-using Sage.Diagnostics.ErrorHandling;
-using Sage.Diagnostics.Tracing;
-using Sage.STO.AatrixIntegration.Configuration;
-using Sage.ELNETIA.Payroll.AatrixUtility;
-using Sage.ELNETIA.CommonDataAndBusinessLayer.HRControls;
-using Sage.ELNETIA.Shared.Common.Forms.Widgets;
-using Sage.ELNETIA.Common;
-using Sage.ELNETIA.Payroll.Forms;
-using ConfigurationID = Sage.ELNETIA.Common.ConfigurationID;
 
 namespace PRUtility
 {

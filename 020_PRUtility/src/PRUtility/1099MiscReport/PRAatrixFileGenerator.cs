@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using AatrixUtility;
 using Sage.STO.AatrixIntegration;
+using Assemblers = Sage.STO.AatrixIntegration.Assemblers;
 using Sage.STO.AatrixQueryManager;
 
 namespace PRUtility

@@ -8,10 +8,8 @@ using Sage.STO.AatrixIntegration;
 using Sage.STO.AatrixIntegration.Assemblers;
 using Sage.STO.AatrixQueryManager;
 
-using tsHelpProvider;
 
 using PRUtility.Constants;
-using PRUtility.EFilingEnums;
 
 namespace PRUtility
 {

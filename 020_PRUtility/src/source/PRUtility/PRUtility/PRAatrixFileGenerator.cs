@@ -12,8 +12,6 @@ using Sage.AOF;
 
 using Sage.Data.AOF;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
-using Sage.Data.CRE.FileOpenerUtility;
 
 using Sage.STO.AatrixIntegration;
 using Sage.STO.AatrixIntegration.Assemblers;

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using Sage.STO.AatrixIntegration.Services;
 
 namespace PRUtility
 {

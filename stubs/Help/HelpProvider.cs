@@ -1,0 +1,35 @@
+// Stand-in for the product's CHM help provider (Sage.UI.Help.HelpProvider). Mono has no HTML Help viewer, so showing
+// a help page writes the help file and page it would open to the standard output.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Sage.UI.Help
+{
+    public class HelpProvider : Component
+    {
+        private readonly Dictionary<Control, string> _pages = new Dictionary<Control, string>();
+
+        public HelpProvider(IContainer container)
+        {
+            container.Add(this);
+        }
+
+        public string FormHelpFile { get; set; }
+
+        public string FormHelpTopicPage { get; set; }
+
+        public Control Parent { get; set; }
+
+        public void SetHelpFile(Control control, string helpFile) { }
+
+        public void SetHelpPage(Control control, string page) { _pages[control] = page; }
+
+        /// <summary>Shows the form's help page: its file and topic.</summary>
+        public void ShowFormHelp()
+        {
+            Console.WriteLine("Help: " + FormHelpFile + "::" + FormHelpTopicPage);
+        }
+    }
+}
