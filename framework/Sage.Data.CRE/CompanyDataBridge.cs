@@ -43,7 +43,7 @@ namespace Sage.Data.CRE
             using (SqliteCommand command = _database.CreateCommand(null))
             {
                 command.CommandText = string.Format(CultureInfo.InvariantCulture, "SELECT {0} FROM [{1}]{2}{3}",
-                    string.Join(", ", columns.Select(c => "[" + c.Name + "]")), table.Name, Where(whereClause, parameters, command),
+                    string.Join(", ", columns.Select(c => "[" + c.Name + "]")), table.Name, Where(table, whereClause, parameters, command),
                     string.IsNullOrEmpty(orderBy) ? "" : " ORDER BY [" + orderBy.Trim() + "]");
                 using (SqliteDataReader reader = command.ExecuteReader())
                 {
@@ -84,7 +84,7 @@ namespace Sage.Data.CRE
                         command.Parameters.AddWithValue("@c" + i, Value(columnValues[names[i]]));
                     }
                     command.CommandText = string.Format(CultureInfo.InvariantCulture, "UPDATE [{0}] SET {1}{2}", table.Name,
-                        string.Join(", ", names.Select((n, i) => "[" + Column(table, n).Name + "] = @c" + i)), Where(whereClause, parameters, command));
+                        string.Join(", ", names.Select((n, i) => "[" + Column(table, n).Name + "] = @c" + i)), Where(table, whereClause, parameters, command));
                 }
                 recordsAffected = command.ExecuteNonQuery();
             }
@@ -134,8 +134,9 @@ namespace Sage.Data.CRE
 
         /// <summary>
         /// The SQL where clause of a procedure's one, its <c>__paramX</c> values bound on the command; a comparison with a null value tests for NULL.
+        /// A date passed as text (as the payroll procedures pass it, in the current culture) is compared as a date.
         /// </summary>
-        private static string Where(string whereClause, Hashtable parameters, SqliteCommand command)
+        private static string Where(TableSchema table, string whereClause, Hashtable parameters, SqliteCommand command)
         {
             if (string.IsNullOrWhiteSpace(whereClause))
             {
@@ -154,6 +155,11 @@ namespace Sage.Data.CRE
                     return column + (op == "<>" ? " IS NOT NULL" : " IS NULL");
                 }
                 string name = "@w" + command.Parameters.Count;
+                ColumnSchema compared = table.Column(match.Groups[1].Value);
+                if (compared != null && compared.Type == typeof(DateTime) && value is string)
+                {
+                    value = DateTime.Parse((string)value, CultureInfo.CurrentCulture);
+                }
                 command.Parameters.AddWithValue(name, value);
                 return column + " " + op + " " + name;
             });

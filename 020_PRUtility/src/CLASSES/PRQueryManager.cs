@@ -1085,6 +1085,8 @@ namespace Sage.STO.AatrixQueryManager
 			BuildEmployeeTable();
 			FillEmployeeDetailTables();
 			BuildFormatTables();
+			BuildAatrixGroupTables();
+			BuildAatrixTaxTypeTable();
 			//create a copy of the _employeeTable
 			DataTable fullEmployeeTable = _employeeTable.Copy();
 			_selectedSystemW2SetupDataRow = null;
@@ -1221,7 +1223,7 @@ namespace Sage.STO.AatrixQueryManager
 
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.XmlResolver = null;
-			string fileName = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + "\\Aatrix Software\\Aatrix Forms\\STO\\TaxTable.Xml";
+			string fileName = System.IO.Path.Combine(Setup.pathToAatrixApp, "STO", "TaxTable.Xml");
 			xmlDoc.Load(fileName);
 
 			XmlNodeList nodeList;
