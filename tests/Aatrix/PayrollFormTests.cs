@@ -30,7 +30,7 @@ namespace Enterprise.Tests.Aatrix
             CRESessionFactory.SetCRESession(new CRESession(folder, "anna", ""));
             Add("PRM_MASTER_FEDERAL_EMPLOYER_ID", "TGFEID1", fein);
             Add("CTL_TS_COMPANY_INFORMATION", "CMPNAME", "Acme Builders", "ADDR1", "1 Main St", "CMPCITY", "Fresno", "CMPSTAT", "CA", "CMPZIP", "93650");
-            Add("PRM_MASTER_PAYROLL_CONTROLS", "CURYR", new DateTime(2026, 1, 1));
+            Add("PRM_MASTER_PAYROLL_CONTROLS", "CURYR", new DateTime(2026, 1, 1), "DDEFCOD", (short)2, "DSAFHBR", (short)2, "DDEFCST", 100.0);
             Add("PRX_TAX_TAX", "TXID", "FWH", "TXLEV", (short)1);
             Add("PRX_TAX_TAX", "TXID", "CASWH", "TXLEV", (short)2, "TXSTCDE", "CA");
             Add("PRX_TAX_TAX", "TXID", "CASUI_E", "TXLEV", (short)2, "TXSTCDE", "CA", "TXPCT", 3.4);
@@ -41,7 +41,7 @@ namespace Enterprise.Tests.Aatrix
                 string id = "E" + (e + 1);
                 double gross = 1000 * (e + 1);
                 Add("PRM_MASTER_EMPLOYEE", "EMPID", id, "ENAME", names[e], "ESSN", (uint)(111223330 + e), "EADDR1", e + 10 + " Oak Ave", "ECITY", "Fresno",
-                    "ESTATE", "CA", "EZIP", "93650", "EWORK2", "CA", "ERES2", "CA", "EHIRE", new DateTime(e == 0 ? 2025 : 2026, 2, 1 + e), "EYGROSS", 3 * gross, "EYNET", 2.4 * gross);
+                    "ESTATE", "CA", "EZIP", "93650", "EWORK2", "CA", "ERES2", "CA", "EHIRE", new DateTime(e == 0 ? 2025 : 2026, 2, 1 + e), "EYGROSS", 3 * gross, "EYNET", 2.4 * gross, "EACAXMP", (short)1);
                 foreach (var tax in new[] { Tuple.Create("FWH", (short)1, 0.1), Tuple.Create("CASWH", (short)2, 0.05), Tuple.Create("CASUI_E", (short)2, 0.034) })
                 {
                     Add("PRM_MASTER_EMPLOYEE_TAX", "ETEMPID", id, "ETTXID", tax.Item1, "ETLEV", tax.Item2, "ETYSUBJ", 3 * gross, "ETYTXBL", 3 * gross, "ETYTAX", 3 * gross * tax.Item3);
@@ -57,6 +57,19 @@ namespace Enterprise.Tests.Aatrix
                 }
             }
             return Setup.GetOutputFileGUIDFedIDDirectory("PR", "PR", fein, false, false);
+        }
+
+        [Fact]
+        public void AcaFormHoldsTheEmployeesCoverageAndDependents()
+        {
+            Add("PRM_MASTER_EMPLOYEE_ACA_ALLOC_HOURS", new object[] { "ACEMPID", "E2", "ACPRYR", "2026", "ACSLFIN", true, "ACCST01", 95.5 }
+                .Concat(Enumerable.Range(1, 12).SelectMany(m => new object[] { "ACCOV" + m.ToString("00"), (short)1, "ACSH" + m.ToString("00"), (short)1 })).ToArray());
+            Add("PRM_MASTER_EMPLOYEE_ACA_DEPENDENT", "DPEMPID", "E2", "DPPRYR", "2026", "DPSEQ", (short)1, "DPNAME", "Baker;Beth", "DPSSN", 222334444u, "DPCOV01", true);
+            new PRAatrixFileGenerator(Setup.DataFolderPath, _auf, "01/01/2026", "12/31/2026", 2026, 0, 0, "", AatrixMode.Federal).RunAffordableCareActReport(QueryManager());
+
+            Assert.Equal("X", Records("ALE").Single()[3]);
+            Assert.Equal("1A", Records("ECV").Single()[2]);
+            Assert.Equal(new[] { "Bob", "Beth" }, Records("ECI").Select(r => r[3]));
         }
 
         private static void Add(string table, params object[] nameValues)
