@@ -31,6 +31,7 @@ namespace Sage.Desktop
         /// </summary>
         private static readonly SortedDictionary<string, DesktopTask> Tasks = new SortedDictionary<string, DesktopTask>(StringComparer.OrdinalIgnoreCase)
         {
+            { "aatrix", new DesktopTask { Description = "Aatrix payroll forms (--mode State|Federal|Australia|Canada|HRForms): choose a form, its AUF goes to Aatrix", Run = AatrixTask.Run } },
             { "tasks", new DesktopTask { Description = "the AR desktop tasks and whether the company's country shows them", Run = TaskFolder.Show } },
         };
 
