@@ -35,7 +35,8 @@ namespace Enterprise.Tests.Aatrix
             Add("PRX_TAX_TAX", "TXID", "CASWH", "TXLEV", (short)2, "TXSTCDE", "CA");
             Add("PRX_TAX_TAX", "TXID", "CASUI_E", "TXLEV", (short)2, "TXSTCDE", "CA", "TXPCT", 3.4);
             string[] names = { "Adams;Ann", "Baker;Bob", "Clark;Cy" };
-            Add("PRS_SYSTEM_W_2_FORM", "WID", "W2", "WDESC", "W-2", "WEMPMIN", 5000.0);
+            Add("PRS_SYSTEM_W_2_FORM", "WID", "W2", "WDESC", "W-2", "WEMPMIN", 5000.0, "WBX2T", "F", "WBX2F", "FWHW2");
+            Add("PRX_TAX_FORMULA", "FMID", "FWHW2", "FMTEXT", "800 + 75.5");
             for (int e = 0; e < 3; e++)
             {
                 string id = "E" + (e + 1);
@@ -111,14 +112,14 @@ namespace Enterprise.Tests.Aatrix
         }
 
         [Fact]
-        public void W2HoldsTheYearsFederalWagesOfEmployeesOverTheMinimum()
+        public void W2HoldsTheYearsFederalWagesOfEmployeesOverTheMinimumAndBoxesSetUpByFormula()
         {
             PRQueryManager qm = new PRQueryManager();
             qm.BuildW2EmployeeTables("W2", true);
             new PRAatrixFileGenerator(Setup.DataFolderPath, _auf, "01/01/2026", "12/31/2026", 2026, 0, 0, "", AatrixMode.Federal).RunW2Report(true, "W2", qm, "W2_FORM");
 
             Assert.Equal(new[] { "Baker", "Clark" }, Records("EMP").Select(r => r[6]));
-            Assert.Equal(new[] { "9000.00", "900.00" }, Records("GEN").Last().Skip(14).Take(2));
+            Assert.Equal(new[] { "9000.00", "875.50" }, Records("GEN").Last().Skip(14).Take(2));
             Assert.Equal(new[] { "CA", "03/31/2026", "1004", "", "3000.00", "3000.00", "", "150.00" }, Records("ESI").Last(r => r[2] == "03/31/2026" && r[3] == "1004").Skip(1).Take(8));
         }
 
