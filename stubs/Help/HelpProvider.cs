@@ -11,6 +11,10 @@ namespace Sage.UI.Help
     {
         private readonly Dictionary<Control, string> _pages = new Dictionary<Control, string>();
 
+        public HelpProvider()
+        {
+        }
+
         public HelpProvider(IContainer container)
         {
             container.Add(this);
@@ -30,6 +34,12 @@ namespace Sage.UI.Help
         public void ShowFormHelp()
         {
             Console.WriteLine("Help: " + FormHelpFile + "::" + FormHelpTopicPage);
+        }
+
+        /// <summary>Shows a page of a help file.</summary>
+        public void ShowHelpPage(Control parent, string helpFile, string helpPage)
+        {
+            Console.WriteLine("Help: " + helpFile + "::" + helpPage);
         }
     }
 }

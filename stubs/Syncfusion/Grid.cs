@@ -49,7 +49,12 @@ namespace Syncfusion.Windows.Forms.Grid
 		public new object DataSource
 		{
 			get { return base.DataSource; }
-			set { base.DataSource = null; BuildColumns(value); base.DataSource = value; }
+			set
+			{
+				base.DataSource = null; BuildColumns(value); base.DataSource = value;
+				// The editor opened while binding shows no value yet: open it again on the bound cell.
+				if (IsCurrentCellInEditMode) { CancelEdit(); EndEdit(); BeginEdit(true); }
+			}
 		}
 
 		/// <summary>Occurs when the user changes the contents of the current cell.</summary>
@@ -184,8 +189,16 @@ namespace Syncfusion.Windows.Forms.Grid
 			if (cb != null)
 			{
 				cb.SelectionChangeCommitted -= EditingControl_TextChanged; cb.SelectionChangeCommitted += EditingControl_TextChanged;
-				object value = base.CurrentCell.Value;
-				if (!string.IsNullOrEmpty(cb.ValueMember) && value != null && value != DBNull.Value) cb.SelectedValue = value;
+				string value = Convert.ToString(base.CurrentCell.Value);
+				int index = -1;
+				for (int i = 0; i < cb.Items.Count && value.Length > 0; i++)
+				{
+					PropertyDescriptor pd = string.IsNullOrEmpty(cb.ValueMember) ? null : TypeDescriptor.GetProperties(cb.Items[i])[cb.ValueMember];
+					if (Convert.ToString(pd != null ? pd.GetValue(cb.Items[i]) : cb.Items[i]) == value) index = i;
+				}
+				cb.SelectedIndex = index;
+				((IDataGridViewEditingControl)cb).EditingControlValueChanged = false;
+				NotifyCurrentCellDirty(false);
 			}
 			else { e.Control.TextChanged -= EditingControl_TextChanged; e.Control.TextChanged += EditingControl_TextChanged; }
 			CurrentCellControlGotFocus?.Invoke(this, new ControlEventArgs(e.Control));
@@ -239,7 +252,13 @@ namespace Syncfusion.Windows.Forms.Grid
 				}
 				if (a.Cancel) return false;
 			}
-			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+			try { return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+			catch (Exception ex) when (!(ex is InvalidOperationException))
+			{
+				// Mono lets a row the list refuses (a rule of the table) escape the move; the grid shows it as a data error and stays.
+				OnDataError(true, new DataGridViewDataErrorEventArgs(ex, Math.Max(CurrentCellAddress.X, 0), Math.Max(row, 0), DataGridViewDataErrorContexts.Commit));
+				return false;
+			}
 		}
 
 		protected override void OnRowValidated(DataGridViewCellEventArgs e)
@@ -254,15 +273,20 @@ namespace Syncfusion.Windows.Forms.Grid
 			if (e.KeyCode != Keys.Delete || IsCurrentCellInEditMode || !AllowUserToDeleteRows || SelectedRows.Count == 0) return base.ProcessDataGridViewKey(e);
 			List<int> rows = new List<int>();
 			foreach (DataGridViewRow r in SelectedRows) if (!r.IsNewRow) rows.Add(r.Index);
-			if (rows.Count == 0) return true;
+			DeleteRows(rows);
+			return true;
+		}
+
+		internal void DeleteRows(List<int> rows)
+		{
+			if (rows.Count == 0) return;
 			rows.Sort();
 			GridRowRangeEventArgs a = new GridRowRangeEventArgs(rows[0] + 1, rows[rows.Count - 1] + 1);
 			RowsDeleting?.Invoke(this, a);
-			if (a.Cancel) return true;
+			if (a.Cancel) return;
 			CurrencyManager cm = (CurrencyManager)BindingContext[base.DataSource, DataMember ?? ""];
 			for (int i = rows.Count - 1; i >= 0; i--) cm.RemoveAt(rows[i]);
 			RowsDeleted?.Invoke(this, a);
-			return true;
 		}
 
 		/// <summary>Display-time data errors (a value missing from a combo's list) show the cell blank, as Syncfusion does.</summary>
@@ -412,7 +436,8 @@ namespace Syncfusion.Windows.Forms.Grid
 		{
 			object v = Map(formattedValue, DisplayMember, ValueMember);
 			if (v != null) return v;
-			return formattedValue == null || formattedValue.ToString().Length == 0 ? (object)DBNull.Value : formattedValue;
+			// No item chosen (a value missing from the list shows blank): the cell keeps its value.
+			return formattedValue == null || formattedValue.ToString().Length == 0 ? (RowIndex >= 0 ? Value ?? DBNull.Value : DBNull.Value) : formattedValue;
 		}
 	}
 
@@ -461,6 +486,13 @@ namespace Syncfusion.Windows.Forms.Grid
 	{
 		private readonly GridDataBoundGrid _grid;
 		internal GridModelDataBinder(GridDataBoundGrid grid) { _grid = grid; }
+		/// <summary>Removes the records (positions in the list) from..to, as the Delete key does (RowsDeleting, RowsDeleted).</summary>
+		public void RemoveRecords(int fromRecord, int toRecord)
+		{
+			List<int> rows = new List<int>();
+			for (int i = fromRecord; i <= toRecord; i++) rows.Add(i);
+			_grid.DeleteRows(rows);
+		}
 		public bool IsEditing
 		{
 			get
