@@ -14,4 +14,20 @@ namespace Sage.CRE300.Accounting
 
         int GetFieldWidth(int fieldCode, int sectionNumber);
     }
+
+    /// <summary>
+    /// Custom descriptions (terms) of the company, through the native term replacement.
+    /// </summary>
+    public class CustomDescriptionsRepository : ICustomDescriptionsRepository
+    {
+        public string ReplaceCustomDescriptions(string source)
+        {
+            return RepTermCodeWrapper.ReplaceCustomDescriptions(source);
+        }
+
+        public int GetFieldWidth(int fieldCode, int sectionNumber)
+        {
+            return RepTermCodeWrapper.GetFieldWidth(fieldCode, sectionNumber);
+        }
+    }
 }

@@ -36,3 +36,15 @@ namespace Sage.CRE300.AccountingUI.JC
         void LaunchJobCostSetupWindow(int jcmFileNum);
     }
 }
+
+namespace Sage.CRE300.AccountingUI.AffordableCareAct
+{
+    /// <summary>
+    /// COM entry the native host calls to open the ACA hour allocations window.
+    /// </summary>
+    [ComVisible(true)]
+    public interface IAffordableCareActHourAllocationsWindowLauncher
+    {
+        void LaunchAffordableCareActHourAllocationsWindow(int prmFileNum, IEndTaskNotifier endTaskNotifier);
+    }
+}

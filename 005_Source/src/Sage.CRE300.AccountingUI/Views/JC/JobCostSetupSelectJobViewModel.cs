@@ -52,7 +52,11 @@ namespace Sage.CRE300.AccountingUI.JC
                     _selectedJob = value;
                     RaisePropertyChanged("SelectedJob");
                     if (_selectedJob != null)
+                    {
                         _setupViewModel.LoadJob(_selectedJob.Job);
+                        if (_setupViewModel.SwitchToContentView != null)
+                            _setupViewModel.SwitchToContentView();
+                    }
                 }
             }
         }

@@ -1,5 +1,6 @@
 namespace Sage.CRE300.AccountingUI.JC
 {
+    using System.Windows.Input;
     using Sage.CRE300.AccountingCore.Interfaces;
     using Sage.CRE300.AccountingCore.Entities;
     using Sage.CRE300.AccountingUI.Setup;
@@ -81,6 +82,7 @@ namespace Sage.CRE300.AccountingUI.JC
         /// </summary>
         public void InitializeModel()
         {
+            _model = new JobAllFields();
             _generalPageViewModel.JobModel = _model; 
             _statusPageViewModel.JobModel= _model;
             _billingInfoPageViewModel.JobModel= _model;
@@ -179,12 +181,104 @@ namespace Sage.CRE300.AccountingUI.JC
             Title = title;
         }
 
+        ICommand _saveCommand;
+
+        /// <summary>
+        /// Saves the job to the JC master file: adds a new job, updates a loaded one, then loads it again.
+        /// </summary>
+        public ICommand SaveCommand
+        {
+            get
+            {
+                return _saveCommand ?? (_saveCommand = new RelayCommand(param =>
+                {
+                    if (IsLoaded)
+                        _allFieldsRepository.Update(_model);
+                    else
+                        _allFieldsRepository.Add(_model);
+
+                    _selectViewModel.PerformAdvancedSearch();
+                    Load(_model.Job);
+                }));
+            }
+        }
+
         #endregion
 
         #region View Model Initialization
 
         void LoadViewModels()
         {
+            // Create the page view model instances.
+            PageViews.Clear();
+            _generalPageViewModel = new JCJobSetupGeneralPageViewModel(_model) { Name = "General" };
+            _statusPageViewModel = new JCJobSetupStatusPageViewModel(_model) { Name = "Status" };
+            _billingInfoPageViewModel = new JCJobSetupBillingInfoPageViewModel(_model) { Name = "Billing Info" };
+            _scopePRandEQPageViewModel = new JCJobSetupScopePRandEQPageViewModel(_model) { Name = "Scope, PR and EQ" };
+            _aPandGLPageViewModel = new JCJobSetupAPandGLPageViewModel(_model) { Name = "AP and GL" };
+            _jobCompliancePageViewModel = new JCJobSetupJobCompliancePageViewModel(_model) { Name = "Job Compliance" };
+            _noARMPageViewModel = new JCJobSetupNoARMPageViewModel(_model) { Name = "No AR" };
+            _contractTotalsPageViewModel = new JCJobSetupContractTotalsPageViewModel(_model) { Name = "Contract Totals" };
+            _receivablesPageViewModel = new JCJobSetupReceivablesPageViewModel(_model) { Name = "Receivables" };
+            _estimateTotalsPageViewModel = new JCJobSetupEstimateTotalsPageViewModel(_model) { Name = "Estimate Totals" };
+            _costTotalsPageViewModel = new JCJobSetupCostTotalsPageViewModel(_model) { Name = "Cost Totals" };
+            _accumulationTotalsPageViewModel = new JCJobSetupAccumulationTotalsPageViewModel(_model) { Name = "Accumulation Totals" };
+            _accumulationPeriodTotalsPageViewModel = new JCJobSetupAccumulationPeriodTotalsPageViewModel(_model) { Name = "Accumulation Period Totals" };
+            _dollarsPaidPageViewModel = new JCJobSetupDollarsPaidPageViewModel(_model) { Name = "Dollars Paid" };
+            _mWandCustomTotalPageViewModel = new JCJobSetupMWandCustomTotalPageViewModel(_model) { Name = "MW and Custom Total" };
+            _contractTotalsExtrasPageViewModel = new JCJobSetupContractTotalsExtrasPageViewModel(_model) { Name = "Contract Totals Extras" };
+            _receivablesExtrasPageViewModel = new JCJobSetupReceivablesExtrasPageViewModel(_model) { Name = "Receivables Extras" };
+            _estimateTotalsExtrasPageViewModel = new JCJobSetupEstimateTotalsExtrasPageViewModel(_model) { Name = "Estimate Totals Extras" };
+            _costTotalsExtrasPageViewModel = new JCJobSetupCostTotalsExtrasPageViewModel(_model) { Name = "Cost Totals Extras" };
+            _accumulationTotalsExtrasPageViewModel = new JCJobSetupAccumulationTotalsExtrasPageViewModel(_model) { Name = "Accumulation Totals Extras" };
+            _accumulationPeriodTotalsExtrasPageViewModel = new JCJobSetupAccumulationPeriodTotalsExtrasPageViewModel(_model) { Name = "Accumulation Period Totals Extras" };
+            _dollarsPaidExtrasPageViewModel = new JCJobSetupDollarsPaidExtrasPageViewModel(_model) { Name = "Dollars Paid Extras" };
+            _mWandCustomTotalExtrasPageViewModel = new JCJobSetupMWandCustomTotalExtrasPageViewModel(_model) { Name = "MW and Custom Total Extras" };
+
+            PageViews.Add(_generalPageViewModel);
+            PageViews.Add(_statusPageViewModel);
+            PageViews.Add(_billingInfoPageViewModel);
+            PageViews.Add(_scopePRandEQPageViewModel);
+            PageViews.Add(_aPandGLPageViewModel);
+            PageViews.Add(_jobCompliancePageViewModel);
+            PageViews.Add(_noARMPageViewModel);
+            PageViews.Add(_contractTotalsPageViewModel);
+            PageViews.Add(_receivablesPageViewModel);
+            PageViews.Add(_estimateTotalsPageViewModel);
+            PageViews.Add(_costTotalsPageViewModel);
+            PageViews.Add(_accumulationTotalsPageViewModel);
+            PageViews.Add(_accumulationPeriodTotalsPageViewModel);
+            PageViews.Add(_dollarsPaidPageViewModel);
+            PageViews.Add(_mWandCustomTotalPageViewModel);
+            PageViews.Add(_contractTotalsExtrasPageViewModel);
+            PageViews.Add(_receivablesExtrasPageViewModel);
+            PageViews.Add(_estimateTotalsExtrasPageViewModel);
+            PageViews.Add(_costTotalsExtrasPageViewModel);
+            PageViews.Add(_accumulationTotalsExtrasPageViewModel);
+            PageViews.Add(_accumulationPeriodTotalsExtrasPageViewModel);
+            PageViews.Add(_dollarsPaidExtrasPageViewModel);
+            PageViews.Add(_mWandCustomTotalExtrasPageViewModel);
+
+            this.CurrentPageView = PageViews[0];
+
+            // Create the menu option instances.
+            MenuOptions.Clear();
+            _selectViewModel = new JCJobSetupSelectJobViewModel(_listFieldsRepository, this);
+            _newViewModel = new JCJobSetupNewJobViewModel(this) { Name = "New" };
+            _viewOptionsViewModel = new SetupViewOptionsViewModel(this);
+
+            MenuOptions.Add(_selectViewModel);
+            MenuOptions.Add(_newViewModel);
+            MenuOptions.Add(_viewOptionsViewModel);
+
+            this.CurrentMenu = MenuOptions[0];
+
+            // Create the view content option instances.
+            ViewContentOptions.Clear();
+            ViewContentOptions.Add(new SetupTabbedContentViewModel(this) { Name = "Tabbed" });
+            ViewContentOptions.Add(new SetupTiledContentViewModel(this) { Name = "Tiled" });
+            ViewContentOptions.Add(new SetupExpanderContentViewModel(this) { Name = "Expander" });
+            this.CurrentContentView = ViewContentOptions[0];
         }
 
         #endregion

@@ -3,6 +3,9 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
+using Sage.CRE300.AccountingUI.Setup;
+using Sage.CRE300.AcctgInfrastructure.Repositories;
+using Sage.Data.CRE;
 
 namespace Sage.CRE300.AccountingUI.JC
 {
@@ -17,6 +20,26 @@ namespace Sage.CRE300.AccountingUI.JC
     {
         public void LaunchSetupWindow(int fileNum)
         {
+            try
+            {
+                var dataDir = CRESessionFactory.GetCRESession().CompanyDataFolder;
+
+                var allFieldsRepository = new JobAllFieldsRepository();
+                allFieldsRepository.OpenSession(dataDir, fileNum);
+
+                var listFieldsRepository = new JobListFieldsRepository();
+                listFieldsRepository.OpenSession(dataDir, fileNum);
+
+                var viewModel = new JCJobSetupViewModel(allFieldsRepository, listFieldsRepository);
+                viewModel.InitializeModel();
+
+                var window = new SetupWindow(viewModel);
+                window.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         //Default constructor for COM ("Type.GetType(progId, true)" fail if missing)

@@ -15,6 +15,13 @@ namespace Sage.CRE300.AccountingUI.JC
         private JobAllFields _model;
         #endregion
 
+        #region Constructor
+        public JCJobSetupMWandCustomTotalPageViewModel(JobAllFields model)
+        {
+            _model = model;
+        }
+        #endregion
+
         #region Properties
 
         /// <summary>

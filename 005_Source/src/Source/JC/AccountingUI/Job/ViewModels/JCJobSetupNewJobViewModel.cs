@@ -1,3 +1,4 @@
+using System.Windows.Input;
 using Sage.CRE300.AccountingCore.Entities;
 
 namespace Sage.CRE300.AccountingUI.JC
@@ -13,6 +14,16 @@ namespace Sage.CRE300.AccountingUI.JC
 
         // Model
         private JobAllFields _model;
+
+        private readonly JCJobSetupViewModel _setupViewModel;
+        private ICommand _newJobCommand;
+        #endregion
+
+        #region Constructor
+        public JCJobSetupNewJobViewModel(JCJobSetupViewModel setupViewModel)
+        {
+            _setupViewModel = setupViewModel;
+        }
         #endregion
 
         #region Properties
@@ -47,6 +58,14 @@ namespace Sage.CRE300.AccountingUI.JC
                     RaisePropertyChanged("JobModel");
                 }
             }
+        }
+
+        /// <summary>
+        /// Starts a new job in the job setup: a blank job on every page, saved as a new job.
+        /// </summary>
+        public ICommand NewJobCommand
+        {
+            get { return _newJobCommand ?? (_newJobCommand = new RelayCommand(p => _setupViewModel.InitializeModel())); }
         }
         #endregion
     }

@@ -88,7 +88,11 @@ namespace Sage.CRE300.AccountingUI.JC
         public void ChangeToSelectedJob()
         {
             if (_selectedJob != null)
+            {
                 _setupViewModel.Load(_selectedJob.Job);
+                if (_setupViewModel.SwitchToContentView != null)
+                    _setupViewModel.SwitchToContentView();
+            }
         }
 
         /// <summary>
