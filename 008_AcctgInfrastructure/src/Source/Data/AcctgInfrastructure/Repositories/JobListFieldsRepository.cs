@@ -115,10 +115,11 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
                 while (nav)
                 {
                     var data = gr.Data;
-                    if (gr.Data.Status != 3)
+                    bool open = data.Status != 3;
+                    if (open)
                         gr.Data = new JobListFields();
                     nav = gr.FetchNext(0);
-                    if (data.Status != 3)
+                    if (open)
                     {
                         Trace.WriteLine(string.Format("******* Loaded {0} ********", data.Job));
                         yield return data;
