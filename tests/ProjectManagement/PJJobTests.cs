@@ -9,7 +9,14 @@ namespace Enterprise.Tests.ProjectManagement
 {
     public class PJJobTests
     {
-        private readonly EntityService _service = new EntityService(new CREPervasiveConnectionInfo(TestFolders.NewFolder()));
+        private readonly string _folder = TestFolders.NewFolder();
+        private readonly EntityService _service;
+
+        public PJJobTests()
+        {
+            CRESessionFactory.SetCRESession(new CRESession(_folder, "user", ""));
+            _service = new EntityService(new CREPervasiveConnectionInfo(_folder));
+        }
 
         private Hashtable Run(string command, string key, object value, params string[] results)
         {
