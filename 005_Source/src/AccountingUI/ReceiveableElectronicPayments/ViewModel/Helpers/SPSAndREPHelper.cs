@@ -95,7 +95,7 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel.Helpe
                 return status;
             }
 
-            var rep = new ReceivableElectronicPayment { Customer = customer, BankAccount = bankAccount };
+            var rep = new ReceivableElectronicPayment { Customer = customer, BankAccount = bankAccount, MerchantID = merchant.SPSMerchantID, MerchantKey = merchant.SPSMerchantKey };
             _repService.InitializeNewPayment(rep);
             status.DoClearAndUpdate = true;
             if (!_repService.CreatePayment(sale.SPSPaymentResponse, rep))
@@ -106,6 +106,7 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel.Helpe
 
             secondaryID = rep.ElectronicPaymentID;
             status.Success = true;
+            status.ShowMessageOnFailure = false;
             status.Message = Resources.IDS_SPS_PAYMENT_SUCCESSFULLY_PROCESSED;
             return status;
         }

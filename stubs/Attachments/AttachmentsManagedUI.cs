@@ -1,3 +1,5 @@
+// Stand-in for the maker's attachments component (Sage.Attachments.AttachmentsManagedUI): a plain dialog that edits a
+// record's notes and file links.
 using System;
 using System.Collections;
 using System.Linq;
