@@ -50,6 +50,11 @@ namespace Enterprise.Tests.ElectronicPayments
 
         public View View { get; } = new View();
 
+        /// <summary>
+        /// The launcher's bank account service (the pages hand it to the payment dialog).
+        /// </summary>
+        public CMBankAccountService BankAccounts { get; private set; }
+
         public T Page<T>() where T : ViewModelBase
         {
             return ViewModel.PageViews.Concat(ViewModel.MenuOptions).OfType<T>().Single();
@@ -91,7 +96,7 @@ namespace Enterprise.Tests.ElectronicPayments
         /// <summary>
         /// The launcher's construction (files it is not handed here are 0), up to the window.
         /// </summary>
-        private static ManageREPViewModel Launch(string strPath, int cmmFileNum, int araFileNum, int armFileNum, int arsFileNum, int jcmFileNum, int cncFileNum, int newARTFileNum, int glmFileNum, IMessagePresentation message)
+        private ManageREPViewModel Launch(string strPath, int cmmFileNum, int araFileNum, int armFileNum, int arsFileNum, int jcmFileNum, int cncFileNum, int newARTFileNum, int glmFileNum, IMessagePresentation message)
         {
             var repoElecPayment = new ARElectronicPaymentRepository();
             repoElecPayment.OpenSession(strPath, araFileNum);
@@ -110,7 +115,7 @@ namespace Enterprise.Tests.ElectronicPayments
             var repoARCustomerFieldsForSPS = new ARCustomerFieldsForSPSRepository();
             repoARCustomerFieldsForSPS.OpenSession(strPath, armFileNum);
             var customerService = new ARCustomerService(repoMaster, repoARCustomerFieldsForSPS);
-            var cmBankAccountService = new CMBankAccountService(repoCMMaster);
+            var cmBankAccountService = BankAccounts = new CMBankAccountService(repoCMMaster);
             var spsService = new SPSService();
             var repService = new REPService(repoElecPayment, repoDeposit, new RepositoryUnitOfWork(strPath));
             var repoBatch = new ARBatchRepository();

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using Sage.CRE300.AccountingCore.Interfaces;
 
@@ -34,12 +35,23 @@ namespace Sage.CRE300.AccountingCore.Entities
     public partial class EntityContainer
     {
         /// <summary>
-        /// Adds an entity that already names its repository, keeping its edited state.
+        /// Adds an entity that already names its repository: a new one (initialized by its repository) is to be added,
+        /// and a stored one is modified once a property of it changes.
         /// </summary>
         public void AddEntity(IEntityBase entity)
         {
-            if (!_entities.Contains(entity))
-                _entities.Add(entity);
+            if (_entities.Contains(entity))
+                return;
+            _entities.Add(entity);
+            if (entity.EditedState == EditedState.New)
+                entity.EditedState = EditedState.Added;
+            var notifying = entity as INotifyPropertyChanged;
+            if (notifying != null)
+                notifying.PropertyChanged += (sender, e) =>
+                {
+                    if (entity.EditedState == EditedState.None || entity.EditedState == EditedState.NotEdited)
+                        entity.EditedState = EditedState.Modified;
+                };
         }
 
         /// <summary>
