@@ -9,7 +9,14 @@ namespace Enterprise.Tests.ProjectManagement
 {
     public class PJJobTests
     {
-        private readonly EntityService _service = new EntityService(new CREPervasiveConnectionInfo(TestFolders.NewFolder()));
+        private readonly EntityService _service;
+
+        public PJJobTests()
+        {
+            string folder = TestFolders.NewFolder();
+            CRESessionFactory.SetCRESession(new CRESession(folder, "anna", ""));
+            _service = new EntityService(new CREPervasiveConnectionInfo(folder));
+        }
 
         private Hashtable Run(string command, string key, object value, params string[] results)
         {
