@@ -42,6 +42,28 @@ namespace Enterprise.Tests.ElectronicPayments
         }
 
         [Fact]
+        public void ReceiptLeavingAnUnappliedRestNeedsTheCustomersUnappliedAccount()
+        {
+            using (var window = new PaymentsWindow())
+            {
+                var page = Allocated(window, true, 120);
+                // The second invoice's distributions dialog, as the view opens it: on a copy, copied back when saved.
+                CustomerPaymentsViewModel copy = page.Clone();
+                var distributions = new CustomerPaymentsDistributionsViewModel(copy, copy.SelectedCustomerInvoices[1]) { View = window.View };
+                distributions.Distributions.Single().AppliedAmount = 15;
+                distributions.SaveCommand.Execute(null);
+                Assert.True(window.View.Saved);
+                page.CopyFrom(copy);
+
+                page.PostReceiptCommand.Execute(null);
+
+                Assert.Equal(new[] { Sage.CRE300.AccountingUI.Properties.Resources.IDS_SPS_UNAPPL_ACCT_BLANK }, window.View.Messages);
+                Assert.Equal(5, page.RemainingAmount);
+                Assert.Empty(window.Data.DepositItems.GetItemsForDeposit(window.Data.DepositKey("SPS0000001")));
+            }
+        }
+
+        [Fact]
         public void ElectronicPaymentIsTakenReceivedAndLinked()
         {
             using (var window = new PaymentsWindow())

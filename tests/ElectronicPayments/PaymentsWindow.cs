@@ -159,7 +159,7 @@ namespace Enterprise.Tests.ElectronicPayments
     /// The window's views as a user sees them: every question answered yes, every message kept, each dialog handed to <see cref="Dialog"/>.
     /// </summary>
     internal sealed class View : IMessagePresentation, ICustomerPaymentsViewModelView, ICreateNewREPViewModelView, IElectronicAccountSettingsViewModelView,
-        IUnlinkedREPViewModelView, IPaymentViewModelView, IManageARDepositItemViewModelView
+        IUnlinkedREPViewModelView, IPaymentViewModelView, IManageARDepositItemViewModelView, ICustomerPaymentsDistributionsViewModelView
     {
         public List<string> Messages { get; } = new List<string>();
 
@@ -176,6 +176,8 @@ namespace Enterprise.Tests.ElectronicPayments
         public void UpdateAllocations() { }
         public ARDepositItemKey Closed { get; private set; }
         public void CloseDialog(ARDepositItemKey depositItemKey) { Closed = depositItemKey; }
+        public bool Saved { get; private set; }
+        public void CloseDialog(bool success) { Saved = success; }
         public ARDepositItemKey LaunchCashPaymentsDialog(CreateCashPaymentViewModel viewModel) { return (ARDepositItemKey)Dialog(viewModel); }
         public ARDepositItemKey LaunchARPaymentLinkDialog(ARPaymentLinkViewModel viewModel) { return (ARDepositItemKey)Dialog(viewModel); }
         public bool ShowPaymentView(PaymentViewModel viewmodel) { return (bool)Dialog(viewmodel); }
