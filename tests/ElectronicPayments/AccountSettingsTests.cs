@@ -6,7 +6,7 @@ using Xunit;
 namespace Enterprise.Tests.ElectronicPayments
 {
     /// <summary>
-    /// The Electronic Account Settings page: a merchant account added for bank account 1020, checked at the gateway.
+    /// The Electronic Account Settings page: a merchant account added for bank account 1020, checked at the gateway; one deleted.
     /// </summary>
     public class AccountSettingsTests
     {
@@ -27,7 +27,7 @@ namespace Enterprise.Tests.ElectronicPayments
         }
 
         [Fact]
-        public void MerchantTheGatewayKnowsIsSaved()
+        public void MerchantTheGatewayKnowsIsSavedAndAnotherDeleted()
         {
             using (var window = new PaymentsWindow())
             {
@@ -36,6 +36,9 @@ namespace Enterprise.Tests.ElectronicPayments
                 Assert.Empty(window.View.Messages);
                 Assert.True(page.IsAccessAllowed);
                 Assert.Equal(new[] { "1010:M1:K1", "1020:M2:K2" }, window.Page<CreateNewREPViewModel>().BankAccounts.Select(m => m.BankAccount + ":" + m.SPSMerchantID + ":" + m.SPSMerchantKey));
+                page.Merchants.RemoveAt(0);
+                page.SaveCommand.Execute(null);
+                Assert.Equal("1020", window.Page<CreateNewREPViewModel>().BankAccounts.Single().BankAccount);
             }
         }
 

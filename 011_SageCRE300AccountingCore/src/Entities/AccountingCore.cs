@@ -103,9 +103,17 @@ namespace Sage.CRE300.AccountingCore.Entities
     {
         private readonly List<IEntityBase> _entities = new List<IEntityBase>();
 
+        /// <summary>
+        /// The entities, those a screen marked deleted (and not yet removed) now to be removed.
+        /// </summary>
         public List<IEntityBase> Entities
         {
-            get { return _entities; }
+            get
+            {
+                foreach (IEntityBase entity in _entities.FindAll(e => e.EditedState == EditedState.Deleted))
+                    entity.EditedState = EditedState.Removed;
+                return _entities;
+            }
         }
 
         public void AddEntity(IEntityBase entity, IRepository repository)
