@@ -23,6 +23,7 @@ namespace Enterprise.Tests.ElectronicPayments
                 created.BankAccount = "1010";
                 created.Amount = 75;
                 created.Reference1 = "Check 12";
+                created.Notes = "Paid by phone";
                 Assert.True(created.SaveOnClose());
                 string id = created.Model.ElectronicPaymentID;
 
@@ -33,7 +34,7 @@ namespace Enterprise.Tests.ElectronicPayments
 
                 Assert.Empty(window.View.Messages);
                 ReceivableElectronicPayment stored = window.Data.Payments.GetAllUnlinkedGTKey("", 10).Single();
-                Assert.Equal(new object[] { id, "C1", "1010", 70.0, "Check 12" }, new object[] { stored.ElectronicPaymentID, stored.Customer, stored.BankAccount, stored.Amount, stored.Reference1 });
+                Assert.Equal(new object[] { id, "C1", "1010", 70.0, "Check 12", "Paid by phone" }, new object[] { stored.ElectronicPaymentID, stored.Customer, stored.BankAccount, stored.Amount, stored.Reference1, stored.Notes });
             }
         }
     }
