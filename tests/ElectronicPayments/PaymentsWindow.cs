@@ -65,24 +65,20 @@ namespace Enterprise.Tests.ElectronicPayments
             _gateway.Dispose();
         }
 
-        public void Settle()
-        {
-            _gateway.Settle();
-        }
-
         /// <summary>
         /// A payment of C1 taken on the New Unlinked Payments page, as the Unlinked Payments page lists it once loaded.
         /// </summary>
         public REPViewModel NewPayment(double amount)
         {
+            var unlinked = Page<UnlinkedREPViewModel>();
+            unlinked.View = View;
+            System.Threading.SpinWait.SpinUntil(() => !unlinked.LoadingData, 5000);
             var page = Page<CreateNewREPViewModel>();
             page.View = View;
             page.SelectedBankAccount = page.BankAccounts.Single();
             page.SelectedCustomer = "C1";
             page.Amount = amount;
             page.CreateCommand.Execute(null);
-            var unlinked = Page<UnlinkedREPViewModel>();
-            unlinked.View = View;
             System.Threading.SpinWait.SpinUntil(() => !unlinked.LoadingData && unlinked.REPList.Count > 0, 5000);
             View.Messages.Clear();
             return unlinked.CurrentREP = unlinked.REPList.Single();
