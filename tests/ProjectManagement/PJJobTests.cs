@@ -14,7 +14,7 @@ namespace Enterprise.Tests.ProjectManagement
         public PJJobTests()
         {
             string folder = TestFolders.NewFolder();
-            CRESessionFactory.SetCRESession(new CRESession(folder, "anna", ""));
+            CRESessionFactory.SetCRESession(new CRESession(folder, "user", ""));
             _service = new EntityService(new CREPervasiveConnectionInfo(folder));
         }
 

@@ -1,7 +1,5 @@
-using AatrixIntegration.Aatrix.Shared.Assemblers;
 using AatrixUtility;
 using PRUtility;
-using Sage.Data.CRE.Payroll.PagerInfo;
 using Sage.STO.AatrixIntegration;
 using Sage.STO.AatrixIntegration.Assemblers;
 using System;
@@ -13,7 +11,7 @@ using System.Linq;
 using System.Xml;
 namespace Sage.STO.AatrixQueryManager
 {
-	public class PRQueryManager : AatrixDataRetriever
+	public partial class PRQueryManager : AatrixDataRetriever
 	{
 		private DataTable _companyTable;
 
@@ -1087,6 +1085,8 @@ namespace Sage.STO.AatrixQueryManager
 			BuildEmployeeTable();
 			FillEmployeeDetailTables();
 			BuildFormatTables();
+			BuildAatrixGroupTables();
+			BuildAatrixTaxTypeTable();
 			//create a copy of the _employeeTable
 			DataTable fullEmployeeTable = _employeeTable.Copy();
 			_selectedSystemW2SetupDataRow = null;
@@ -1223,7 +1223,7 @@ namespace Sage.STO.AatrixQueryManager
 
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.XmlResolver = null;
-			string fileName = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + "\\Aatrix Software\\Aatrix Forms\\STO\\TaxTable.Xml";
+			string fileName = System.IO.Path.Combine(Setup.pathToAatrixApp, "STO", "TaxTable.Xml");
 			xmlDoc.Load(fileName);
 
 			XmlNodeList nodeList;
