@@ -35,7 +35,7 @@ namespace Enterprise.Tests.ElectronicPayments
 
                 Assert.Empty(window.View.Messages);
                 ARDepositItem item = window.Data.DepositItems.GetItemsForDeposit(window.Data.DepositKey("SPS0000001")).Single();
-                Assert.Equal(120, item.Amount);
+                Assert.Equal(new object[] { 120.0, "Check", (short)0 }, new object[] { item.Amount, item.DepItemType, item.DepItemTypeNumber });
                 Assert.Equal("", item.ElectronicPaymentID);
                 Assert.Equal(30, window.Data.Statuses.GetAllOpenInvoicesForCustomer("C1").Single().OutstandingAmount);
             }

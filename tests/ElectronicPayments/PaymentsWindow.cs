@@ -22,7 +22,7 @@ namespace Enterprise.Tests.ElectronicPayments
 {
     /// <summary>
     /// The electronic payments window's view model on a folder with customer C1 ("Acme"), its two open invoices
-    /// (100 and 50), AR bank account 1010 and its merchant account M1 (key K1, known to the gateway stand-in);
+    /// (100 and 50), AR bank account 1010 and its merchant account M1, deposit item types Check and Card (key K1, known to the gateway stand-in);
     /// built as ManageReceivableElectronicPayWindowLauncher builds it (the window itself is WPF). The views are
     /// <see cref="View"/>, a user who answers yes and whose messages are kept.
     /// </summary>
@@ -35,6 +35,7 @@ namespace Enterprise.Tests.ElectronicPayments
             Data = new ReceivablesFolder();
             Data.Sql("INSERT INTO ARM_MASTER_CUSTOMER (CUST, CNAME, CADD1, CCITY) VALUES ('C1', 'Acme', '1 Main St', 'Portland')");
             Data.Sql("INSERT INTO CMM_MASTER_MERCHANT_ACCOUNT (MAID, MASPSID, MASPSKY, MABANK, MADSTMP, MATSTMP) VALUES ('1', 'M1', 'K1', '1010', '2026-01-05', '2026-01-05 09:30:00')");
+            Data.Sql("INSERT INTO TS_CUSTOM_LIST (FIELDCODE, ITEM, VALUE) VALUES (336, 1, 'Check'), (336, 2, 'Card')");
             var port = new TcpListener(IPAddress.Loopback, 0);
             port.Start();
             SPSRequestor.GatewayUrl = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/sps/";
