@@ -73,7 +73,7 @@ namespace Enterprise.Tests.Aatrix
             Assert.Equal(new[] { "Bob", "Beth" }, Records("ECI").Select(r => r[3]));
         }
 
-        private static void Add(string table, params object[] nameValues)
+        internal static void Add(string table, params object[] nameValues)
         {
             Hashtable values = new Hashtable();
             for (int i = 0; i < nameValues.Length; i += 2)
