@@ -172,14 +172,20 @@ namespace Sage.STO.AatrixIntegration.Assemblers
     {
     }
 
-    /// <summary>Fields of the CJI record: none is set by any caller yet.</summary>
+    /// <summary>Fields of the CJI record (a certified job of the certified payroll), after the generator's CJI data.</summary>
     public enum eCJI
     {
+        JOB_ID, SUBCONTRACTOR, PROJECT_NAME, PROJECT_NUMBER, LOCATION, CONTRACTOR_TYPE, AWARDING_CONTRACTOR, AC_ADDRESS, AC_CITY,
+        AC_STATE, AC_ZIP_CODE, AC_PHONE_NUMBER, AWARD_DATE, FEDERAL_PROJECT_NUMBER, STATE_PROJECT_NUMBER, LICENSE_NUMBER,
+        CONTRACT_AMOUNT, COUNTY, ESTIMATED_COMPLETION_DATE, ESTIMATED_PERCENT_COMPLETE, TYPE_OF_WORK, PRIME_CONTRACTOR,
+        PC_ADDRESS, PC_CITY, PC_STATE, PC_ZIP_CODE, PC_PHONE_NUMBER, PC_EMAIL_ADDRESS
     }
 
-    /// <summary>Fields of the CFB record: none is set by any caller yet.</summary>
+    /// <summary>Fields of the CFB record (a fringe benefit of the certified payroll), after the generator's CFB data.</summary>
     public enum eCFB
     {
+        FRINGE_BENEFIT_ID, BENEFIT_TYPE, BENEFIT_NAME, ADDRESS, CITY, STATE, ZIP_CODE, PHONE_NUMBER, ACCOUNT_NUMBER,
+        CONTACT_PERSON, PAYMENT_METHOD
     }
 
     /// <summary>Fields of the DGE record: none is set by any caller yet.</summary>
@@ -187,8 +193,9 @@ namespace Sage.STO.AatrixIntegration.Assemblers
     {
     }
 
-    /// <summary>Fields of the EFB record: none is set by any caller yet.</summary>
+    /// <summary>Fields of the EFB record (an employee's fringe benefit on the certified payroll), after the generator's EFB data.</summary>
     public enum eEFB
     {
+        FRINGE_BENEFIT_ID, AMOUNT, BASIS_HOURS, PAYMENT_METHOD
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using AatrixUtility;
 using Interop.PRBusinessLayer;
 using Sage.STO.AatrixIntegration;
@@ -412,11 +413,121 @@ namespace PRUtility
         #region Certified payroll
 
         /// <summary>
-        /// The certified payroll (DOL) forms: issue 12 writes their job (their EJW/CJI records).
+        /// The certified payroll (DOL) forms of a pay period: a CJI record for each certified project chosen in the wizard (JSELECT),
+        /// a CFB record for each fringe not paid in cash, then for each employee who worked on them his EMP record, an EJW
+        /// record for each check, project and work class (hours by day of the week) and an EFB record for each fringe.
         /// </summary>
         public void RunDOLReport(string reportingState, PRQueryManager qm, string endDate, int payFrequency, int payWeek, string actualFormName)
         {
-            throw new AatrixErrorException("The certified payroll forms are not available.");
+            _reportingState = reportingState;
+            _formName = actualFormName;
+            DataTable projects = qm.JobTable ?? qm.GetJobRecords(true);
+            DataRow[] selectedProjects = projects.Select(projects.Columns.Contains("JSELECT") ? "JSELECT = true" : "", "JOB");
+            cjiProjects = qm.GetJobRecords(false).AsEnumerable().ToDictionary(r => r.Field<string>("JOB"), r => "0");
+            for (int i = 0; i < selectedProjects.Length; i++)
+            {
+                cjiProjects[selectedProjects[i].Field<string>("JOB")] = (i + 1).ToString(CultureInfo.InvariantCulture);
+            }
+            qm.BuildCheckTables(endDate);
+            qm.FillEmployeeDetailTables();
+            DataTable systemTax = qm.GetSystemTaxTable();
+            DataTable systemFringes = qm.GetSystemFringeTable();
+            DataTable certifiedClasses = qm.GetCertifiedClassRecords();
+            bool reportFirstWeek = payFrequency == 2 && payWeek == 1;
+
+            AatrixUniversalFile auf = new AatrixUniversalFile(m_outputPath, m_key);
+            auf.WriteAufHeader(VER, DAT);
+            auf.WriteAufRecord(Assembler.GenerateRecordFile(Assembler.eRecordType.CMP, qm.CreateCMPRecord(qm.EmployeeTable.Rows.Count)));
+            for (int i = 0; i < selectedProjects.Length; i++)
+            {
+                CJIMap cji = new CJIMap();
+                cji.SetData(eCJI.JOB_ID, (i + 1).ToString(CultureInfo.InvariantCulture));
+                cji.SetData(eCJI.PROJECT_NAME, selectedProjects[i].Field<string>("JDESC"));
+                cji.SetData(eCJI.PROJECT_NUMBER, selectedProjects[i].Field<string>("JOB"));
+                cji.SetData(eCJI.LOCATION, selectedProjects[i].Field<string>("JCITY") + ", " + selectedProjects[i].Field<string>("JSTATE"));
+                auf.WriteAufRecord(Assembler.GenerateRecordFile(Assembler.eRecordType.CJI, cji));
+            }
+            List<string> fringeIds = systemFringes.AsEnumerable().Where(r => r.Field<short>("FTYPE") != 1).Select(r => r.Field<string>("FFRGID")).ToList();
+            foreach (DataRow fringe in systemFringes.AsEnumerable().Where(r => r.Field<short>("FTYPE") != 1))
+            {
+                CFBMap cfb = new CFBMap();
+                cfb.SetData(eCFB.FRINGE_BENEFIT_ID, (fringeIds.IndexOf(fringe.Field<string>("FFRGID")) + 1).ToString(CultureInfo.InvariantCulture));
+                cfb.SetData(eCFB.BENEFIT_TYPE, fringe.Field<string>("FFRGID"));
+                cfb.SetData(eCFB.BENEFIT_NAME, fringe.Field<string>("FDESC"));
+                auf.WriteAufRecord(Assembler.GenerateRecordFile(Assembler.eRecordType.CFB, cfb));
+            }
+
+            foreach (DataRow employeeRow in qm.EmployeeTable.Select("", "EMPID"))
+            {
+                string employee = Setup.MakeStringSafeForSQL(employeeRow.Field<string>("EMPID"));
+                EMPMap empMap = CreateEMPRecord(employee, qm.EmployeeTable, qm);
+                Dictionary<string, EJWData> ejwData = new Dictionary<string, EJWData>();
+                Dictionary<string, ClassRate> classRates = new Dictionary<string, ClassRate>();
+                Dictionary<string, EFBData> efbData = new Dictionary<string, EFBData>();
+                foreach (DataRow checkRow in qm.CheckTable.Select("CKEMPID = '" + employee + "'", "CKDATE"))
+                {
+                    string checkDate = checkRow.Field<DateTime>("CKDATE").ToString("d", CultureInfo.InvariantCulture);
+                    string checkFilter = "'" + employee + "' AND {0}CSEQ = " + checkRow.Field<short>("CKCSEQ");
+                    foreach (DataRow project in selectedProjects)
+                    {
+                        string job = Setup.MakeStringSafeForSQL(project.Field<string>("JOB"));
+                        DataRow[] distributions = qm.CheckDailyDistTable.Select("DDEMPID = " + string.Format(checkFilter, "DD") + " AND DDJOB = '" + job + "'");
+                        if (distributions.Length == 0)
+                        {
+                            continue;
+                        }
+                        int jobId = int.Parse(cjiProjects[project.Field<string>("JOB")], CultureInfo.InvariantCulture);
+                        DataRow[] times = qm.CheckTimeTable.Select("TEMPID = " + string.Format(checkFilter, "T") + " AND TJOB = '" + job + "' AND TPEDT = #" + endDate + "#");
+                        BuildEJWDataForCheckRow(certifiedClasses, times, qm.EmployeePayTable, jobId, checkDate, ref ejwData, checkRow, distributions, ref classRates, reportFirstWeek);
+                        foreach (DataRow taxRow in qm.CheckTaxTable.Select("CTEMPID = " + string.Format(checkFilter, "CT") + " AND CTPEDT = #" + endDate + "#"))
+                        {
+                            BuildEJWDataForCheckTaxRow(systemTax, employeeRow.Field<string>("EMPID"), jobId, checkDate, ref ejwData, taxRow, empMap, qm.EmployeeStateTable);
+                        }
+                    }
+                    foreach (DataRow fringeRow in qm.CheckFringeTable.Select("CFEMPID = " + string.Format(checkFilter, "CF") + " AND CFPEDT = #" + endDate + "#"))
+                    {
+                        BuildEFBDataForCheckFringeRow(systemFringes, ref efbData, fringeRow, fringeIds.IndexOf(fringeRow.Field<string>("CFFRGID")) + 1);
+                    }
+                }
+                if (ejwData.Count == 0)
+                {
+                    continue;
+                }
+                HasRecords = true;
+                StripAndWriteEMPToAUF(auf, Assembler.GenerateRecordFile(Assembler.eRecordType.EMP, empMap));
+                List<string> records = new List<string>();
+                foreach (EJWData ejw in ejwData.Values)
+                {
+                    ejw.EJWFICA = ejw.EJWSocialSecurity + ejw.EJWMedicare;
+                    CreateEJWRecord(ejw, ref records);
+                }
+                foreach (EFBData efb in efbData.Values)
+                {
+                    EFBMap efbMap = new EFBMap();
+                    efbMap.SetData(eEFB.FRINGE_BENEFIT_ID, efb.EFBFringeBenefitId.ToString(CultureInfo.InvariantCulture));
+                    efbMap.SetData(eEFB.AMOUNT, Amount(efb.EFBAmount));
+                    efbMap.SetData(eEFB.BASIS_HOURS, Amount(efb.EFBBasisHours));
+                    efbMap.SetData(eEFB.PAYMENT_METHOD, efb.EFBPaymentMethod);
+                    records.Add(Assembler.GenerateRecordFile(Assembler.eRecordType.EFB, efbMap));
+                }
+                auf.WriteAufRecord(records);
+            }
+            auf.CloseAufFile();
+        }
+
+        /// <summary>
+        /// Writes an EJW record: each field takes the EJW data's value of its name.
+        /// </summary>
+        private void CreateEJWRecord(EJWData ejwData, ref List<string> ejwRecords)
+        {
+            EJWMap ejw = new EJWMap();
+            foreach (eEJW field in Enum.GetValues(typeof(eEJW)))
+            {
+                PropertyInfo property = typeof(EJWData).GetProperty("EJW" + field.ToString().Replace("_", ""), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                object value = property == null ? null : property.GetValue(ejwData, null);
+                ejw.SetData(field, value is double ? Amount((double)value) : value is bool ? ((bool)value ? "X" : "") : Convert.ToString(value, CultureInfo.InvariantCulture));
+            }
+            ejwRecords.Add(Assembler.GenerateRecordFile(Assembler.eRecordType.EJW, ejw));
         }
 
         #endregion

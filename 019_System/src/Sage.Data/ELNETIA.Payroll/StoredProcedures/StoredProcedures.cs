@@ -214,7 +214,7 @@ namespace Sage.Data.CRE.Payroll
 		)]
 		[StoredProcedureOriginalQuery("CREATE PROCEDURE spGetCurrentCheckFringeTable(@PRT_CUR_CheckFringeTableName String) " +
 			"AS " +
-			@"SELECT CFEMPID, CFPEDT, CFCSEQ, CFFRGID, CFAMT " + 
+			@"SELECT CFEMPID, CFPEDT, CFCSEQ, CFFRGID, CFAMT, CFBASIS " + 
 			@"FROM @PRT_CUR_CheckFringeTableName<PRT_CURRENT_CHECK_FRINGE>"
 			)]
 		public static DataSet spGetCurrentCheckFringeTable(string __paramPRT_CUR_CheckFringeTableName, IDataBridge dbconnection, out int recordsaffected)
@@ -229,6 +229,7 @@ namespace Sage.Data.CRE.Payroll
 			columnlist.Add("CFCSEQ");
 			columnlist.Add("CFFRGID");
 			columnlist.Add("CFAMT");
+			columnlist.Add("CFBASIS");
 
 			Hashtable parameters = new Hashtable();
 			parameters.Add("__paramPRT_CUR_CheckFringeTableName", __paramPRT_CUR_CheckFringeTableName);
