@@ -3,7 +3,6 @@ using Sage.Business.CRE;
 using Sage.STO.AatrixIntegration;
 using Sage.STO.AatrixQueryManager;
 using System.Drawing;
-using Sage.Formatting;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
