@@ -69,7 +69,7 @@ namespace Enterprise.Tests.Aatrix
             new PRAatrixFileGenerator(Setup.DataFolderPath, _auf, "05/22/2026", "05/22/2026", 2026, 0, 0, "", AatrixMode.Canada).RunROEReport(qm);
 
             string[] roe = Records("ROE").Single();
-            Assert.Equal(new[] { "W", "05/15/2026", "05/15/2026", "Carpenter" }, new[] { roe[4], roe[6], roe[7], roe[8] });
+            Assert.Equal(new[] { "W", "03/03/2025", "05/15/2026", "05/15/2026", "Carpenter" }, roe.Skip(4).Take(5));
             Assert.Equal(new[] { "160.00", "", "8000.00", "2000.00" }, roe.Skip(11).Take(4));
             Assert.Equal("A00", roe[66]);
             Assert.Equal(new DateTime(2026, 5, 22), Convert.ToDateTime(CompanyDatabase.Open(Setup.DataFolderPath).CreateCommand("SELECT ELROEDT FROM PRM_MASTER_EMPLOYEE WHERE EMPID = 'C1'").ExecuteScalar()));

@@ -36,7 +36,19 @@ namespace AatrixUtility
             {
                 object result = Execute(command, ws);
                 DataSet dataSet = result as DataSet;
-                return dataSet != null ? (dataSet.Tables.Count > 0 ? dataSet.Tables[0] : null) : result as DataTable;
+                DataTable table = dataSet != null ? (dataSet.Tables.Count > 0 ? dataSet.Tables[0] : null) : result as DataTable;
+                // Pervasive reads an empty date (kept here as DateTime.MinValue) as null, as the generators expect.
+                foreach (DataColumn column in table == null ? new DataColumn[0] : table.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(DateTime)).ToArray())
+                {
+                    column.ReadOnly = false;
+                    column.AllowDBNull = true;
+                    foreach (DataRow row in table.Rows.Cast<DataRow>().Where(r => r[column] is DateTime && (DateTime)r[column] == DateTime.MinValue))
+                    {
+                        row[column] = DBNull.Value;
+                    }
+                }
+                table?.AcceptChanges();
+                return table;
             }
 
             public static object ExecuteScalarCommand(string command)
