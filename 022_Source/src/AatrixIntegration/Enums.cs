@@ -13,8 +13,9 @@ namespace Sage.STO.AatrixIntegration
         NewHire = 3,
         NewHires = NewHire,
         PR_NEWHIRE = NewHire,
+        /// <summary>The certified payroll (DOL) forms of a pay period: the wizard asks for projects and pay frequency, the generator runs RunDOLReport.</summary>
         PayPeriod = 4,
-        PR_DOL = 5,
+        PR_DOL = PayPeriod,
         PR_AFFORDABLE_CARE = 6,
         W2Contractors = 7,
         ForeignEmployee = 8,
