@@ -21,10 +21,12 @@ namespace Sage.STO.AatrixIntegration
         private readonly PRQueryManager _qm = new PRQueryManager();
         private readonly BindingSource _groups = new BindingSource();
         private readonly STOBindingNavigator _navigator = new STOBindingNavigator();
-        private readonly TextBox _groupId = new TextBox(), _description = new TextBox(), _state = new TextBox(), _employerId = new TextBox(), _w2Description = new TextBox();
-        private readonly ComboBox _taxType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 260 };
-        private readonly CheckBox _useHighest = new CheckBox { Text = "Use highest subject-to", AutoSize = true }, _active = new CheckBox { Text = "Active", AutoSize = true };
-        private readonly CheckedListBox _taxes = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+        private readonly TextBox _groupId = new TextBox { Name = "groupIdTextBox" }, _description = new TextBox { Name = "descriptionTextBox" }, _state = new TextBox { Name = "stateTextBox" },
+            _employerId = new TextBox { Name = "employerIdTextBox" }, _w2Description = new TextBox { Name = "w2DescriptionTextBox" };
+        private readonly ComboBox _taxType = new ComboBox { Name = "taxTypeComboBox", DropDownStyle = ComboBoxStyle.DropDownList, Width = 260 };
+        private readonly CheckBox _useHighest = new CheckBox { Name = "useHighestCheckBox", Text = "Use highest subject-to", AutoSize = true },
+            _active = new CheckBox { Name = "activeCheckBox", Text = "Active", AutoSize = true };
+        private readonly CheckedListBox _taxes = new CheckedListBox { Name = "taxesCheckedListBox", Dock = DockStyle.Fill, CheckOnClick = true };
         private DataRow[] _taxRows;
 
         #endregion
@@ -48,9 +50,9 @@ namespace Sage.STO.AatrixIntegration
             taxBox.Controls.Add(_taxes);
 
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(4) };
-            Button close = new Button { Text = "&Close", DialogResult = DialogResult.Cancel };
-            Button print = new Button { Text = "&Print" };
-            Button save = new Button { Text = "&Save" };
+            Button close = new Button { Name = "closeButton", Text = "&Close", DialogResult = DialogResult.Cancel };
+            Button print = new Button { Name = "printButton", Text = "&Print" };
+            Button save = new Button { Name = "saveButton", Text = "&Save" };
             buttons.Controls.AddRange(new Control[] { close, print, save });
             save.Click += (sender, e) => SaveGroup();
             print.Click += (sender, e) => new TaxMappingReport().CreateJournal(Text);
@@ -88,7 +90,7 @@ namespace Sage.STO.AatrixIntegration
 
         private DataRow CurrentGroup
         {
-            get { return _groups.Current is DataRowView ? ((DataRowView)_groups.Current).Row : null; }
+            get { return _groups.Position >= 0 && _groups.Position < _groups.Count && _groups[_groups.Position] is DataRowView ? ((DataRowView)_groups[_groups.Position]).Row : null; }
         }
 
         /// <summary>Shows the current group and checks its taxes.</summary>
@@ -118,21 +120,22 @@ namespace Sage.STO.AatrixIntegration
                 MessageBox.Show("Enter the Aatrix group.", Setup.TaskTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            object[] values = { _groupId.Text.Trim(), _description.Text, _state.Text.Trim().ToUpperInvariant(), Convert.ToUInt16(_taxType.SelectedValue ?? 0),
+                _employerId.Text, _w2Description.Text, (short)(_useHighest.Checked ? 2 : 1), _active.Checked };
+            List<KeyValuePair<string, short>> taxes = _taxes.CheckedIndices.Cast<int>()
+                .Select(i => new KeyValuePair<string, short>(_taxRows[i].Field<string>("TXID"), (short)(_taxRows[i].Field<short>("TXLEV") - 1))).ToList();
             if (CurrentGroup == null)
             {
                 _groups.AddNew();
             }
             DataRow group = CurrentGroup;
-            group["AXGRPID"] = _groupId.Text.Trim();
-            group["AXGDESC"] = _description.Text;
-            group["AXSTATE"] = _state.Text.Trim().ToUpperInvariant();
-            group["AXTYPE"] = Convert.ToUInt16(_taxType.SelectedValue ?? 0);
-            group["AXEMPID"] = _employerId.Text;
-            group["AXW2DES"] = _w2Description.Text;
-            group["AXSUBJ"] = (short)(_useHighest.Checked ? 2 : 1);
-            group["AXACTIV"] = _active.Checked;
+            string[] columns = { "AXGRPID", "AXGDESC", "AXSTATE", "AXTYPE", "AXEMPID", "AXW2DES", "AXSUBJ", "AXACTIV" };
+            for (int i = 0; i < columns.Length; i++)
+            {
+                group[columns[i]] = values[i];
+            }
             _groups.EndEdit();
-            _qm.SaveAatrixGroup(group, _taxes.CheckedIndices.Cast<int>().Select(i => new KeyValuePair<string, short>(_taxRows[i].Field<string>("TXID"), (short)(_taxRows[i].Field<short>("TXLEV") - 1))));
+            _qm.SaveAatrixGroup(group, taxes);
             string id = group.Field<string>("AXGRPID");
             _qm.BuildAatrixGroupTables();
             _groups.DataSource = _qm.AatrixGroupTable;
