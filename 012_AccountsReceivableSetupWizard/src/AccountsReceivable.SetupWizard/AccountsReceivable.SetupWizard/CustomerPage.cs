@@ -12,8 +12,7 @@ using Sage.Windows.Forms.CRE.Shared;
 using Sage.Windows.Forms.CRE.Tax;
 using Syncfusion.Windows.Forms.Grid;
 
-using Sage.Formatting.Interfaces;
-using Sage.Business.CRE.FormattingService;
+using FormattingService = Sage.Business.CRE.FormattingService;
 using Sage.Business.CRE;
 using Sage.Business.CRE.AccountsReceivable;
 using Sage.Business.CRE.SetupCentral;

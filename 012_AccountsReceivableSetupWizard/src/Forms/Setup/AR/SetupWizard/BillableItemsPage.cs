@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Sage.AOF;
 using Sage.Business.CRE;
-using Sage.Windows.Forms.Controls.Elements;
 using Sage.Windows.Forms.CRE.Controls;
 using Sage.Windows.Forms.CRE.SetupCentral;
 
