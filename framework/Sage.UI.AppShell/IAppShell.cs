@@ -10,6 +10,26 @@ namespace Sage.UI.AppShell
         /// or the default when it holds none.
         /// </summary>
         string GetSessionValueOr(string key, string defaultValue = "");
+
+        /// <summary>
+        /// The shell's name, which prefixes its keys in the global data store.
+        /// </summary>
+        string ID { get; }
+
+        /// <summary>
+        /// The data the shell shares with its plug-ins (the signed-in user: ID + "UserID", ID + "Password").
+        /// </summary>
+        IGlobalDataStore GlobalDataStore { get; }
+    }
+
+    /// <summary>
+    /// Data the shell shares with its plug-ins, by key.
+    /// </summary>
+    public interface IGlobalDataStore
+    {
+        bool Contains(string key);
+
+        object GetData(string key);
     }
 
     /// <summary>

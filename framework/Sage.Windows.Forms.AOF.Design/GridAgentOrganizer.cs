@@ -66,6 +66,11 @@ namespace Sage.Windows.Forms.AOF.Design
                 {
                     validation.RequiredColumns = RequiredColumnsName;
                 }
+                GridAgent gridAgent = agent as GridAgent;
+                if (gridAgent != null && gridAgent.Grid == null)
+                {
+                    gridAgent.Grid = GridName;
+                }
                 agent.Activate(workingSet);
             }
         }

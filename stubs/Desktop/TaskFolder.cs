@@ -14,7 +14,7 @@ namespace Sage.Desktop
     /// <summary>
     /// The shell as the plug-ins see it: the signed-in session's values.
     /// </summary>
-    internal sealed class DesktopAppShell : IAppShell
+    internal sealed class DesktopAppShell : IAppShell, IGlobalDataStore
     {
         private readonly Dictionary<string, string> _session = new Dictionary<string, string>();
 
@@ -29,6 +29,26 @@ namespace Sage.Desktop
         {
             string value;
             return key != null && _session.TryGetValue(key, out value) ? value : defaultValue;
+        }
+
+        public string ID
+        {
+            get { return ""; }
+        }
+
+        public IGlobalDataStore GlobalDataStore
+        {
+            get { return this; }
+        }
+
+        public bool Contains(string key)
+        {
+            return _session.ContainsKey(key);
+        }
+
+        public object GetData(string key)
+        {
+            return _session[key];
         }
     }
 

@@ -17,6 +17,10 @@ namespace Enterprise.Tests.Desktop
             {
                 return key == "DataFolder" ? Folder : defaultValue;
             }
+
+            public string ID { get { return ""; } }
+
+            public IGlobalDataStore GlobalDataStore { get { return null; } }
         }
 
         private static bool ShownFor(int countryCode, string policyXml)
