@@ -316,10 +316,34 @@ namespace Syncfusion.Windows.Forms.Grid
 		/// <summary>Delete on selected rows: RowsDeleting (cancelable), the rows removed from the list, RowsDeleted.</summary>
 		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 		{
+			if (CommitAppendRow(e.KeyData)) return true;
 			if (e.KeyCode != Keys.Delete || IsCurrentCellInEditMode || !AllowUserToDeleteRows || SelectedRows.Count == 0) return base.ProcessDataGridViewKey(e);
 			List<int> rows = new List<int>();
 			foreach (DataGridViewRow r in SelectedRows) if (!r.IsNewRow) rows.Add(r.Index);
 			DeleteRows(rows);
+			return true;
+		}
+
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			return CommitAppendRow(keyData) || base.ProcessDialogKey(keyData);
+		}
+
+		protected override void OnLeave(EventArgs e)
+		{
+			CommitAppendRow(Keys.Enter);
+			base.OnLeave(e);
+		}
+
+		/// <summary>Enter or Down in the append row once it holds a value, or leaving the grid then: it becomes an item, and a new append row below is current.</summary>
+		private bool CommitAppendRow(Keys key)
+		{
+			if ((key != Keys.Enter && key != Keys.Down) || CurrentRow == null || !IsAppendRow(CurrentRow.Index) || !(_pendingChanged || IsCurrentCellDirty)) return false;
+			int column = CurrentCellAddress.X;
+			if (!EndEdit()) return true;
+			_pending.EndEdit();
+			AddAppendRow();
+			base.CurrentCell = Rows[Rows.Count - 1].Cells[column];
 			return true;
 		}
 
