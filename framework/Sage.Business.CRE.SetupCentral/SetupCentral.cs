@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 using Sage.AOF;
@@ -206,6 +207,30 @@ namespace Sage.Business.CRE.SetupCentral
         {
             string folder = _connection != null ? _connection.CompanyDataFolder : CRESessionFactory.GetCRESession().CompanyDataFolder;
             return new TrialRunInfo(Path.Combine(folder, fileAbbreviation + "Overrides.xml"), PathRegistrar.ResolveUrl("tsPath://Shared/" + fileAbbreviation + "Overrides.xml"));
+        }
+
+        /// <summary>
+        /// Creates the company's data file of a type: a file that holds no record yet gets its empty header records.
+        /// </summary>
+        public void CreateFile(string fileAbbreviation)
+        {
+            CompanyDatabase database = CompanyDatabase.Open(_connection != null ? _connection.CompanyDataFolder : CRESessionFactory.GetCRESession().CompanyDataFolder);
+            List<TableSchema> tables = CompanySchema.Instance.Tables.Where(t => string.Equals(t.FileType, fileAbbreviation, StringComparison.OrdinalIgnoreCase)).ToList();
+            if (tables.Count == 0 || tables.Any(t => DataFolderConfigurationService.Count(database, "SELECT COUNT(*) FROM [" + t.Name + "]") > 0))
+            {
+                return;
+            }
+            foreach (TableSchema header in tables.Where(t => t.IsHeader))
+            {
+                using (Mono.Data.Sqlite.SqliteCommand command = database.CreateCommand("INSERT INTO [" + header.Name + "] (" + string.Join(", ", header.Columns.Select(c => "[" + c.Name + "]")) + ") VALUES (" + string.Join(", ", header.Columns.Select(c => "@" + c.Name)) + ")"))
+                {
+                    foreach (ColumnSchema column in header.Columns)
+                    {
+                        command.Parameters.AddWithValue("@" + column.Name, column.EmptyValue());
+                    }
+                    command.ExecuteNonQuery();
+                }
+            }
         }
     }
 }

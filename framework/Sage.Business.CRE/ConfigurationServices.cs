@@ -26,9 +26,20 @@ namespace Sage.Business.CRE
             }
         }
 
+        /// <summary>
+        /// FileIsNamed(@fileAbbreviation) sets "FileIsNamed": 0, since the store keeps one data file of each type, never named ones.
+        /// </summary>
+        private sealed class FileIsNamedAgent : Agent
+        {
+            protected override void OnActivate()
+            {
+                workingSet.SetValue("FileIsNamed", 0);
+            }
+        }
+
         public IAgent GetAgent(string agentId)
         {
-            return agentId == "FileExists" ? new FileExistsAgent() : null;
+            return agentId == "FileExists" ? new FileExistsAgent() : agentId == "FileIsNamed" ? (IAgent)new FileIsNamedAgent() : null;
         }
 
         internal static string Folder(WorkingSet workingSet)
