@@ -27,6 +27,17 @@ namespace Sage.Business.CRE
         }
 
         /// <summary>
+        /// ApplicationInstalled(@abbr) sets "ApplicationInstalled": whether the control file has the application.
+        /// </summary>
+        private sealed class ApplicationInstalledAgent : Agent
+        {
+            protected override void OnActivate()
+            {
+                workingSet.SetValue("ApplicationInstalled", Count(CompanyDatabase.Open(Folder(workingSet)), "SELECT COUNT(*) FROM [TS_CONTROL_FILE] WHERE [APPABBR] = @1", workingSet.GetValue("@abbr")) > 0);
+            }
+        }
+
+        /// <summary>
         /// FileIsNamed(@fileAbbreviation) sets "FileIsNamed": 0, since the store keeps one data file of each type, never named ones.
         /// </summary>
         private sealed class FileIsNamedAgent : Agent
@@ -39,7 +50,7 @@ namespace Sage.Business.CRE
 
         public IAgent GetAgent(string agentId)
         {
-            return agentId == "FileExists" ? new FileExistsAgent() : agentId == "FileIsNamed" ? (IAgent)new FileIsNamedAgent() : null;
+            return agentId == "FileExists" ? new FileExistsAgent() : agentId == "ApplicationInstalled" ? new ApplicationInstalledAgent() : agentId == "FileIsNamed" ? (IAgent)new FileIsNamedAgent() : null;
         }
 
         internal static string Folder(WorkingSet workingSet)

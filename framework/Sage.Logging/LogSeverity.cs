@@ -9,6 +9,8 @@ namespace Sage.Logging
         Warning = 1,
         Error = 2,
         High = 3,
+        Low = 4,
+        Medium = 5,
         INFO = Information,
         ERROR = Error,
     }
