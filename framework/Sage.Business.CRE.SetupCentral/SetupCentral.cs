@@ -219,11 +219,15 @@ namespace Sage.Business.CRE.SetupCentral
         }
 
         /// <summary>
-        /// Creates the company's data file of a type: a file that holds no record yet gets its empty header records.
+        /// Creates the company's data file of a type: a file that holds no record yet gets its header records, empty but for the
+        /// fields that Setup Central configured for it before it existed (<see cref="CustomFileConfigAgent"/>).
         /// </summary>
         public void CreateFile(string fileAbbreviation)
         {
-            CompanyDatabase database = CompanyDatabase.Open(_connection != null ? _connection.CompanyDataFolder : CRESessionFactory.GetCRESession().CompanyDataFolder);
+            string folder = _connection != null ? _connection.CompanyDataFolder : CRESessionFactory.GetCRESession().CompanyDataFolder;
+            CompanyDatabase database = CompanyDatabase.Open(folder);
+            string configPath = Path.Combine(folder, fileAbbreviation + ".config.xml");
+            List<XAttribute> configured = File.Exists(configPath) ? XDocument.Load(configPath).Root.Elements().Attributes().ToList() : new List<XAttribute>();
             List<TableSchema> tables = CompanySchema.Instance.Tables.Where(t => string.Equals(t.FileType, fileAbbreviation, StringComparison.OrdinalIgnoreCase)).ToList();
             if (tables.Count == 0 || tables.Any(t => DataFolderConfigurationService.Count(database, "SELECT COUNT(*) FROM [" + t.Name + "]") > 0))
             {
@@ -235,7 +239,8 @@ namespace Sage.Business.CRE.SetupCentral
                 {
                     foreach (ColumnSchema column in header.Columns)
                     {
-                        command.Parameters.AddWithValue("@" + column.Name, column.EmptyValue());
+                        XAttribute value = configured.LastOrDefault(a => a.Name.LocalName == column.Name);
+                        command.Parameters.AddWithValue("@" + column.Name, value == null || value.Value.Length == 0 ? column.EmptyValue() : column.ToClr(value.Value));
                     }
                     command.ExecuteNonQuery();
                 }

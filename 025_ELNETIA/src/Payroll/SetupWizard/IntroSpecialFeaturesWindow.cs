@@ -13,7 +13,6 @@ using Sage.Windows.Forms.AOF;
 using Sage.Windows.Forms.AOF.STO;
 
 using Sage.Windows.Forms.CRE;
-using Sage.Windows.Forms.CRE.SetupElements;
 using Sage.Windows.Forms.CRE.Payroll.SetupWizard;
 
 

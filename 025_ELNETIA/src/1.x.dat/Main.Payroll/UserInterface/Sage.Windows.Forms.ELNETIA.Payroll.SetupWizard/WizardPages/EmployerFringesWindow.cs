@@ -6,7 +6,6 @@ using Sage.AOF;
 using Sage.Windows.Forms.AOF;
 using Sage.Windows.Forms.AOF.STO;
 using Sage.Windows.Forms.CRE.SetupCentral;
-using Sage.Windows.Forms.CanvasControls;
 using Sage.Windows.Forms.CompositeControls;
 
 namespace Sage.Windows.Forms.CRE.Payroll.SetupWizard.WizardPages

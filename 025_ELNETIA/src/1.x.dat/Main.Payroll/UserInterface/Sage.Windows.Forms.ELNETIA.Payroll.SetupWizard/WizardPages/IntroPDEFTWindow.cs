@@ -28,7 +28,7 @@ namespace Sage.Windows.Forms.CRE.Payroll.SetupWizard.WizardPages
         public IntroPDEFTWindow(object oWorkingSet) : base(oWorkingSet)
         {
             InitializeComponent();
-			this.Description = Sage.Business.CRE.TextService.GetText( "//TextResources/IntroPDEFTPage/Description" );
+			this.Description = TextService.GetText( "//TextResources/IntroPDEFTPage/Description" );
         }
 
 		/// <summary>

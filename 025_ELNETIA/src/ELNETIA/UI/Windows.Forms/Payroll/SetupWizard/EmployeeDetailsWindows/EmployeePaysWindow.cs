@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Sage.Windows.Forms.CRE.Payroll.Employees;
-using Sage.Windows.Forms.CRE.Controls.CustomGrids;
 using Syncfusion.Windows.Forms;
 using Sage.Business.CRE;
 

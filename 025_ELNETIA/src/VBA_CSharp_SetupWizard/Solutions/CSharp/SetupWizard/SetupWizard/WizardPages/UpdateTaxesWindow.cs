@@ -15,8 +15,6 @@ using Sage.Windows.Forms.CRE.SetupCentral;
 using Sage.Business.CRE.SetupCentral;
 using Sage.Windows.Forms.CRE.Controls;
 using Sage.Windows.Forms.CRE.Payroll;
-using Sage.Windows.Forms.Controls;
-using Sage.Windows.Forms.Controls.WizardComponent;
 
 using System.IO;
 
@@ -27,9 +25,7 @@ using Sage.Business.CRE.Payroll;
 
 using Sage.Windows.Forms.CRE.Shared;
 using Sage.Data.AOF;
-using Sage.LS1.UIAgents;
 using Sage.Windows.Forms.CRE.Payroll.SetupWizard;
-using Sage.LS1.CompositeControls;
 
 #endregion // Imports
 

@@ -9,11 +9,7 @@ using Sage.Windows.Forms.AOF;
 //CRE setup
 using Sage.Business.CRE.SetupCentral;
 using Sage.Windows.Forms.CRE.SetupCentral;
-using Sage.Windows.Forms.CRE.SetupCentral.TaskHelperForms;
 using Sage.Windows.Forms.CRE.Shared;
-using Sage.Formatting;
-using Sage.Formatting.Numeric;
-using Sage.Formatting.Specialized;
 
 using Sage.Windows.Forms.CompositeControls;
 
