@@ -1,3 +1,5 @@
+using System;
+
 namespace Sage.Data.CRE
 {
     /// <summary>
@@ -12,6 +14,14 @@ namespace Sage.Data.CRE
             Password = password;
         }
 
+        /// <summary>
+        /// The current session's folder and user.
+        /// </summary>
+        public CRESession()
+            : this(CRESessionFactory.GetCRESession().CompanyDataFolder, CRESessionFactory.GetCRESession().UserName, CRESessionFactory.GetCRESession().Password)
+        {
+        }
+
         public string CompanyDataFolder { get; private set; }
 
         public string UserName { get; private set; }
@@ -20,7 +30,8 @@ namespace Sage.Data.CRE
     }
 
     /// <summary>
-    /// Hands out the current session; the host that starts a task sets it.
+    /// Hands out the current session; the host that starts a task sets it. The session's folder is also put in the
+    /// environment (CRE_DATA_FOLDER), where the native tcl.dll stand-in reads the folder's custom lists.
     /// </summary>
     public static class CRESessionFactory
     {
@@ -34,6 +45,7 @@ namespace Sage.Data.CRE
         public static void SetCRESession(CRESession session)
         {
             _session = session;
+            Environment.SetEnvironmentVariable("CRE_DATA_FOLDER", session == null ? null : session.CompanyDataFolder);
         }
     }
 }

@@ -15,7 +15,8 @@ namespace Syncfusion.Windows.Forms.Grid
 	public class GridDataBoundGrid : DataGridView
 	{
 		private readonly HashSet<long> _querying = new HashSet<long>();
-		private bool _wasEditing, _changing;
+		private bool _wasEditing, _changing, _appendRow, _pendingChanged;
+		private DataRowView _pending;
 
 		public GridDataBoundGrid()
 		{
@@ -49,7 +50,18 @@ namespace Syncfusion.Windows.Forms.Grid
 		public new object DataSource
 		{
 			get { return base.DataSource; }
-			set { base.DataSource = null; BuildColumns(value); base.DataSource = value; }
+			set
+			{
+				_pending = null;
+				base.DataSource = null; BuildColumns(value); base.DataSource = value;
+				// The append row: a new item of the list at its end (Mono's own new row commits as it is entered).
+				IBindingList list = value == null ? null : ((CurrencyManager)BindingContext[value, DataMember ?? ""]).List as IBindingList;
+				AllowUserToAddRows = false;
+				_appendRow = list != null && list.AllowNew && !ReadOnly;
+				AddAppendRow();
+				// The editor opened while binding shows no value yet: open it again on the bound cell.
+				if (IsCurrentCellInEditMode) { CancelEdit(); EndEdit(); BeginEdit(true); }
+			}
 		}
 
 		/// <summary>Occurs when the user changes the contents of the current cell.</summary>
@@ -107,6 +119,29 @@ namespace Syncfusion.Windows.Forms.Grid
 			}
 			// Mono sizes auto-sized columns on each Add, before the rows hold the new column's cells: size them once all are in.
 			foreach (DataGridViewColumn c in autoSized) c.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+		}
+
+		internal bool IsAppendRow(int row)
+		{
+			return _pending != null && row >= 0 && row < Rows.Count && Rows[row].DataBoundItem == _pending;
+		}
+
+		/// <summary>Adds the append row when there is none (after the last one became an item or was left untouched).</summary>
+		private void AddAppendRow()
+		{
+			if (!_appendRow || (_pending != null && _pending.IsNew) || base.DataSource == null) return;
+			CurrencyManager cm = (CurrencyManager)BindingContext[base.DataSource, DataMember ?? ""];
+			if (_pending != null) cm.Refresh();
+			int position = cm.Position;
+			_pending = ((IBindingList)cm.List).AddNew() as DataRowView;
+			_pendingChanged = false;
+			if (position >= 0 && position < cm.Count) cm.Position = position;
+		}
+
+		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+		{
+			if (IsAppendRow(e.RowIndex)) _pendingChanged = true;
+			base.OnCellValueChanged(e);
 		}
 
 		internal GridBoundColumn BoundColumnAt(int colIndex)
@@ -184,8 +219,16 @@ namespace Syncfusion.Windows.Forms.Grid
 			if (cb != null)
 			{
 				cb.SelectionChangeCommitted -= EditingControl_TextChanged; cb.SelectionChangeCommitted += EditingControl_TextChanged;
-				object value = base.CurrentCell.Value;
-				if (!string.IsNullOrEmpty(cb.ValueMember) && value != null && value != DBNull.Value) cb.SelectedValue = value;
+				string value = Convert.ToString(base.CurrentCell.Value);
+				int index = -1;
+				for (int i = 0; i < cb.Items.Count && value.Length > 0; i++)
+				{
+					PropertyDescriptor pd = string.IsNullOrEmpty(cb.ValueMember) ? null : TypeDescriptor.GetProperties(cb.Items[i])[cb.ValueMember];
+					if (Convert.ToString(pd != null ? pd.GetValue(cb.Items[i]) : cb.Items[i]) == value) index = i;
+				}
+				cb.SelectedIndex = index;
+				((IDataGridViewEditingControl)cb).EditingControlValueChanged = false;
+				NotifyCurrentCellDirty(false);
 			}
 			else { e.Control.TextChanged -= EditingControl_TextChanged; e.Control.TextChanged += EditingControl_TextChanged; }
 			CurrentCellControlGotFocus?.Invoke(this, new ControlEventArgs(e.Control));
@@ -239,7 +282,29 @@ namespace Syncfusion.Windows.Forms.Grid
 				}
 				if (a.Cancel) return false;
 			}
-			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+			if (row != rowIndex && IsAppendRow(row) && !_pendingChanged && !IsCurrentCellDirty)
+			{
+				// Leaving the append row untouched: it is no item.
+				if (IsCurrentCellInEditMode) CancelEdit();
+				_pending.CancelEdit();
+				_pending = null;
+			}
+			try
+			{
+				bool moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+				if (moved && _appendRow && (_pending == null || !_pending.IsNew))
+				{
+					if (IsHandleCreated) BeginInvoke((MethodInvoker)AddAppendRow);
+					else AddAppendRow();
+				}
+				return moved;
+			}
+			catch (Exception ex) when (!(ex is InvalidOperationException))
+			{
+				// Mono lets a row the list refuses (a rule of the table) escape the move; the grid shows it as a data error and stays.
+				OnDataError(true, new DataGridViewDataErrorEventArgs(ex, Math.Max(CurrentCellAddress.X, 0), Math.Max(row, 0), DataGridViewDataErrorContexts.Commit));
+				return false;
+			}
 		}
 
 		protected override void OnRowValidated(DataGridViewCellEventArgs e)
@@ -254,15 +319,21 @@ namespace Syncfusion.Windows.Forms.Grid
 			if (e.KeyCode != Keys.Delete || IsCurrentCellInEditMode || !AllowUserToDeleteRows || SelectedRows.Count == 0) return base.ProcessDataGridViewKey(e);
 			List<int> rows = new List<int>();
 			foreach (DataGridViewRow r in SelectedRows) if (!r.IsNewRow) rows.Add(r.Index);
-			if (rows.Count == 0) return true;
+			DeleteRows(rows);
+			return true;
+		}
+
+		internal void DeleteRows(List<int> rows)
+		{
+			rows.RemoveAll(r => IsAppendRow(r));
+			if (rows.Count == 0) return;
 			rows.Sort();
 			GridRowRangeEventArgs a = new GridRowRangeEventArgs(rows[0] + 1, rows[rows.Count - 1] + 1);
 			RowsDeleting?.Invoke(this, a);
-			if (a.Cancel) return true;
+			if (a.Cancel) return;
 			CurrencyManager cm = (CurrencyManager)BindingContext[base.DataSource, DataMember ?? ""];
 			for (int i = rows.Count - 1; i >= 0; i--) cm.RemoveAt(rows[i]);
 			RowsDeleted?.Invoke(this, a);
-			return true;
 		}
 
 		/// <summary>Display-time data errors (a value missing from a combo's list) show the cell blank, as Syncfusion does.</summary>
@@ -412,7 +483,8 @@ namespace Syncfusion.Windows.Forms.Grid
 		{
 			object v = Map(formattedValue, DisplayMember, ValueMember);
 			if (v != null) return v;
-			return formattedValue == null || formattedValue.ToString().Length == 0 ? (object)DBNull.Value : formattedValue;
+			// No item chosen (a value missing from the list shows blank): the cell keeps its value.
+			return formattedValue == null || formattedValue.ToString().Length == 0 ? (RowIndex >= 0 ? Value ?? DBNull.Value : DBNull.Value) : formattedValue;
 		}
 	}
 
@@ -461,6 +533,13 @@ namespace Syncfusion.Windows.Forms.Grid
 	{
 		private readonly GridDataBoundGrid _grid;
 		internal GridModelDataBinder(GridDataBoundGrid grid) { _grid = grid; }
+		/// <summary>Removes the records (positions in the list) from..to, as the Delete key does (RowsDeleting, RowsDeleted).</summary>
+		public void RemoveRecords(int fromRecord, int toRecord)
+		{
+			List<int> rows = new List<int>();
+			for (int i = fromRecord; i <= toRecord; i++) rows.Add(i);
+			_grid.DeleteRows(rows);
+		}
 		public bool IsEditing
 		{
 			get
@@ -469,7 +548,7 @@ namespace Syncfusion.Windows.Forms.Grid
 				return _grid.IsCurrentRowDirty || (drv != null && (drv.IsEdit || drv.IsNew));
 			}
 		}
-		public bool IsAppendRow { get { return _grid.CurrentRow != null && _grid.CurrentRow.IsNewRow; } }
+		public bool IsAppendRow { get { return _grid.CurrentRow != null && _grid.IsAppendRow(_grid.CurrentRow.Index); } }
 		public int CurrentPosition { get { return _grid.BindingContext[_grid.DataSource, _grid.DataMember].Position; } }
 		public event EventHandler EditModeChanged;
 		internal void RaiseEditModeChanged() { EditModeChanged?.Invoke(this, EventArgs.Empty); }

@@ -82,6 +82,9 @@ namespace Enterprise.Tests.Payroll
             Assert.Equal(true, _service.ExecuteAndReturn("DataFolderConfigurationService:FileExists", new Hashtable { { "@filename", "system" }, { "@extension", "PRS" } }, "FileExists")["FileExists"]);
             Assert.Single(Table("GetPRControls", "PRControls").Rows);
             Assert.Equal(1, Run("MissingRequiredFields", "MissingRequiredFieldsCount"));
+            Assert.Equal(false, Run("ApplyPRSOverridesIfBLInstalled", "ApplicationInstalled"));
+            Insert("TS_CONTROL_FILE", "APPABBR", "BL");
+            Assert.Equal(true, Run("ApplyPRSOverridesIfBLInstalled", "ApplicationInstalled"));
         }
 
         [Fact]
@@ -113,6 +116,37 @@ namespace Enterprise.Tests.Payroll
         }
 
         [Fact]
+        public void UpdateAllEmployeeDataWritesNothingWhenOnePartIsRefused()
+        {
+            Run("CreatePRM", null);
+            DataSet data = ((DataSet)Run("GetAllEmployeeData", "PRData")).Copy();
+            data.Tables["PREmployee"].Rows.Add(data.Tables["PREmployee"].NewRow().ItemArray);
+            data.Tables["PREmployee"].Rows[0]["EMPID"] = "E1";
+            data.Tables["PREmployee"].Rows[0]["LASTNAME"] = "Smith";
+            data.Tables["PREmployeeStates"].Rows.Add(data.Tables["PREmployeeStates"].NewRow());
+            data.Tables["PREmployeeStates"].Rows[0]["EMPID2"] = "E1";
+            Assert.Equal("E2WORK2", Assert.Throws<RowColumnException>(() => Run("UpdateAllEmployeeData", null, "PRData", data)).ColumnName);
+            Assert.Empty(Table("GetAllPREmployees", "PREmployee").Rows);
+        }
+
+        [Fact]
+        public void TimeWorkedOnAStateReachesItsSUITaxAndIsWrittenInOneGo()
+        {
+            Run("CreatePRM", null);
+            Insert("PRM_MASTER_EMPLOYEE", "EMPID", "E1", "ENAME", "Smith; Ann");
+            Insert("PRM_MASTER_EMPLOYEE_STATE", "EMPID2", "E1", "E2WORK2", "CA");
+            Insert("PRM_MASTER_EMPLOYEE_TAX", "ETEMPID", "E1", "ETLEV", (short)2, "ETTXID", "CASUI_E");
+            DataSet data = (DataSet)Run("PRGetEmployeeStatesAndTaxesForEnteringTimeWorked", "PRData");
+            DataRow state = data.Tables["PREmployeeStates"].Rows[0];
+            state["E2QREGH"] = 40.0;
+            state["E2QOTH"] = 5.0;
+            Assert.Throws<RowColumnException>(() => state["E2QOTH"] = 99960.0);
+            Assert.Equal("Smith; Ann", state["ENAME"]);
+            Assert.EndsWith("time worked totals: 1 changed", (string)_service.ExecuteAndReturn("PR_Entity_Commands:PRUpdateEmployeeStatesAndTaxesForEnteringTimeWorked", new Hashtable { { "PRData", data } }, "TimeWorkedChangeLog")["TimeWorkedChangeLog"]);
+            Assert.Equal(45.0, Table("GetAllEmployeeTax", "PREmployeeTax").Rows[0]["ETQSUIH"]);
+        }
+
+        [Fact]
         public void ADeductionAmountThatBreaksItsCalculationMethodIsRefused()
         {
             CreateFilesAndIDs();
@@ -124,6 +158,25 @@ namespace Enterprise.Tests.Payroll
             Assert.Equal("EDAMT", refused.ColumnName);
             Assert.Equal("A percent of gross amount can have at most two decimal places.", refused.Message);
             Assert.Equal("Enter the deduction ID first.", Assert.Throws<RowColumnException>(() => deductions.NewRow()["EDAMT"] = 1.0).Message);
+            Assert.Throws<RowColumnException>(() => row["EDBNKI"] = 123456789u);
+            row["EDBNKI"] = 11000015u;
+        }
+
+        [Fact]
+        public void ACanadianEmployeesSocialInsuranceNumberIsChecked()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-CA");
+            try
+            {
+                DataRow employee = Table("GetAllPREmployees", "PREmployee").NewRow();
+                Assert.Contains("not valid", Assert.Throws<RowColumnException>(() => employee["ESIN"] = "046454287").Message);
+                employee["ESIN"] = "046454286";
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -148,8 +201,11 @@ namespace Enterprise.Tests.Payroll
         }
 
         [Fact]
-        public void GLAccountsAreKeptInTheConfigurationUntilThePRSFileExistsThenInTheFile()
+        public void SettingsAreKeptInTheConfigurationUntilTheFileExistsThenInTheFile()
         {
+            DataRow periods = Table("GetPRAccountingPeriods", "PRAccountingPeriods").Rows[0];
+            Assert.Equal((ushort)DateTime.Now.Month, periods["CCURMTH"]);
+            Assert.Equal(new DateTime(DateTime.Now.Year, 12, 31), periods["CURYR"]);
             DataSet data = (DataSet)Run("GetPRGLAccounts", "PRData");
             data.Tables["PRGLAccounts"].Rows[0]["HEARN"] = "5000";
             Run("UpdatePRGLAccounts", null, "PRData", data);
