@@ -58,7 +58,8 @@ namespace Sage.Data.AOF
         {
             Error,
             Warning,
-            Information
+            Information,
+            Exclamation
         }
 
         public MessageType Type { get; private set; }

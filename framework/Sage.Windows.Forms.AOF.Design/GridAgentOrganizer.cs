@@ -61,6 +61,11 @@ namespace Sage.Windows.Forms.AOF.Design
             workingSet.SetValue(ControlColumnsName, controlColumns);
             foreach (Agent agent in _activationPipeline)
             {
+                GridAgent gridAgent = agent as GridAgent;
+                if (gridAgent != null && gridAgent.Grid == null)
+                {
+                    gridAgent.Grid = GridName;
+                }
                 GridValidationManagerAgent validation = agent as GridValidationManagerAgent;
                 if (validation != null && validation.RequiredColumns == null)
                 {

@@ -235,6 +235,11 @@ namespace Sage.Windows.Forms.AOF
         private readonly ClipboardOptions _copy = new ClipboardOptions();
         private readonly ClipboardOptions _paste = new ClipboardOptions();
 
+        /// <summary>
+        /// True while rows are being pasted.
+        /// </summary>
+        public bool IsPasting { get; private set; }
+
         public ClipboardOptions CutOptions
         {
             get { return _cut; }
@@ -309,6 +314,9 @@ namespace Sage.Windows.Forms.AOF
                 return;
             }
             Point start = grid.CurrentCellAddress;
+            IsPasting = true;
+            try
+            {
             for (int r = 0; r < lines.Length && start.Y + r < grid.Rows.Count && !grid.Rows[start.Y + r].IsNewRow; r++)
             {
                 string[] values = lines[r].TrimEnd('\r').Split('\t');
@@ -320,6 +328,11 @@ namespace Sage.Windows.Forms.AOF
                         cell.Value = values[c].Length == 0 ? (object)DBNull.Value : Convert.ChangeType(values[c], Nullable.GetUnderlyingType(cell.ValueType) ?? cell.ValueType);
                     }
                 }
+            }
+            }
+            finally
+            {
+                IsPasting = false;
             }
         }
 
@@ -535,6 +548,22 @@ namespace Sage.Windows.Forms.AOF
     /// </summary>
     public static class GridUtility
     {
+        /// <summary>
+        /// How the grid's cells are selected: one cell, whole rows, or other.
+        /// </summary>
+        public static GridSelectionState CheckState(GridDataBoundGrid grid)
+        {
+            if (grid.SelectedCells.Count == 0)
+            {
+                return GridSelectionState.None;
+            }
+            if (grid.SelectedCells.Count == 1)
+            {
+                return GridSelectionState.SingleCell;
+            }
+            return grid.SelectedRows.Count == 1 ? GridSelectionState.SingleRowSelectedAllColumns : grid.SelectedRows.Count > 1 ? GridSelectionState.AllColumns : GridSelectionState.Other;
+        }
+
         /// <summary>
         /// The grid column index (first data column 1) of the column with a header text, or -1.
         /// </summary>

@@ -15,5 +15,10 @@ namespace Sage.Windows.Forms.CRE.Controls
         string DisplayMember { get; }
 
         event EventHandler DataSourceRequeried;
+
+        /// <summary>
+        /// Reads the list again.
+        /// </summary>
+        void Requery();
     }
 }

@@ -33,6 +33,8 @@ namespace Sage.Desktop
         {
             { "aatrix", new DesktopTask { Description = "Aatrix payroll forms (--mode State|Federal|Australia|Canada|HRForms): choose a form, its AUF goes to Aatrix", Run = AatrixTask.Run } },
             { "tasks", new DesktopTask { Description = "the AR desktop tasks and whether the company's country shows them", Run = TaskFolder.Show } },
+            { "prsetup", new DesktopTask { Description = "the payroll setup wizard, as Setup Central hosts it ('prsetup preview': preview mode)", Run = SetupCentral.RunPayrollSetup } },
+            { "task", new DesktopTask { Description = "'task <id> <provider>': a task a wizard page starts; says which task it was asked for", Run = SetupCentral.SayTask } },
         };
 
         [STAThread]

@@ -1,0 +1,18 @@
+namespace Sage.Windows.Forms.SyncfusionExtensions
+{
+    /// <summary>
+    /// The options a column (its Tag) gives its ComboBoxExt1 cells.
+    /// </summary>
+    public class ComboBoxExt1CustomProperties
+    {
+        public ComboBoxExt1CustomProperties(bool allowBlank)
+        {
+            AllowBlank = allowBlank;
+        }
+
+        /// <summary>
+        /// Whether the cell may be left empty.
+        /// </summary>
+        public bool AllowBlank { get; private set; }
+    }
+}
