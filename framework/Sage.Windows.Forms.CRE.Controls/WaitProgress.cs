@@ -25,6 +25,11 @@ namespace Sage.Windows.Forms.CRE.Controls
     /// </summary>
     public static class WaitProgress
     {
+        public static void ShowDialog(WorkerDelegate worker, string message)
+        {
+            ShowDialog(worker, null, message, ApartmentState.STA);
+        }
+
         public static void ShowDialog(WorkerDelegate worker, string message, ApartmentState apartmentState)
         {
             ShowDialog(worker, null, message, apartmentState);

@@ -179,6 +179,7 @@ namespace Sage.Windows.Forms.CRE.SetupCentral
             _current = index;
             _pagePanel.Controls.Clear();
             page.Dock = DockStyle.Fill;
+            page.Visible = true;
             _pagePanel.Controls.Add(page);
             if (_preActivated.Add(page))
             {

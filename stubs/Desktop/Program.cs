@@ -32,6 +32,7 @@ namespace Sage.Desktop
         private static readonly SortedDictionary<string, DesktopTask> Tasks = new SortedDictionary<string, DesktopTask>(StringComparer.OrdinalIgnoreCase)
         {
             { "aatrix", new DesktopTask { Description = "Aatrix payroll forms (--mode State|Federal|Australia|Canada|HRForms): choose a form, its AUF goes to Aatrix", Run = AatrixTask.Run } },
+            { "arsetup", new DesktopTask { Description = "the AR setup wizard's pages (customers, billable items), as Setup Central hosts them", Run = ARSetupTask.Run } },
             { "tasks", new DesktopTask { Description = "the AR desktop tasks and whether the company's country shows them", Run = TaskFolder.Show } },
             { "prsetup", new DesktopTask { Description = "the payroll setup wizard, as Setup Central hosts it ('prsetup preview': preview mode)", Run = SetupCentral.RunPayrollSetup } },
             { "task", new DesktopTask { Description = "'task <id> <provider>': a task a wizard page starts; says which task it was asked for", Run = SetupCentral.SayTask } },

@@ -1,4 +1,4 @@
-namespace Sage.Windows.Forms.SyncfusionExtensions
+namespace Sage.Windows.Forms.CRE.Controls
 {
     /// <summary>
     /// The options a column (its Tag) gives its ComboBoxExt1 cells.
