@@ -509,7 +509,8 @@ namespace Sage.Windows.Forms.AOF
             grid.DataError += (sender, e) =>
             {
                 RowColumnException rowColumn = e.Exception as RowColumnException;
-                int column = rowColumn != null && grid.Columns.Contains(rowColumn.ColumnName) ? grid.Columns[rowColumn.ColumnName].Index : e.ColumnIndex;
+                GridRowColumnException gridCell = e.Exception as GridRowColumnException;
+                int column = rowColumn != null && grid.Columns.Contains(rowColumn.ColumnName) ? grid.Columns[rowColumn.ColumnName].Index : gridCell != null ? gridCell.ColIndex - 1 : e.ColumnIndex;
                 if (e.RowIndex >= 0 && e.RowIndex < grid.Rows.Count && column >= 0)
                 {
                     grid.Rows[e.RowIndex].Cells[column].ErrorText = e.Exception.Message;

@@ -270,18 +270,7 @@ namespace Syncfusion.Windows.Forms.Grid
 		protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
 		{
 			int row = CurrentCellAddress.Y;
-			if (RowLeave != null && row >= 0 && rowIndex >= 0 && row != rowIndex && row < Rows.Count)
-			{
-				DataRowView drv = Rows[row].DataBoundItem as DataRowView;
-				GridRowEventArgs a = new GridRowEventArgs(row + 1, drv != null && drv.IsNew);
-				try { RowLeave(this, a); }
-				catch (Exception ex)
-				{
-					a.Cancel = true;
-					OnDataError(true, new DataGridViewDataErrorEventArgs(ex, Math.Max(CurrentCellAddress.X, 0), row, DataGridViewDataErrorContexts.Commit));
-				}
-				if (a.Cancel) return false;
-			}
+			if (row >= 0 && rowIndex >= 0 && row != rowIndex && row < Rows.Count && !LeaveRow(row)) return false;
 			if (row != rowIndex && IsAppendRow(row) && !_pendingChanged && !IsCurrentCellDirty)
 			{
 				// Leaving the append row untouched: it is no item.
@@ -314,8 +303,34 @@ namespace Syncfusion.Windows.Forms.Grid
 		}
 
 		/// <summary>Delete on selected rows: RowsDeleting (cancelable), the rows removed from the list, RowsDeleted.</summary>
+		/// <summary>Raises RowLeave for a row; false when a handler cancels (or throws: shown as a data error).</summary>
+		private bool LeaveRow(int row)
+		{
+			if (RowLeave == null) return true;
+			DataRowView drv = Rows[row].DataBoundItem as DataRowView;
+			GridRowEventArgs a = new GridRowEventArgs(row + 1, drv != null && drv.IsNew);
+			try { RowLeave(this, a); }
+			catch (Exception ex)
+			{
+				a.Cancel = true;
+				OnDataError(true, new DataGridViewDataErrorEventArgs(ex, Math.Max(CurrentCellAddress.X, 0), row, DataGridViewDataErrorContexts.Commit));
+			}
+			return !a.Cancel;
+		}
+
+		/// <summary>Down or Enter in a filled append row (no row is below it): the row is left, becomes an item, and a new append row follows.</summary>
 		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 		{
+			int row = CurrentCellAddress.Y;
+			if ((e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter) && IsAppendRow(row) && (_pendingChanged || IsCurrentCellDirty))
+			{
+				EndEdit();
+				if (!LeaveRow(row)) return true;
+				((CurrencyManager)BindingContext[base.DataSource, DataMember ?? ""]).EndCurrentEdit();
+				AddAppendRow();
+				base.CurrentCell = Rows[Rows.Count - 1].Cells[CurrentCellAddress.X];
+				return true;
+			}
 			if (e.KeyCode != Keys.Delete || IsCurrentCellInEditMode || !AllowUserToDeleteRows || SelectedRows.Count == 0) return base.ProcessDataGridViewKey(e);
 			List<int> rows = new List<int>();
 			foreach (DataGridViewRow r in SelectedRows) if (!r.IsNewRow) rows.Add(r.Index);

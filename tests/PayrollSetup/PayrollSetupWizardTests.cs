@@ -1,0 +1,124 @@
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using Sage.AOF;
+using Sage.Business.AOF;
+using Sage.Business.CRE;
+using Sage.Business.CRE.SetupCentral;
+using Sage.Configuration;
+using Sage.Data.CRE;
+using Sage.Data.CRE.Transactional;
+using Sage.Windows.Forms;
+using Sage.Windows.Forms.CRE.Payroll.SetupWizard;
+using Sage.Windows.Forms.CRE.Payroll.SetupWizard.WizardPages;
+using Xunit;
+
+namespace Enterprise.Tests.PayrollSetup
+{
+    /// <summary>
+    /// The payroll setup wizard's preconditions and the pages that save, on the working set Setup Central gives them.
+    /// </summary>
+    public class PayrollSetupWizardTests
+    {
+        private readonly string _folder = TestFolders.NewFolder();
+        private readonly WorkingSet _workingSet = new WorkingSet();
+
+        public PayrollSetupWizardTests()
+        {
+            CRESessionFactory.SetCRESession(new CRESession(_folder, "user", ""));
+            _workingSet.SetValue("AccountingConnection", new CREPervasiveConnectionInfo(_folder));
+            _workingSet.SetValue("WizTaskID", "PRSetupWizard");
+            _workingSet.SetValue("TextService", new TextService(new ConfigurationService().GetConfigFilePath("PRSetupWizard")));
+        }
+
+        private void Sql(string sql)
+        {
+            using (var command = CompanyDatabase.Open(_folder).CreateCommand(sql))
+            {
+                command.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void ThePreconditionsCreateThePayrollFilesWithTheGLAccountsConfiguredBefore()
+        {
+            EntityService service = new EntityService(new CREPervasiveConnectionInfo(_folder));
+            DataSet accounts = (DataSet)service.ExecuteAndReturn("PR_Entity_Commands:GetPRGLAccounts", null, new[] { "PRData" })["PRData"];
+            DataRow row = accounts.Tables["PRGLAccounts"].Rows[0];
+            row["HEARN"] = "5000";
+            row["HDED"] = "2100";
+            row["HFRINGE"] = "5200";
+            row["HACRUL"] = "2200";
+            service.ExecuteAndReturn("PR_Entity_Commands:UpdatePRGLAccounts", new Hashtable { { "PRData", accounts } }, new string[0]);
+
+            PRSetupWizard wizard = new PRSetupWizard { WorkingSet = _workingSet, WizardID = "PRSetupWizard" };
+            Assert.True(wizard.CheckPreconditions());
+            using (var command = CompanyDatabase.Open(_folder).CreateCommand("SELECT HEARN FROM PRS_SYSTEM_GL_ENTRY_SETTINGS"))
+            {
+                Assert.Equal("5000", command.ExecuteScalar());
+            }
+            Assert.Equal(1L, (long)CompanyDatabase.Open(_folder).CreateCommand("SELECT COUNT(*) FROM PRM_MASTER_PAYROLL_CONTROLS").ExecuteScalar());
+        }
+
+        [Fact]
+        public void TaxUsageIsSavedOnLeavingAndComesBackButNotInPreviewMode()
+        {
+            IntroTaxWindow page = new IntroTaxWindow(_workingSet);
+            page.OnOneTimeInitialization();
+            Assert.True(page.StateTaxRatesEnabled);
+            page.StateTaxRatesEnabled = false;
+            page.LocalTaxesEnabled = true;
+            Assert.True(page.OnElementDeactivate(ElementDeactivationDirection.Next));
+
+            _workingSet.SetValue("PreviewMode", true);
+            IntroTaxWindow again = new IntroTaxWindow(_workingSet);
+            again.OnOneTimeInitialization();
+            Assert.False(again.StateTaxRatesEnabled);
+            Assert.True(again.LocalTaxesEnabled);
+            again.LocalTaxesEnabled = false;
+            again.OnElementDeactivate(ElementDeactivationDirection.Next);
+            Assert.True(new ConfigurationService().DataFolderSettings.DataStore.GetBooleanValue("PRSetup\\TaxUsage", "LocalTaxesUsed"));
+        }
+
+        [Fact]
+        public void SpecialFeaturesAreSavedOnLeavingAndComeBack()
+        {
+            IntroSpecialFeaturesWindow page = new IntroSpecialFeaturesWindow(_workingSet);
+            page.OnOneTimeInitialization();
+            Assert.False(page.UnionPageEnabled);
+            page.UnionPageEnabled = true;
+            page.OnElementDeactivate(ElementDeactivationDirection.Next);
+
+            IntroSpecialFeaturesWindow again = new IntroSpecialFeaturesWindow(_workingSet);
+            again.OnOneTimeInitialization();
+            Assert.True(again.UnionPageEnabled);
+            Assert.False(again.PayRatePageEnabled);
+        }
+
+        [Fact]
+        public void UpdateTaxesWritesTheDefaultTaxSettingsWithFUTAFromTheTaxFile()
+        {
+            string formulas = PathRegistrar.ResolveUrl("tsPath://Accounting.Formulas/PR.FRM");
+            File.WriteAllText(formulas, "");
+            try
+            {
+                Sql("INSERT INTO PRX_TAX_TAX (TXID, TXDESC, TXPCT) VALUES ('FUTA_E', 'FUTA', 0.6)");
+                UpdateTaxesWindow page = new UpdateTaxesWindow(_workingSet);
+                Assert.True(page.OnElementDeactivate(ElementDeactivationDirection.Next));
+            }
+            finally
+            {
+                File.Delete(formulas);
+            }
+            XmlDocumentAssert(Path.Combine(_folder, "PRSOverrides.xml"));
+        }
+
+        private static void XmlDocumentAssert(string path)
+        {
+            var overrides = System.Xml.Linq.XDocument.Load(path).Root;
+            Assert.Equal("TAX.PRX", overrides.Element("TAXES").Value);
+            Assert.Equal("FUTA employer rate 0.6 percent", (string)overrides.Element("FUTA").Attribute("Description"));
+        }
+    }
+}
