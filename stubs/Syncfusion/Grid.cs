@@ -270,18 +270,7 @@ namespace Syncfusion.Windows.Forms.Grid
 		protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
 		{
 			int row = CurrentCellAddress.Y;
-			if (RowLeave != null && row >= 0 && rowIndex >= 0 && row != rowIndex && row < Rows.Count)
-			{
-				DataRowView drv = Rows[row].DataBoundItem as DataRowView;
-				GridRowEventArgs a = new GridRowEventArgs(row + 1, drv != null && drv.IsNew);
-				try { RowLeave(this, a); }
-				catch (Exception ex)
-				{
-					a.Cancel = true;
-					OnDataError(true, new DataGridViewDataErrorEventArgs(ex, Math.Max(CurrentCellAddress.X, 0), row, DataGridViewDataErrorContexts.Commit));
-				}
-				if (a.Cancel) return false;
-			}
+			if (row >= 0 && rowIndex >= 0 && row != rowIndex && row < Rows.Count && !LeaveRow(row)) return false;
 			if (row != rowIndex && IsAppendRow(row) && !_pendingChanged && !IsCurrentCellDirty)
 			{
 				// Leaving the append row untouched: it is no item.
@@ -313,7 +302,22 @@ namespace Syncfusion.Windows.Forms.Grid
 			CheckEditMode();
 		}
 
-		/// <summary>Delete on selected rows: RowsDeleting (cancelable), the rows removed from the list, RowsDeleted.</summary>
+		/// <summary>Raises RowLeave for a row; false when a handler cancels (or throws: shown as a data error).</summary>
+		private bool LeaveRow(int row)
+		{
+			if (RowLeave == null) return true;
+			DataRowView drv = Rows[row].DataBoundItem as DataRowView;
+			GridRowEventArgs a = new GridRowEventArgs(row + 1, drv != null && drv.IsNew);
+			try { RowLeave(this, a); }
+			catch (Exception ex)
+			{
+				a.Cancel = true;
+				OnDataError(true, new DataGridViewDataErrorEventArgs(ex, Math.Max(CurrentCellAddress.X, 0), row, DataGridViewDataErrorContexts.Commit));
+			}
+			return !a.Cancel;
+		}
+
+		/// <summary>Down or Enter in a filled append row: see CommitAppendRow. Delete on selected rows: RowsDeleting (cancelable), the rows removed from the list, RowsDeleted.</summary>
 		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 		{
 			if (CommitAppendRow(e.KeyData)) return true;
@@ -340,7 +344,7 @@ namespace Syncfusion.Windows.Forms.Grid
 		{
 			if ((key != Keys.Enter && key != Keys.Down) || CurrentRow == null || !IsAppendRow(CurrentRow.Index) || !(_pendingChanged || IsCurrentCellDirty)) return false;
 			int column = CurrentCellAddress.X;
-			if (!EndEdit()) return true;
+			if (!EndEdit() || !LeaveRow(CurrentRow.Index)) return true;
 			_pending.EndEdit();
 			AddAppendRow();
 			base.CurrentCell = Rows[Rows.Count - 1].Cells[column];
