@@ -302,6 +302,13 @@ namespace Syncfusion.Windows.Forms.Grid
 			CheckEditMode();
 		}
 
+		/// <summary>Disposing clears the rows: the append row stays as it is (cancelling it would take a row from under the clearing).</summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing) { _appendRow = false; _pending = null; }
+			base.Dispose(disposing);
+		}
+
 		/// <summary>Raises RowLeave for a row; false when a handler cancels (or throws: shown as a data error).</summary>
 		private bool LeaveRow(int row)
 		{
