@@ -131,9 +131,12 @@ namespace Syncfusion.Windows.Forms.Grid
 		{
 			if (!_appendRow || (_pending != null && _pending.IsNew) || base.DataSource == null) return;
 			CurrencyManager cm = (CurrencyManager)BindingContext[base.DataSource, DataMember ?? ""];
+			// Refreshing and adding move the current cell: no second append row from those moves while this one is added.
+			_appendRow = false;
 			if (_pending != null) cm.Refresh();
 			int position = cm.Position;
 			_pending = ((IBindingList)cm.List).AddNew() as DataRowView;
+			_appendRow = true;
 			_pendingChanged = false;
 			if (position >= 0 && position < cm.Count) cm.Position = position;
 		}
@@ -246,6 +249,8 @@ namespace Syncfusion.Windows.Forms.Grid
 		{
 			if (_changing) return;
 			_changing = true;
+			// The user's change in the append row (a committed combo or check box raises no value change here).
+			if (IsAppendRow(CurrentCellAddress.Y)) _pendingChanged = true;
 			try
 			{
 				if (base.CurrentCell is DataGridViewCheckBoxCell || base.CurrentCell is DataGridViewComboBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit);

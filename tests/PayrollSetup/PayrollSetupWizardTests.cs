@@ -114,6 +114,37 @@ namespace Enterprise.Tests.PayrollSetup
             XmlDocumentAssert(Path.Combine(_folder, "PRSOverrides.xml"));
         }
 
+        [Fact]
+        public void TheEmployeePageSavesTheEmployeesTypedInItsGridOnLeaving()
+        {
+            Sql("INSERT INTO PRS_SYSTEM_PAY (PPAYID, PTYPE, PCALC) VALUES ('REG', 1, 1)");
+            EmployeeSetupWindow page = new EmployeeSetupWindow(_workingSet);
+            page.OnOneTimePreActivate();
+            DataSet data = (DataSet)typeof(EmployeeSetupWindow).GetField("_prData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(page);
+            DataRow employee = data.Tables["PREmployee"].NewRow();
+            employee["EMPID"] = "1001";
+            employee["LASTNAME"] = "Baker";
+            employee["FIRSTNAME"] = "Ann";
+            data.Tables["PREmployee"].Rows.Add(employee);
+
+            // The details dialog works on a copy of the employee's rows and hands its changes back to the page.
+            DataSet details = (DataSet)Invoke(page, "PrepareEmployeeDetailsData", "1001");
+            DataRow pay = details.Tables["PREmployeePays"].NewRow();
+            pay["EPEMPID"] = "1001";
+            pay["EPPAYID"] = "REG";
+            details.Tables["PREmployeePays"].Rows.Add(pay);
+            Invoke(page, "SyncEmployeeDetailsData", "1001", details);
+
+            Assert.True(page.OnElementDeactivate(ElementDeactivationDirection.Next));
+            Assert.Equal("Baker; Ann", CompanyDatabase.Open(_folder).CreateCommand("SELECT ENAME FROM PRM_MASTER_EMPLOYEE").ExecuteScalar());
+            Assert.Equal("1001", CompanyDatabase.Open(_folder).CreateCommand("SELECT EPEMPID FROM PRM_MASTER_EMPLOYEE_PAY WHERE EPPAYID = 'REG'").ExecuteScalar());
+        }
+
+        private static object Invoke(object page, string method, params object[] arguments)
+        {
+            return page.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, arguments);
+        }
+
         private static void XmlDocumentAssert(string path)
         {
             var overrides = System.Xml.Linq.XDocument.Load(path).Root;
