@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Xml;
-using Mono.Data.Sqlite;
 using Sage.Business.AOF;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
@@ -39,20 +38,12 @@ namespace Enterprise.Tests.AR
 
         private object Run(string command, string resultKey, params object[] parameters)
         {
-            Hashtable values = new Hashtable();
-            for (int i = 0; i < parameters.Length; i += 2)
-            {
-                values[parameters[i]] = parameters[i + 1];
-            }
-            return _service.ExecuteAndReturn("AR_Entity_Commands:" + command, values, new[] { resultKey })[resultKey];
+            return _service.ExecuteAndReturn("AR_Entity_Commands:" + command, TestData.Pairs(parameters), new[] { resultKey })[resultKey];
         }
 
         private object Scalar(string sql)
         {
-            using (SqliteCommand command = CompanyDatabase.Open(_folder).CreateCommand(sql))
-            {
-                return command.ExecuteScalar();
-            }
+            return TestData.Scalar(_folder, sql);
         }
 
         [Fact]

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Sage.Business.AOF;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Transactional;
 using Sage.Windows.Forms.CRE.SetupCentral;
 using Syncfusion.Windows.Forms.Grid;
 using Xunit;
@@ -25,10 +24,7 @@ namespace Enterprise.Tests.ARSetup
 
         private object Scalar(string sql)
         {
-            using (var command = CompanyDatabase.Open(_folder).CreateCommand(sql))
-            {
-                return command.ExecuteScalar();
-            }
+            return TestData.Scalar(_folder, sql);
         }
 
         /// <summary>

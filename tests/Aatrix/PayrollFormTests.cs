@@ -1,10 +1,8 @@
 using System;
-using System.Collections;
 using System.IO;
 using System.Linq;
 using PRUtility;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Transactional;
 using Sage.STO.AatrixIntegration;
 using Sage.STO.AatrixQueryManager;
 using Xunit;
@@ -75,13 +73,7 @@ namespace Enterprise.Tests.Aatrix
 
         internal static void Add(string table, params object[] nameValues)
         {
-            Hashtable values = new Hashtable();
-            for (int i = 0; i < nameValues.Length; i += 2)
-            {
-                values[nameValues[i]] = nameValues[i + 1];
-            }
-            int count;
-            new CompanyDataBridge(CompanyDatabase.Open(CRESessionFactory.GetCRESession().CompanyDataFolder)).ExecuteNonQuery(table, "", null, values, QueryType.Insert, null, out count);
+            TestData.Insert(CRESessionFactory.GetCRESession().CompanyDataFolder, table, nameValues);
         }
 
         private PRQueryManager QueryManager()

@@ -65,10 +65,7 @@ namespace Enterprise.Tests.AcaHours
 
         private object Scalar(string sql)
         {
-            using (var command = CompanyDatabase.Open(_folder).CreateCommand(sql))
-            {
-                return command.ExecuteScalar();
-            }
+            return TestData.Scalar(_folder, sql);
         }
 
         /// <summary>Waits for a command and, when it loads the list, for the list's view model to be idle; then checks no error reached the view.</summary>

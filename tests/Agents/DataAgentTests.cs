@@ -24,13 +24,7 @@ namespace Enterprise.Tests.Agents
 
         private void Insert(string table, params object[] columnsAndValues)
         {
-            Hashtable values = new Hashtable();
-            for (int i = 0; i < columnsAndValues.Length; i += 2)
-            {
-                values[columnsAndValues[i]] = columnsAndValues[i + 1];
-            }
-            int count;
-            new CompanyDataBridge(_database).ExecuteNonQuery(table, "", null, values, QueryType.Insert, null, out count);
+            TestData.Insert(_database.Folder, table, columnsAndValues);
         }
 
         private static DataTable Get(WorkingSet ws, string group, string command)

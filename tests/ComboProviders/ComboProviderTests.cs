@@ -1,10 +1,8 @@
-using System.Collections;
 using System.Data;
 using System.Linq;
 using Sage.Business.AOF;
 using Sage.Business.CRE.Payroll;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Transactional;
 using Sage.ELNETIA.ComboDataProviders;
 using Xunit;
 
@@ -24,13 +22,7 @@ namespace Enterprise.Tests.ComboProviders
 
         private void Insert(string table, params object[] columnsAndValues)
         {
-            Hashtable values = new Hashtable();
-            for (int i = 0; i < columnsAndValues.Length; i += 2)
-            {
-                values[columnsAndValues[i]] = columnsAndValues[i + 1];
-            }
-            int count;
-            new CompanyDataBridge(CompanyDatabase.Open(_folder)).ExecuteNonQuery(table, "", null, values, QueryType.Insert, null, out count);
+            TestData.Insert(_folder, table, columnsAndValues);
         }
 
         [Fact]

@@ -39,10 +39,7 @@ namespace Enterprise.Tests.JobSetup
 
         private string Stored(string columns, string job)
         {
-            using (var command = CompanyDatabase.Open(_folder).CreateCommand("SELECT " + columns + " FROM JCM_MASTER_JOB WHERE JOB = '" + job + "'"))
-            {
-                return Convert.ToString(command.ExecuteScalar());
-            }
+            return Convert.ToString(TestData.Scalar(_folder, "SELECT " + columns + " FROM JCM_MASTER_JOB WHERE JOB = '" + job + "'"));
         }
 
         [Fact]

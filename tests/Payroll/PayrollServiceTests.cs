@@ -7,7 +7,6 @@ using Sage.Business.CRE.ElectronicFundsTransfer;
 using Sage.Business.CRE.Payroll;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Transactional;
 using Xunit;
 
 namespace Enterprise.Tests.Payroll
@@ -25,12 +24,7 @@ namespace Enterprise.Tests.Payroll
 
         private object Run(string command, string resultKey, params object[] parameters)
         {
-            Hashtable values = new Hashtable();
-            for (int i = 0; i < parameters.Length; i += 2)
-            {
-                values[parameters[i]] = parameters[i + 1];
-            }
-            return _service.ExecuteAndReturn("PR_Entity_Commands:" + command, values, new[] { resultKey ?? "PRData" })[resultKey ?? "PRData"];
+            return _service.ExecuteAndReturn("PR_Entity_Commands:" + command, TestData.Pairs(parameters), new[] { resultKey ?? "PRData" })[resultKey ?? "PRData"];
         }
 
         private DataTable Table(string command, string table, params object[] parameters)
@@ -45,13 +39,7 @@ namespace Enterprise.Tests.Payroll
 
         private void Write(string table, QueryType queryType, params object[] columnsAndValues)
         {
-            Hashtable values = new Hashtable();
-            for (int i = 0; i < columnsAndValues.Length; i += 2)
-            {
-                values[columnsAndValues[i]] = columnsAndValues[i + 1];
-            }
-            int count;
-            new CompanyDataBridge(CompanyDatabase.Open(_folder)).ExecuteNonQuery(table, "", null, values, queryType, null, out count);
+            TestData.Write(_folder, table, queryType, columnsAndValues);
         }
 
         private void CreateFilesAndIDs()
@@ -61,16 +49,6 @@ namespace Enterprise.Tests.Payroll
             Insert("PRS_SYSTEM_PAY", "PPAYID", "REG", "PTYPE", (short)1, "PCALC", (short)1);
             Insert("PRS_SYSTEM_DEDUCTION", "MDDEDID", "401K", "MDCALC", (short)2, "MDTYPE", (short)0);
             Insert("PRS_SYSTEM_FRINGE", "FFRGID", "HLTH", "FCALC", (short)3);
-        }
-
-        private static void Add(DataTable table, params object[] columnsAndValues)
-        {
-            DataRow row = table.NewRow();
-            for (int i = 0; i < columnsAndValues.Length; i += 2)
-            {
-                row[(string)columnsAndValues[i]] = columnsAndValues[i + 1];
-            }
-            table.Rows.Add(row);
         }
 
         [Fact]
@@ -94,16 +72,16 @@ namespace Enterprise.Tests.Payroll
             DataSet data = (DataSet)Run("GetAllEmployeeData", "PRData");
             foreach (string id in new[] { "E1", "E2" })
             {
-                Add(data.Tables["PREmployee"], "EMPID", id, "LASTNAME", "Smith", "FIRSTNAME", "Ann " + id, "ESSN", 123456789u, "EFSTAT", "S", "EPGID", "W", "EWORK2", "CA");
-                Add(data.Tables["PREmployeePays"], "EPEMPID", id, "EPPAYID", "REG", "EPAMT", 25.5);
-                Add(data.Tables["PREmployeeDeductions"], "EDEMPID", id, "EDDEDID", "401K", "EDAMT", 5.0);
-                Add(data.Tables["PREmployeeFringes"], "EFEMPID", id, "EFFRGID", "HLTH", "EFAMT", 100.0);
-                Add(data.Tables["PREmployeeStates"], "EMPID2", id, "E2WORK2", "CA");
+                TestData.Add(data.Tables["PREmployee"], "EMPID", id, "LASTNAME", "Smith", "FIRSTNAME", "Ann " + id, "ESSN", 123456789u, "EFSTAT", "S", "EPGID", "W", "EWORK2", "CA");
+                TestData.Add(data.Tables["PREmployeePays"], "EPEMPID", id, "EPPAYID", "REG", "EPAMT", 25.5);
+                TestData.Add(data.Tables["PREmployeeDeductions"], "EDEMPID", id, "EDDEDID", "401K", "EDAMT", 5.0);
+                TestData.Add(data.Tables["PREmployeeFringes"], "EFEMPID", id, "EFFRGID", "HLTH", "EFAMT", 100.0);
+                TestData.Add(data.Tables["PREmployeeStates"], "EMPID2", id, "E2WORK2", "CA");
             }
             Run("UpdateAllEmployeeData", null, "PRData", data);
             DataSet taxes = (DataSet)Run("GetAllEmployeeTax", "PRData");
-            Add(taxes.Tables["PREmployeeTax"], "ETEMPID", "E1", "ETLEV", (short)1, "ETTXID", "FWH");
-            Add(taxes.Tables["PREmployeeTax"], "ETEMPID", "E2", "ETLEV", (short)2, "ETTXID", "CASWH");
+            TestData.Add(taxes.Tables["PREmployeeTax"], "ETEMPID", "E1", "ETLEV", (short)1, "ETTXID", "FWH");
+            TestData.Add(taxes.Tables["PREmployeeTax"], "ETEMPID", "E2", "ETLEV", (short)2, "ETTXID", "CASWH");
             Run("UpdateEmployeeTax", null, "PRData", taxes);
 
             DataSet read = (DataSet)Run("GetAllEmployeeData", "PRData");

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -7,7 +6,6 @@ using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Business.CRE.Payroll;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Transactional;
 using Sage.Windows.Forms.CRE.Payroll.Employees;
 using Syncfusion.Windows.Forms.Grid;
 using Xunit;
@@ -38,13 +36,13 @@ namespace Enterprise.Tests.PayrollGrids
             Insert("PRX_TAX_STATUS", "TSID", "CASWH", "TSSTAT", "S");
             Insert("PRX_TAX_STATUS", "TSID", "NYSWH", "TSSTAT", "H");
             DataSet data = (DataSet)Run("GetAllEmployeeData", "PRData");
-            Add(data.Tables["PREmployee"], "EMPID", "E1", "LASTNAME", "Smith", "FIRSTNAME", "Ann", "ESSN", 123456789u, "EFSTAT", "S", "EPGID", "W", "EWORK2", "CA");
-            Add(data.Tables["PREmployeePays"], "EPEMPID", "E1", "EPPAYID", "REG", "EPAMT", 25.5);
-            Add(data.Tables["PREmployeePays"], "EPEMPID", "E1", "EPPAYID", "SAL", "EPAMT", 1000.0);
-            Add(data.Tables["PREmployeeDeductions"], "EDEMPID", "E1", "EDDEDID", "401K", "EDAMT", 5.0);
-            Add(data.Tables["PREmployeeDeductions"], "EDEMPID", "E1", "EDDEDID", "DD", "EDAMT", 10.0);
-            Add(data.Tables["PREmployeeFringes"], "EFEMPID", "E1", "EFFRGID", "HLTH", "EFAMT", 100.0);
-            Add(data.Tables["PREmployeeStates"], "EMPID2", "E1", "E2WORK2", "CA", "E2FSTAT", "M");
+            TestData.Add(data.Tables["PREmployee"], "EMPID", "E1", "LASTNAME", "Smith", "FIRSTNAME", "Ann", "ESSN", 123456789u, "EFSTAT", "S", "EPGID", "W", "EWORK2", "CA");
+            TestData.Add(data.Tables["PREmployeePays"], "EPEMPID", "E1", "EPPAYID", "REG", "EPAMT", 25.5);
+            TestData.Add(data.Tables["PREmployeePays"], "EPEMPID", "E1", "EPPAYID", "SAL", "EPAMT", 1000.0);
+            TestData.Add(data.Tables["PREmployeeDeductions"], "EDEMPID", "E1", "EDDEDID", "401K", "EDAMT", 5.0);
+            TestData.Add(data.Tables["PREmployeeDeductions"], "EDEMPID", "E1", "EDDEDID", "DD", "EDAMT", 10.0);
+            TestData.Add(data.Tables["PREmployeeFringes"], "EFEMPID", "E1", "EFFRGID", "HLTH", "EFAMT", 100.0);
+            TestData.Add(data.Tables["PREmployeeStates"], "EMPID2", "E1", "E2WORK2", "CA", "E2FSTAT", "M");
             Run("UpdateAllEmployeeData", null, "PRData", data);
         }
 
@@ -55,33 +53,12 @@ namespace Enterprise.Tests.PayrollGrids
 
         private object Run(string command, string resultKey, params object[] parameters)
         {
-            Hashtable values = new Hashtable();
-            for (int i = 0; i < parameters.Length; i += 2)
-            {
-                values[parameters[i]] = parameters[i + 1];
-            }
-            return _service.ExecuteAndReturn("PR_Entity_Commands:" + command, values, new[] { resultKey ?? "PRData" })[resultKey ?? "PRData"];
+            return _service.ExecuteAndReturn("PR_Entity_Commands:" + command, TestData.Pairs(parameters), new[] { resultKey ?? "PRData" })[resultKey ?? "PRData"];
         }
 
         private void Insert(string table, params object[] columnsAndValues)
         {
-            Hashtable values = new Hashtable();
-            for (int i = 0; i < columnsAndValues.Length; i += 2)
-            {
-                values[columnsAndValues[i]] = columnsAndValues[i + 1];
-            }
-            int count;
-            new CompanyDataBridge(CompanyDatabase.Open(_folder)).ExecuteNonQuery(table, "", null, values, QueryType.Insert, null, out count);
-        }
-
-        private static void Add(DataTable table, params object[] columnsAndValues)
-        {
-            DataRow row = table.NewRow();
-            for (int i = 0; i < columnsAndValues.Length; i += 2)
-            {
-                row[(string)columnsAndValues[i]] = columnsAndValues[i + 1];
-            }
-            table.Rows.Add(row);
+            TestData.Insert(_folder, table, columnsAndValues);
         }
 
         /// <summary>

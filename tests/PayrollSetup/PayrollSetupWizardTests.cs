@@ -54,11 +54,8 @@ namespace Enterprise.Tests.PayrollSetup
 
             PRSetupWizard wizard = new PRSetupWizard { WorkingSet = _workingSet, WizardID = "PRSetupWizard" };
             Assert.True(wizard.CheckPreconditions());
-            using (var command = CompanyDatabase.Open(_folder).CreateCommand("SELECT HEARN FROM PRS_SYSTEM_GL_ENTRY_SETTINGS"))
-            {
-                Assert.Equal("5000", command.ExecuteScalar());
-            }
-            Assert.Equal(1L, (long)CompanyDatabase.Open(_folder).CreateCommand("SELECT COUNT(*) FROM PRM_MASTER_PAYROLL_CONTROLS").ExecuteScalar());
+            Assert.Equal("5000", TestData.Scalar(_folder, "SELECT HEARN FROM PRS_SYSTEM_GL_ENTRY_SETTINGS"));
+            Assert.Equal(1L, (long)TestData.Scalar(_folder, "SELECT COUNT(*) FROM PRM_MASTER_PAYROLL_CONTROLS"));
         }
 
         [Fact]
@@ -136,8 +133,8 @@ namespace Enterprise.Tests.PayrollSetup
             Invoke(page, "SyncEmployeeDetailsData", "1001", details);
 
             Assert.True(page.OnElementDeactivate(ElementDeactivationDirection.Next));
-            Assert.Equal("Baker; Ann", CompanyDatabase.Open(_folder).CreateCommand("SELECT ENAME FROM PRM_MASTER_EMPLOYEE").ExecuteScalar());
-            Assert.Equal("1001", CompanyDatabase.Open(_folder).CreateCommand("SELECT EPEMPID FROM PRM_MASTER_EMPLOYEE_PAY WHERE EPPAYID = 'REG'").ExecuteScalar());
+            Assert.Equal("Baker; Ann", TestData.Scalar(_folder, "SELECT ENAME FROM PRM_MASTER_EMPLOYEE"));
+            Assert.Equal("1001", TestData.Scalar(_folder, "SELECT EPEMPID FROM PRM_MASTER_EMPLOYEE_PAY WHERE EPPAYID = 'REG'"));
         }
 
         private static object Invoke(object page, string method, params object[] arguments)
