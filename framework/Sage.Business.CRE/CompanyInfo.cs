@@ -58,9 +58,6 @@ namespace Sage.Business.CRE
     /// </summary>
     public interface IAppInterface
     {
-        string FromApplication { get; }
-
-        string ToApplication { get; }
     }
 
     /// <summary>
@@ -77,15 +74,12 @@ namespace Sage.Business.CRE
             {
                 return false;
             }
-            interfaceInfo = new AppInterface { FromApplication = fromApp, ToApplication = toApp };
+            interfaceInfo = new AppInterface();
             return true;
         }
 
         private class AppInterface : IAppInterface
         {
-            public string FromApplication { get; set; }
-
-            public string ToApplication { get; set; }
         }
     }
 

@@ -45,12 +45,6 @@ namespace Sage.Data.CRE
         public DataConflictWithObjectException(string message, object currentObject)
             : base(message)
         {
-            CurrentObject = currentObject;
         }
-
-        /// <summary>
-        /// The record as it is now in the store, or null when it is gone.
-        /// </summary>
-        public object CurrentObject { get; private set; }
     }
 }

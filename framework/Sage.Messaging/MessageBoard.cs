@@ -199,16 +199,15 @@ namespace Sage.Messaging
         }
 
         private readonly MessageResponses _successes = new MessageResponses();
-        private readonly MessageResponses _failures = new MessageResponses();
 
         public MessageResponseCollection(string responsesXml)
         {
             XmlDocument document = new XmlDocument();
             document.XmlResolver = null;
             document.LoadXml(responsesXml);
-            foreach (XmlElement response in document.DocumentElement.ChildNodes)
+            foreach (XmlElement response in document.DocumentElement.SelectNodes("Success"))
             {
-                (response.Name == "Success" ? _successes : _failures).Add(new Response { Xml = response.OuterXml });
+                _successes.Add(new Response { Xml = response.OuterXml });
             }
         }
 

@@ -7,12 +7,6 @@ namespace Sage.Windows.Forms.CRE.Controls
     {
         public ComboBoxExt1CustomProperties(bool allowBlank)
         {
-            AllowBlank = allowBlank;
         }
-
-        /// <summary>
-        /// Whether the cell may be left empty.
-        /// </summary>
-        public bool AllowBlank { get; private set; }
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in for the product's CHM help provider (Sage.UI.Help.HelpProvider). Mono has no HTML Help viewer, so showing
 // a help page writes the help file and page it would open to the standard output.
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -9,8 +8,6 @@ namespace Sage.UI.Help
 {
     public class HelpProvider : Component
     {
-        private readonly Dictionary<Control, string> _pages = new Dictionary<Control, string>();
-
         public HelpProvider()
         {
         }
@@ -28,7 +25,7 @@ namespace Sage.UI.Help
 
         public void SetHelpFile(Control control, string helpFile) { }
 
-        public void SetHelpPage(Control control, string page) { _pages[control] = page; }
+        public void SetHelpPage(Control control, string page) { }
 
         /// <summary>Shows the form's help page: its file and topic.</summary>
         public void ShowFormHelp()

@@ -416,7 +416,6 @@ namespace Syncfusion.Windows.Forms.Grid
 		public GridModelColWidthsIndexer ColWidths { get; }
 		/// <summary>Index of the last row (the append row when the grid offers one).</summary>
 		public int RowCount { get { return _grid.Rows.Count; } }
-		public int ColCount { get { return _grid.Columns.Count; } }
 		public bool Updating { get { return _grid.Updating; } }
 		public void CancelUpdate() { _grid.CancelUpdate(); }
 		/// <summary>The composed style of a cell; setting its CellValue or Text writes the cell.</summary>

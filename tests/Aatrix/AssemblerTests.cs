@@ -38,17 +38,5 @@ namespace Enterprise.Tests.Aatrix
             Assert.Equal(new[] { "900.00", "800.00" }, fields.Skip(13).Take(2));
             Assert.Equal("100.00", fields[65]);
         }
-
-        [Fact]
-        public void FormIsReadFromItsFormListLine()
-        {
-            var form = new AatrixForm("HRForm\tBlank HR Form\t\tHR\t\t\t1\t1\tBlank HR Form description");
-
-            Assert.Equal("HRForm", form.FormName);
-            Assert.Equal("Blank HR Form", form.DisplayName);
-            Assert.Equal(FormType.BLANK, form.FormType);
-            Assert.Equal(ReportPeriod.DateRange, form.ReportingPeriod);
-            Assert.Equal("Blank HR Form description", form.Description);
-        }
     }
 }

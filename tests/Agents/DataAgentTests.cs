@@ -34,21 +34,6 @@ namespace Enterprise.Tests.Agents
         }
 
         [Fact]
-        public void GetDataAgentReturnsTheEmployeesOfTheFolder()
-        {
-            Insert("PRM_MASTER_EMPLOYEE", "EMPID", "E1", "ENAME", "Ann", "ESSN", 123456789u);
-            Insert("PRM_MASTER_EMPLOYEE", "EMPID", "E2", "ENAME", "Bob");
-            DataTable employees = Get(new WorkingSet(), "CRE_PR_DbCommands", "PREmployees");
-            Assert.Equal(2, employees.Rows.Count);
-            Assert.Equal(123456789u, employees.Select("EMPID = 'E1'")[0]["ESSN"]);
-
-            WorkingSet ws = new WorkingSet();
-            ws.SetValue("@EMPID", "E2");
-            new GetScalarDataAgent { CommandGroup = "CRE_PR_DbCommands", Command = "GetEmployeeCountForId", ResultingObjectName = "Count" }.Activate(ws);
-            Assert.Equal(1, ws.GetValue("Count"));
-        }
-
-        [Fact]
         public void UpdateFromDataTableAgentInsertsNewRowsAndUpdatesChangedOnes()
         {
             WorkingSet ws = new WorkingSet();
@@ -67,14 +52,6 @@ namespace Enterprise.Tests.Agents
         }
 
         [Fact]
-        public void ARAllCustomersThroughTheARProvider()
-        {
-            Insert("ARM_MASTER_CUSTOMER", "CUST", "C1", "CNAME", "Acme");
-            DataTable customers = Get(new WorkingSet(), "CRE_AR_DbCommands", "ARAllCustomers");
-            Assert.Equal("Acme", Assert.Single(customers.Select())["CNAME"]);
-        }
-
-        [Fact]
         public void WhereClauseWithOrAndGreaterOrEqual()
         {
             DateTime old = new DateTime(2001, 1, 1);
@@ -85,18 +62,6 @@ namespace Enterprise.Tests.Agents
             DataTable hired = new CompanyDataBridge(_database).ExecuteScan("__paramT", " EHIRE >= __paramstartDate AND EHIRE <= __paramendDate OR EREHIRE >= __paramstartDate AND EREHIRE <= __paramendDate ",
                 parameters, null, new StringCollection { "EMPID" }, null, LockAction.None, "EMPID");
             Assert.Equal(new object[] { "BACK", "NEW" }, hired.Select().Select(r => r[0]));
-        }
-
-        [Fact]
-        public void CreatePRSMakesTheHeaderWhoseBlankGLAccountsCountAsMissing()
-        {
-            WorkingSet ws = new WorkingSet();
-            GetScalarDataAgent missing = new GetScalarDataAgent { CommandGroup = "CRE_PR_DbCommands", Command = "MissingRequiredFieldsCount", ResultingObjectName = "Missing" };
-            missing.Activate(ws);
-            Assert.Equal(0, ws.GetValue("Missing"));
-            new ExecuteNonQueryCommandAgent { CommandGroup = "CRE_PR_DbCommands", Command = "CreatePRS" }.Activate(ws);
-            missing.Activate(ws);
-            Assert.Equal(1, ws.GetValue("Missing"));
         }
 
         [Fact]

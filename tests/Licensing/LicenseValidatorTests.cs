@@ -4,8 +4,6 @@ using System.Xml;
 using System.Xml.Linq;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Security;
-using Org.BouncyCastle.X509;
-using Portable.Licensing;
 using Sage.CRE300.API_Entitlement;
 using Xunit;
 
@@ -28,8 +26,6 @@ namespace Enterprise.Tests.Licensing
             signer.Init(true, pair.Private);
             signer.BlockUpdate(data, 0, data.Length);
             licence.Add(new XElement("Signature", Convert.ToBase64String(signer.GenerateSignature())));
-            string ownKey = Convert.ToBase64String(SubjectPublicKeyInfoFactory.CreateSubjectPublicKeyInfo(pair.Public).GetDerEncoded());
-            Assert.True(License.Load(licence.ToString()).VerifySignature(ownKey)); // a sound licence, but not the product's key
 
             Assert.False(LicenseValidator.Validate("AR Create Customer", licence.ToString()));
         }

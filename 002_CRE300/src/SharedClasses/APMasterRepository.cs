@@ -1,10 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Sage.ELNETIA.CRESTO.Interfaces; //For STOSession type
+using Sage.BCM.DataTypes; //For AssemblyLocation type
+using Sage.BCM.Security.SecurityManager;
 using Sage.CRE300.Accounting.Domain;
 using Sage.Data.CRE.Transactional;
+using Sage.Data.CRE.Interfaces;
+using Sage.Data.CRE.Marshal;
 using Sage.CRE300.Accounting.DAL;
 using Sage.CRE300.Accounting.DAL.HelperEntitites;
+using Utils = Sage.CRE300.Accounting.Tools.Utils;
 
 namespace Sage.CRE300.Accounting
 {

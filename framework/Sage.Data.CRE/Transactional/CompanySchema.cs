@@ -57,12 +57,6 @@ namespace Sage.Data.CRE.Transactional
                 foreach (XElement element in XDocument.Load(stream).Root.Elements("Table"))
                 {
                     TableSchema table = new TableSchema(element);
-                    TableSchema first;
-                    if (schema._byName.TryGetValue(table.Name, out first))
-                    {
-                        first.AddColumns(table);
-                        continue;
-                    }
                     schema._byName.Add(table.Name, table);
                 }
             }
@@ -95,18 +89,6 @@ namespace Sage.Data.CRE.Transactional
             foreach (XElement key in element.Elements("Key"))
             {
                 _keys.Add((int)key.Attribute("Number"), ((string)key.Attribute("Fields")).Split(','));
-            }
-        }
-
-        /// <summary>
-        /// Adds the columns of a later element of the same table (another block of the schema file) that it lacks.
-        /// </summary>
-        internal void AddColumns(TableSchema other)
-        {
-            foreach (ColumnSchema column in other.Columns.Where(c => !_columns.ContainsKey(c.Name)))
-            {
-                Columns.Add(column);
-                _columns.Add(column.Name, column);
             }
         }
 

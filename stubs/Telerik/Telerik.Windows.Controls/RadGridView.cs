@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Expression = System.Linq.Expressions.Expression;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -37,26 +36,10 @@ namespace Telerik.Windows.Controls
         public bool ShowGroupPanel { get; set; }
 
         /// <summary>
-        /// Gets the results of the columns' aggregate functions as of the last <see cref="CalculateAggregates"/>.
-        /// </summary>
-        public AggregateResultCollection AggregateResults { get; } = new AggregateResultCollection();
-
-        /// <summary>
-        /// Calculates the aggregate functions of every column over the items source.
+        /// Recalculates the columns' footer totals: the DataGrid has no footer, so there is nothing to show.
         /// </summary>
         public void CalculateAggregates()
         {
-            AggregateResults.Clear();
-            if (ItemsSource == null)
-            {
-                return;
-            }
-            foreach (AggregateFunction function in Columns.OfType<GridViewColumn>().SelectMany(c => c.AggregateFunctions))
-            {
-                Expression aggregate = function.CreateAggregateExpression(Expression.Constant(ItemsSource));
-                object value = Expression.Lambda<Func<object>>(Expression.Convert(aggregate, typeof(object))).Compile()();
-                AggregateResults.Add(new AggregateResult(value, function));
-            }
         }
 
         protected override void OnBeginningEdit(DataGridBeginningEditEventArgs e)
@@ -84,7 +67,7 @@ namespace Telerik.Windows.Controls
     public class GridViewColumn : DataGridTemplateColumn
     {
         /// <summary>
-        /// Gets the aggregate functions that <see cref="RadGridView.CalculateAggregates"/> calculates for this column.
+        /// Gets the aggregate functions of the column's footer.
         /// </summary>
         public AggregateFunctionCollection AggregateFunctions { get; } = new AggregateFunctionCollection();
     }

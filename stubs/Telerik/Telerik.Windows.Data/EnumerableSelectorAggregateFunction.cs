@@ -18,11 +18,6 @@ namespace Telerik.Windows.Data
         public string Caption { get; set; }
 
         /// <summary>
-        /// Gets or sets the name of the function's result.
-        /// </summary>
-        public string FunctionName { get; set; }
-
-        /// <summary>
         /// Creates the expression that aggregates the sequence the given expression yields.
         /// </summary>
         public abstract Expression CreateAggregateExpression(Expression enumerableExpression);
@@ -66,41 +61,6 @@ namespace Telerik.Windows.Data
     /// The aggregate functions of a column.
     /// </summary>
     public class AggregateFunctionCollection : Collection<AggregateFunction>
-    {
-    }
-
-    /// <summary>
-    /// The value an aggregate function computed.
-    /// </summary>
-    public class AggregateResult
-    {
-        public AggregateResult(object value, AggregateFunction function)
-        {
-            Value = value;
-            FunctionName = function.FunctionName;
-            Caption = function.Caption;
-        }
-
-        /// <summary>
-        /// Gets the computed value.
-        /// </summary>
-        public object Value { get; private set; }
-
-        /// <summary>
-        /// Gets the function's name.
-        /// </summary>
-        public string FunctionName { get; private set; }
-
-        /// <summary>
-        /// Gets the function's caption.
-        /// </summary>
-        public string Caption { get; private set; }
-    }
-
-    /// <summary>
-    /// The results of a grid's aggregate functions.
-    /// </summary>
-    public class AggregateResultCollection : Collection<AggregateResult>
     {
     }
 }

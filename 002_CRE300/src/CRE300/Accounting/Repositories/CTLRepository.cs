@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Sage.Data.CRE.Transactional;
 using Sage.CRE300.Accounting.Domain;
+using Sage.Data.CRE.Marshal;
 
 namespace Sage.CRE300.Accounting
 {

@@ -1,8 +1,17 @@
 using System;
+using Sage.BCM.DataTypes; //For AssemblyLocation type
+using Sage.BCM.Security.SecurityManager;
+using Sage.Data.CRE.Marshal;
 using Sage.Data.CRE.Transactional;
+using Sage.ELNETIA.CRESTO.Interfaces; //for STOSession
+using Wrapper = Sage.ELNETIA.CRESTO.Wrapper;
+using Sage.CRE300.Accounting.STOWrapper; // for the helper
+using Sage.Data.CRE.Interfaces;
 using Sage.CRE300.Accounting.DAL;
+using Sage.CRE300.Accounting.Tools;
 using Sage.CRE300.Accounting.DAL.HelperEntitites;
 using Sage.CRE300.Accounting.Domain;
+using Utils = Sage.CRE300.Accounting.Tools.Utils;
 using System.Collections.Generic;
 
 namespace Sage.CRE300.Accounting

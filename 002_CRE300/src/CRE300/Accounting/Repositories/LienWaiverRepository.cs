@@ -1,7 +1,10 @@
 using System.Collections.Generic;
+using Sage.ELNETIA.CRESTO.Interfaces;
 using Sage.CRE300.Accounting.DAL;
 using Sage.CRE300.Accounting.DAL.HelperEntitites;
+using Sage.CRE300.Accounting.Tools;
 using Sage.CRE300.Accounting.Domain;
+using Sage.Data.CRE.Marshal;
 using Sage.Data.CRE.Transactional;
 
 namespace Sage.CRE300.Accounting
