@@ -85,6 +85,19 @@ namespace Enterprise.Tests.JobSetup
         }
 
         [Fact]
+        public void NewJobWithoutAnIDIsNotAddedAndStaysNew()
+        {
+            var viewModel = NewJobSetup();
+            var general = (JCJobSetupGeneralPageViewModel)viewModel.PageViews[0];
+            general.Description = "Depot";
+            viewModel.SaveCommand.Execute(null);
+
+            Assert.False(viewModel.IsLoaded);
+            Assert.Equal("Depot", general.Description);
+            Assert.Equal("2", Convert.ToString(TestData.Scalar(_folder, "SELECT COUNT(*) FROM JCM_MASTER_JOB")));
+        }
+
+        [Fact]
         public void ChangesAcrossPagesAreSavedUnlessTheJobChangedMeanwhile()
         {
             var viewModel = NewJobSetup();

@@ -197,6 +197,10 @@ namespace Sage.CRE300.AccountingUI.JC
                     else
                         _allFieldsRepository.Add(_model);
 
+                    // Add skips a job without an ID: when nothing was added, the window stays on the new job.
+                    if (_allFieldsRepository.Get(_model.Job) == null)
+                        return;
+
                     _selectViewModel.PerformAdvancedSearch();
                     Load(_model.Job);
                 }));
