@@ -345,10 +345,15 @@ namespace Syncfusion.Windows.Forms.Grid
 			return CommitAppendRow(keyData) || base.ProcessDialogKey(keyData);
 		}
 
+		/// <summary>Leaving the grid: a filled append row becomes an item; a cell the user did not change is not written back (Mono's
+		/// commit writes every edited cell, changing its row); the current row's edit ends, so its changes are in the list to be saved.</summary>
 		protected override void OnLeave(EventArgs e)
 		{
 			CommitAppendRow(Keys.Enter);
+			IDataGridViewEditingControl editor = EditingControl as IDataGridViewEditingControl;
+			if (editor != null && !editor.EditingControlValueChanged) CancelEdit();
 			base.OnLeave(e);
+			if (CurrentRow != null && !IsAppendRow(CurrentRow.Index)) BindingContext[base.DataSource, DataMember ?? ""].EndCurrentEdit();
 		}
 
 		/// <summary>Enter or Down in the append row once it holds a value, or leaving the grid then: it becomes an item, and a new append row below is current.</summary>

@@ -52,6 +52,13 @@ namespace Enterprise.Tests.ARSetup
             grid.EndEdit();
         }
 
+        private static void Next(Form window)
+        {
+            Button next = (Button)window.Controls.Find("NextButton", true)[0];
+            next.Select();
+            next.PerformClick();
+        }
+
         [Fact]
         public void CustomersAreSavedOnLeavingThePage()
         {
@@ -59,11 +66,25 @@ namespace Enterprise.Tests.ARSetup
             {
                 Type(grid, 0, "CUST", "C1");
                 Type(grid, 0, "CNAME", "Acme Builders");
-                Button next = (Button)window.Controls.Find("NextButton", true)[0];
-                next.Select();
-                next.PerformClick();
+                Next(window);
             });
             Assert.Equal("Acme Builders", Scalar("SELECT CNAME FROM ARM_MASTER_CUSTOMER WHERE CUST = 'C1'"));
+        }
+
+        [Fact]
+        public void ACustomerWithoutALinkIsSavedWithOneCompanyOnlyOnceChanged()
+        {
+            TestData.Insert(_folder, "ARM_MASTER_CUSTOMER", "CUST", "C100", "CNAME", "Acme");
+            OnCustomerPage((window, grid) =>
+            {
+                Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM ABM_MASTER_COMPANY"));
+                Type(grid, 0, "CNAME", "Acme Builders");
+                Next(window);
+            });
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM ABM_MASTER_COMPANY"));
+            Assert.Equal(Scalar("SELECT CCTID FROM ABM_MASTER_COMPANY"), Scalar("SELECT CCOMPID FROM ARM_MASTER_CUSTOMER WHERE CUST = 'C100'"));
+            OnCustomerPage((window, grid) => Next(window));
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM ABM_MASTER_COMPANY"));
         }
 
         [Fact]
