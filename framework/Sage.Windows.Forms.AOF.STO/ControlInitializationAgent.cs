@@ -8,7 +8,7 @@ namespace Sage.Windows.Forms.AOF.STO
 {
     /// <summary>
     /// Fills the combo-box columns of the grids in a control container from the field dictionary: a column whose field in
-    /// the grid's source table is a list field drops down the field's items (value n for the n-th item).
+    /// the grid's source table is a list field drops down the field's items (value n for the n-th item, 0 blank).
     /// </summary>
     public class ControlInitializationAgent : Agent
     {
@@ -67,6 +67,7 @@ namespace Sage.Windows.Forms.AOF.STO
                     DataTable items = new DataTable(field.Name);
                     items.Columns.Add("Value", field.Type);
                     items.Columns.Add("Description", typeof(string));
+                    items.Rows.Add(System.Convert.ChangeType(0, field.Type), "");
                     for (int i = 0; i < field.Items.Length; i++)
                     {
                         items.Rows.Add(System.Convert.ChangeType(i + 1, field.Type), field.Items[i]);

@@ -600,11 +600,11 @@ namespace Sage.Windows.Forms.AOF
         private static void NumberKeyPress(object sender, KeyPressEventArgs e)
         {
             Control grid = (Control)sender;
-            while (!(grid is DataGridView))
+            while (grid != null && !(grid is DataGridView))
             {
                 grid = grid.Parent;
             }
-            GridBoundColumn column = ((DataGridView)grid).CurrentCell.OwningColumn.Tag as GridBoundColumn;
+            GridBoundColumn column = ((DataGridView)grid)?.CurrentCell?.OwningColumn.Tag as GridBoundColumn;
             if (column == null || column.StyleInfo.CellType != "NumericEdit")
             {
                 return;

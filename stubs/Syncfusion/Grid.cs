@@ -126,6 +126,9 @@ namespace Syncfusion.Windows.Forms.Grid
 			return _pending != null && row >= 0 && row < Rows.Count && Rows[row].DataBoundItem == _pending;
 		}
 
+		/// <summary>True once the append row holds a value: it is a row being added, with the append row below it.</summary>
+		internal bool IsAddingRow { get { return _pending != null && _pendingChanged; } }
+
 		/// <summary>Adds the append row when there is none (after the last one became an item or was left untouched).</summary>
 		private void AddAppendRow()
 		{
@@ -345,6 +348,14 @@ namespace Syncfusion.Windows.Forms.Grid
 			return CommitAppendRow(keyData) || base.ProcessDialogKey(keyData);
 		}
 
+		/// <summary>A click on a row header makes that row current (Mono's grid only selects it).</summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			HitTestInfo hit = HitTest(e.X, e.Y);
+			if (hit.Type == DataGridViewHitTestType.RowHeader && CurrentCellAddress.X >= 0 && hit.RowIndex != CurrentCellAddress.Y) base.CurrentCell = Rows[hit.RowIndex].Cells[CurrentCellAddress.X];
+			base.OnMouseDown(e);
+		}
+
 		protected override void OnLeave(EventArgs e)
 		{
 			CommitAppendRow(Keys.Enter);
@@ -414,8 +425,8 @@ namespace Syncfusion.Windows.Forms.Grid
 		public GridModelOptions Options { get; }
 		public GridCellModelCollection CellModels { get; }
 		public GridModelColWidthsIndexer ColWidths { get; }
-		/// <summary>Index of the last row (the append row when the grid offers one).</summary>
-		public int RowCount { get { return _grid.Rows.Count; } }
+		/// <summary>Index of the last row (the append row when the grid offers one, below a row being added).</summary>
+		public int RowCount { get { return _grid.Rows.Count + (_grid.IsAddingRow ? 1 : 0); } }
 		public int ColCount { get { return _grid.Columns.Count; } }
 		public bool Updating { get { return _grid.Updating; } }
 		public void CancelUpdate() { _grid.CancelUpdate(); }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Sage.AOF;
 using Sage.Business.AOF;
@@ -134,6 +135,33 @@ namespace Enterprise.Tests.PayrollGrids
             ((DataGridView)grid).CurrentCell = grid.Rows[0].Cells["EPPTYPE"];
             Assert.Equal(3, pays.Rows.Count);
             Assert.Equal("", string.Concat(grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.ErrorText)));
+        }
+
+        [Fact]
+        public void AKeySentToANumberCellsEditBoxAfterItLeftItsGridIsNotAnError()
+        {
+            EmployeePaysGrid control = new EmployeePaysGrid();
+            GridDataBoundGrid grid = Show(control);
+            control.Initialize("E1", Details().Tables["PREmployeePays"], new SettingsCoordinator());
+
+            ((DataGridView)grid).CurrentCell = grid.Rows[0].Cells["EPAMT"];
+            Control box = grid.EditingControl;
+            ((DataGridView)grid).CurrentCell = grid.Rows[0].Cells["EPPAYID"];
+            KeyPressEventArgs key = new KeyPressEventArgs('x');
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { key });
+            Assert.Null(box.Parent);
+            Assert.False(key.Handled);
+        }
+
+        [Fact]
+        public void AListValueOfZeroShowsBlank()
+        {
+            EmployeePaysGrid control = new EmployeePaysGrid();
+            GridDataBoundGrid grid = Show(control);
+            control.Initialize("E1", Details().Tables["PREmployeePays"], new SettingsCoordinator());
+
+            Assert.Equal((short)0, grid.Rows[0].Cells["EPFREQ"].Value);
+            Assert.Equal("", grid.Rows[0].Cells["EPFREQ"].FormattedValue);
         }
 
         [Fact]
