@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using PRUtility;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
@@ -73,6 +75,34 @@ namespace Enterprise.Tests.Aatrix
             Assert.Equal(new[] { "160.00", "", "8000.00", "2000.00" }, roe.Skip(11).Take(4));
             Assert.Equal("A00", roe[66]);
             Assert.Equal(new DateTime(2026, 5, 22), Convert.ToDateTime(CompanyDatabase.Open(Setup.DataFolderPath).CreateCommand("SELECT ELROEDT FROM PRM_MASTER_EMPLOYEE WHERE EMPID = 'C1'").ExecuteScalar()));
+        }
+
+        [Fact]
+        public void RoeHoldsTheEmployeeCheckedWithTheSpaceBar()
+        {
+            TestData.Scalar(Setup.DataFolderPath, "DELETE FROM PRM_MASTER_EMPLOYEE WHERE EMPID <> 'C1'");
+            using (var timer = new Timer { Interval = 200, Enabled = true })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form selector = Application.OpenForms.OfType<AatrixSelector>().SingleOrDefault(f => f.Visible);
+                    if (selector == null)
+                    {
+                        return;
+                    }
+                    timer.Enabled = false;
+                    ((ListBox)selector.Controls.Find("AatrixFormsList", true)[0]).SelectedItem = "Record of Employment";
+                    Button next = (Button)selector.Controls.Find("nextButton", true)[0];
+                    next.PerformClick();
+                    // The employees page: Roy, alone on it, is its highlighted row; the space bar checks him. Then Next and Generate.
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(selector.Controls.Find("dataGridView1", true)[0], new object[] { new KeyPressEventArgs(' ') });
+                    next.PerformClick();
+                    next.PerformClick();
+                };
+                new AatrixFormSelectionUI { AatrixMode = AatrixMode.Canada }.LaunchAatrixDialog();
+            }
+
+            Assert.Equal("Roy", Records("EMP").Single()[6]);
         }
     }
 }

@@ -127,6 +127,16 @@ namespace Enterprise.Tests.Aatrix
         }
 
         [Fact]
+        public void NewHireFormHoldsTheEmployeeHiredOnThePeriodsLastDay()
+        {
+            PRQueryManager qm = new PRQueryManager();
+            qm.BuildNewHireEmployeeTables("FE", "01/01/2026", "02/03/2026");
+            new PRAatrixFileGenerator(Setup.DataFolderPath, _auf, "01/01/2026", "02/03/2026", 2026, 0, 0, "", AatrixMode.Federal).RunNewHireReport("FE", qm);
+
+            Assert.Equal(new[] { "Baker", "Clark" }, Records("EMP").Select(r => r[6]));
+        }
+
+        [Fact]
         public void HRFormsHoldEveryEmployee()
         {
             new PRAatrixFileGenerator(Setup.DataFolderPath, _auf, "01/01/2026", "12/31/2026", 2026, 0, 0, "", AatrixMode.HRForms).CreateHRFormsFile(QueryManager());

@@ -43,5 +43,20 @@ namespace Enterprise.Tests.Aatrix
             string pdf = Path.Combine(Setup.DataFolderPath, "Link Aatrix Tax Types Report.pdf");
             Assert.Equal(1, PdfReader.Open(pdf, PdfDocumentOpenMode.Import).PageCount);
         }
+
+        [Fact]
+        public void AddNewThenSaveKeepsTheFirstGroupAndAddsASecond()
+        {
+            Add("PRS_SYSTEM_AATRIX_GROUP", "AXGRPID", "CASUI", "AXGDESC", "CA unemployment", "AXSTATE", "CA", "AXTYPE", (ushort)1047, "AXSUBJ", (short)1, "AXACTIV", true);
+            using (TaxMapper mapper = new TaxMapper(_aatrixFolder))
+            {
+                mapper.Show();
+                ((System.Windows.Forms.ToolStrip)mapper.Controls.Find("toolStrip", true)[0]).Items["InsertToolStripButton"].PerformClick();
+                mapper.Controls.Find("groupIdTextBox", true)[0].Text = "SFLOC";
+                ((System.Windows.Forms.Button)mapper.Controls.Find("saveButton", true)[0]).PerformClick();
+            }
+
+            Assert.Equal("CASUI:CA unemployment|SFLOC:", TestData.Scalar(Setup.DataFolderPath, "SELECT group_concat(AXGRPID || ':' || AXGDESC, '|') FROM PRS_SYSTEM_AATRIX_GROUP"));
+        }
     }
 }

@@ -48,7 +48,7 @@ namespace Sage.STO.AatrixIntegration
                 DataRow group = qm.AatrixGroupTable.NewRow();
                 group["AXGRPID"] = taxId;
                 group["AXGDESC"] = tax["TXDESC"];
-                group["AXSTATE"] = taxId.Length >= 2 ? taxId.Substring(0, 2) : taxId;
+                group["AXSTATE"] = qm.GetSystemTaxTable().Select("TXID = '" + Setup.MakeStringSafeForSQL(taxId) + "'")[0]["TXSTCDE"];
                 group["AXTYPE"] = Convert.ToUInt16(link["TaxType"]);
                 group["AXSUBJ"] = (short)1;
                 group["AXACTIV"] = true;

@@ -120,10 +120,10 @@ namespace AatrixUtility
                     int count;
                     return StoredProcedureCommand.Parse(command).Execute(new CompanyDataBridge(Database), p => ws.GetValue("@" + p.Name), out count);
                 }
-                string text = Regex.Replace(command, "#([^#]+)#", m => "'" + DateTime.Parse(m.Groups[1].Value, CultureInfo.CurrentCulture).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "'");
+                string text = Regex.Replace(command, "#([^#]+)#", m => "'" + DateTime.Parse(m.Groups[1].Value, CultureInfo.CurrentCulture).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'");
                 text = Regex.Replace(text, @"^\s*DELETE\s+(?!FROM\b)", "DELETE FROM ", RegexOptions.IgnoreCase);
                 // A date written as text ('5/22/2026 12:00:00 AM', the ROE date) is stored as the store keeps dates.
-                text = Regex.Replace(text, @"'(\d{1,2}/\d{1,2}/\d{4})(?: 12:00:00 AM| 00:00:00)?'", m => "'" + DateTime.Parse(m.Groups[1].Value, CultureInfo.CurrentCulture).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "'");
+                text = Regex.Replace(text, @"'(\d{1,2}/\d{1,2}/\d{4})(?: 12:00:00 AM| 00:00:00)?'", m => "'" + DateTime.Parse(m.Groups[1].Value, CultureInfo.CurrentCulture).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'");
                 using (SqliteCommand sql = Database.CreateCommand(text))
                 {
                     DataTable table = new DataTable();

@@ -870,7 +870,7 @@ namespace PRUtility
 
         public FormType SelectedFormType => selectedForms[AatrixFormsList.SelectedIndex].FormType;
 
-        public string SelectedHistoryFormName => selectedForms[historyFormsComboBox.SelectedIndex].FormName;
+        public string SelectedHistoryFormName => historyFormsComboBox.SelectedIndex < 0 ? null : selectedForms[historyFormsComboBox.SelectedIndex].FormName;
 
         public string SelectColumnName => this.SELECT.Name;
 
@@ -1430,6 +1430,7 @@ namespace PRUtility
 
             if (wizardPanel2.Visible)
             {
+                BindingContext[Employees].EndCurrentEdit();
                 if (ValidateEmployeeSelectionPanel())
                 {
                     DataRow[] dr = _qm.GetPayGroupTable().Select("GFREQ = 2");

@@ -259,6 +259,7 @@ namespace PRUtility
 						else
 						{
 							m_bindingSource.AddNew();
+							m_bindingSource.MoveLast();
 						}
 					}
 				}
