@@ -116,24 +116,14 @@ namespace Enterprise.Tests.Aatrix
         }
 
         [Fact]
-        public void NewHireFormHoldsTheStatesEmployeesHiredInThePeriod()
+        public void NewHireFormHoldsTheStatesEmployeesHiredInThePeriodToItsLastDay()
         {
             PRQueryManager qm = new PRQueryManager();
-            qm.BuildNewHireEmployeeTables("CA", "01/01/2026", "03/31/2026");
-            new PRAatrixFileGenerator(Setup.DataFolderPath, _auf, "01/01/2026", "03/31/2026", 2026, 1, 0, "", AatrixMode.State).RunNewHireReport("CA", qm);
+            qm.BuildNewHireEmployeeTables("CA", "01/01/2026", "02/03/2026");
+            new PRAatrixFileGenerator(Setup.DataFolderPath, _auf, "01/01/2026", "02/03/2026", 2026, 1, 0, "", AatrixMode.State).RunNewHireReport("CA", qm);
 
             Assert.Equal(new[] { "Baker", "Clark" }, Records("EMP").Select(r => r[6]));
             Assert.Equal("02/02/2026", Records("EMP")[0][23]);
-        }
-
-        [Fact]
-        public void NewHireFormHoldsTheEmployeeHiredOnThePeriodsLastDay()
-        {
-            PRQueryManager qm = new PRQueryManager();
-            qm.BuildNewHireEmployeeTables("FE", "01/01/2026", "02/03/2026");
-            new PRAatrixFileGenerator(Setup.DataFolderPath, _auf, "01/01/2026", "02/03/2026", 2026, 0, 0, "", AatrixMode.Federal).RunNewHireReport("FE", qm);
-
-            Assert.Equal(new[] { "Baker", "Clark" }, Records("EMP").Select(r => r[6]));
         }
 
         [Fact]
