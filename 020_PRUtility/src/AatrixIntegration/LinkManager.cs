@@ -37,6 +37,7 @@ namespace Sage.STO.AatrixIntegration
             PRQueryManager qm = new PRQueryManager();
             qm.BuildTaxTablesForMapping();
             DataTable linkTable = links.Tables["TaxLink"];
+            DataTable systemTaxes = qm.GetSystemTaxTable();
             foreach (DataRow link in linkTable == null ? new DataRow[0] : linkTable.Select())
             {
                 String taxId = Convert.ToString(link["TaxID"]);
@@ -48,7 +49,7 @@ namespace Sage.STO.AatrixIntegration
                 DataRow group = qm.AatrixGroupTable.NewRow();
                 group["AXGRPID"] = taxId;
                 group["AXGDESC"] = tax["TXDESC"];
-                group["AXSTATE"] = qm.GetSystemTaxTable().Select("TXID = '" + Setup.MakeStringSafeForSQL(taxId) + "'")[0]["TXSTCDE"];
+                group["AXSTATE"] = systemTaxes.Select("TXID = '" + Setup.MakeStringSafeForSQL(taxId) + "'")[0]["TXSTCDE"];
                 group["AXTYPE"] = Convert.ToUInt16(link["TaxType"]);
                 group["AXSUBJ"] = (short)1;
                 group["AXACTIV"] = true;
