@@ -30,10 +30,11 @@ namespace Sage.Messaging
                     Execute(database, "INSERT INTO ABM_MASTER_COMPANY (CCTID, CNAME) VALUES (@1, @2)", id, company.GetAttribute("Name"));
                     break;
                 case "UpdateCompany":
-                    Execute(database, "UPDATE ABM_MASTER_COMPANY SET CNAME = @2, CPRIPHN = @3, CPRIFAX = @4 WHERE CCTID = @1", id,
+                    int updated = Execute(database, "UPDATE ABM_MASTER_COMPANY SET CNAME = @2, CPRIPHN = @3, CPRIFAX = @4 WHERE CCTID = @1", id,
                         company.GetAttribute("Name"), company.GetAttribute("PrimaryPhone"), company.GetAttribute("PrimaryFax"));
                     XmlElement address = (XmlElement)company.SelectSingleNode("Address[@Type='Street']");
-                    if (address != null)
+                    // No company has the id (a customer not linked to the address book): its address has no company to belong to.
+                    if (address != null && updated > 0)
                     {
                         Execute(database, "DELETE FROM ABM_MASTER_ADDRESS WHERE ACTID = @1 AND ATYPE = @2", id, StreetAddressType);
                         Execute(database, "INSERT INTO ABM_MASTER_ADDRESS (ACTID, ATYPE, AADD1, AADD2, AADD3, AADD4, ACITY, ASTATE, APSTLCD) VALUES (@1, @2, @3, @4, @5, @6, @7, @8, @9)",
@@ -49,7 +50,7 @@ namespace Sage.Messaging
             return string.Format("<Company ID=\"{0}\"/>", id);
         }
 
-        private static void Execute(CompanyDatabase database, string sql, params object[] values)
+        private static int Execute(CompanyDatabase database, string sql, params object[] values)
         {
             using (var command = database.CreateCommand(sql))
             {
@@ -57,7 +58,7 @@ namespace Sage.Messaging
                 {
                     command.Parameters.AddWithValue("@" + (i + 1), values[i]);
                 }
-                command.ExecuteNonQuery();
+                return command.ExecuteNonQuery();
             }
         }
     }

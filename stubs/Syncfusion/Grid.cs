@@ -356,15 +356,18 @@ namespace Syncfusion.Windows.Forms.Grid
 			base.OnMouseDown(e);
 		}
 
-		/// <summary>Leaving the grid: a filled append row becomes an item; a cell the user did not change is not written back (Mono's
-		/// commit writes every edited cell, changing its row); the current row's edit ends, so its changes are in the list to be saved.</summary>
+		/// <summary>Leaving the grid: a filled append row becomes an item; a cell the user did not change, a check box too, is not written
+		/// back (Mono's commit writes every edited cell, changing its row); the list's current edit ends, so its changes are in the list to be saved.</summary>
 		protected override void OnLeave(EventArgs e)
 		{
 			CommitAppendRow(Keys.Enter);
 			IDataGridViewEditingControl editor = EditingControl as IDataGridViewEditingControl;
-			if (editor != null && !editor.EditingControlValueChanged) CancelEdit();
+			IDataGridViewEditingCell cell = base.CurrentCell as IDataGridViewEditingCell;
+			if (editor != null ? !editor.EditingControlValueChanged : cell != null && !cell.EditingCellValueChanged) CancelEdit();
 			base.OnLeave(e);
-			if (CurrentRow != null && !IsAppendRow(CurrentRow.Index)) BindingContext[base.DataSource, DataMember ?? ""].EndCurrentEdit();
+			// The list's current item ends its edit, unless it is the append row (after a deletion it can be, while another row shows as current).
+			CurrencyManager list = CurrentRow == null ? null : (CurrencyManager)BindingContext[base.DataSource, DataMember ?? ""];
+			if (list != null && list.Position >= 0 && list.Current != _pending) list.EndCurrentEdit();
 		}
 
 		/// <summary>Enter or Down in the append row once it holds a value, or leaving the grid then: it becomes an item, and a new append row below is current.</summary>
@@ -595,12 +598,13 @@ namespace Syncfusion.Windows.Forms.Grid
 			for (int i = fromRecord; i <= toRecord; i++) rows.Add(i);
 			_grid.DeleteRows(rows);
 		}
+		/// <summary>True while the current row holds changes not yet ended; an append row nobody has typed in is not being edited.</summary>
 		public bool IsEditing
 		{
 			get
 			{
 				DataRowView drv = _grid.CurrentRow?.DataBoundItem as DataRowView;
-				return _grid.IsCurrentRowDirty || (drv != null && (drv.IsEdit || drv.IsNew));
+				return _grid.IsCurrentRowDirty || (drv != null && (drv.IsEdit || drv.IsNew) && (!IsAppendRow || _grid.IsAddingRow));
 			}
 		}
 		public bool IsAppendRow { get { return _grid.CurrentRow != null && _grid.IsAppendRow(_grid.CurrentRow.Index); } }

@@ -88,6 +88,23 @@ namespace Enterprise.Tests.ARSetup
         }
 
         [Fact]
+        public void LeavingThePageLeavesNoAddressWithoutACompanyNorACompanyWithoutACustomer()
+        {
+            TestData.Insert(_folder, "ARM_MASTER_CUSTOMER", "CUST", "C100", "CNAME", "Acme", "CCITY", "Reno", "CSTATE", "NV");
+            OnCustomerPage((window, grid) =>
+            {
+                Type(grid, 1, "CUST", "C200");
+                Type(grid, 1, "CNAME", "Baker Homes");
+                Type(grid, 1, "CRETG", "7");
+                ((DataGridView)grid).CurrentCell = grid.Rows[1].Cells["CSNDSTM"];
+                Next(window);
+            });
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM ABM_MASTER_ADDRESS WHERE ACTID NOT IN (SELECT CCTID FROM ABM_MASTER_COMPANY)"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM ABM_MASTER_COMPANY WHERE CCTID NOT IN (SELECT CCOMPID FROM ARM_MASTER_CUSTOMER)"));
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM ABM_MASTER_COMPANY"));
+        }
+
+        [Fact]
         public void TheTaxColumnFollowsTheSetting()
         {
             OnCustomerPage((window, grid) => Assert.DoesNotContain(grid.GridBoundColumns.Cast<GridBoundColumn>(), c => c.MappingName == "CTXGR"));

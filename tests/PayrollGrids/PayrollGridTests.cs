@@ -197,6 +197,34 @@ namespace Enterprise.Tests.PayrollGrids
         }
 
         [Fact]
+        public void AnAddedRowDeletedBeforeTheGridIsLeftKeepsTheOtherAddedRow()
+        {
+            Insert("PRS_SYSTEM_FRINGE", "FFRGID", "DENT", "FCALC", (short)3);
+            Insert("PRS_SYSTEM_FRINGE", "FFRGID", "VAC", "FCALC", (short)3);
+            DataTable fringes = Details().Tables["PREmployeeFringes"];
+            EmployeeFringesGrid control = new EmployeeFringesGrid();
+            GridDataBoundGrid grid = Show(control);
+            Button next = new Button();
+            _form.Controls.Add(next);
+            control.Initialize("E1", fringes, new SettingsCoordinator());
+            Application.DoEvents();
+
+            foreach (string fringe in new[] { "DENT", "VAC" })
+            {
+                ((DataGridView)grid).CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["EFFRGID"];
+                ((ComboBox)grid.EditingControl).SelectedValue = fringe;
+                grid.NotifyCurrentCellDirty(true);
+                grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                ((DataGridView)grid).CurrentCell = grid.Rows[0].Cells["EFAMT"];
+                Application.DoEvents();
+            }
+            ((DataGridView)grid).CurrentCell = grid.Rows[1].Cells["EFAMT"];
+            grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "&Delete Row").PerformClick();
+            next.Select();
+            Assert.Equal(new object[] { "HLTH", "VAC" }, fringes.Select().Select(r => r["EFFRGID"]));
+        }
+
+        [Fact]
         public void StateTaxesGridListsTheFilingStatusesOfTheRowsState()
         {
             DataSet payroll = (DataSet)Run("GetAllEmployeeData", "PRData");

@@ -137,6 +137,26 @@ namespace Enterprise.Tests.PayrollSetup
             Assert.Equal("1001", TestData.Scalar(_folder, "SELECT EPEMPID FROM PRM_MASTER_EMPLOYEE_PAY WHERE EPPAYID = 'REG'"));
         }
 
+        [Fact]
+        public void LeavingAnUntouchedAppendRowAsksForNoRequiredEntry()
+        {
+            TestData.Insert(_folder, "PRM_MASTER_EMPLOYEE", "EMPID", "1001", "ENAME", "Baker; Ann", "ESSN", 123456789u, "EPGID", "W", "EWORK2", "CA", "EFSTAT", "S");
+            using (Form window = new Form())
+            {
+                EmployeeSetupWindow page = new EmployeeSetupWindow(_workingSet) { Dock = DockStyle.Fill };
+                window.Controls.Add(page);
+                window.Show();
+                page.OnOneTimePreActivate();
+                page.OnElementActivate();
+                Application.DoEvents();
+                DataGridView grid = (DataGridView)page.Controls.Find("_employeeGrid", true)[0];
+
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Assert.Equal(0, grid.CurrentCell.RowIndex);
+            }
+        }
+
         private static object Invoke(object page, string method, params object[] arguments)
         {
             return page.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, arguments);
