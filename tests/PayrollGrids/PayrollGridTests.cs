@@ -90,7 +90,18 @@ namespace Enterprise.Tests.PayrollGrids
             grid.EndEdit();
         }
 
-        private static GridStyleInfo Cell(GridDataBoundGrid grid, int row, string column)
+        /// <summary>
+        /// Chooses a value in a combo cell's list, as a click on the item does.
+        /// </summary>
+        private static void Pick(GridDataBoundGrid grid, int row, string column, object value)
+        {
+            ((DataGridView)grid).CurrentCell = grid.Rows[row].Cells[column];
+            ((ComboBox)grid.EditingControl).SelectedValue = value;
+            grid.NotifyCurrentCellDirty(true);
+            grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+                private static GridStyleInfo Cell(GridDataBoundGrid grid, int row, string column)
         {
             return grid.Model[row + 1, grid.Columns[column].Index + 1];
         }
@@ -123,10 +134,7 @@ namespace Enterprise.Tests.PayrollGrids
             control.Initialize("E1", pays, new SettingsCoordinator());
             Application.DoEvents();
 
-            ((DataGridView)grid).CurrentCell = grid.Rows[2].Cells["EPPAYID"];
-            ((ComboBox)grid.EditingControl).SelectedValue = "OT";
-            grid.NotifyCurrentCellDirty(true);
-            grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            Pick(grid, 2, "EPPAYID", "OT");
             ((DataGridView)grid).CurrentCell = grid.Rows[0].Cells["EPPTYPE"];
             Application.DoEvents();
             Assert.Equal((short)2, pays.Select("EPPAYID = 'OT'").Single()["EPPTYPE"]);
@@ -211,10 +219,7 @@ namespace Enterprise.Tests.PayrollGrids
 
             foreach (string fringe in new[] { "DENT", "VAC" })
             {
-                ((DataGridView)grid).CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["EFFRGID"];
-                ((ComboBox)grid.EditingControl).SelectedValue = fringe;
-                grid.NotifyCurrentCellDirty(true);
-                grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                Pick(grid, grid.Rows.Count - 1, "EFFRGID", fringe);
                 ((DataGridView)grid).CurrentCell = grid.Rows[0].Cells["EFAMT"];
                 Application.DoEvents();
             }
