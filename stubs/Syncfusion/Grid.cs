@@ -291,8 +291,10 @@ namespace Syncfusion.Windows.Forms.Grid
 				bool moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
 				if (moved && _appendRow && (_pending == null || !_pending.IsNew))
 				{
-					if (IsHandleCreated) BeginInvoke((MethodInvoker)AddAppendRow);
-					else AddAppendRow();
+					// The append row is back below, as Syncfusion's grid always holds it: the move is seen again with it in place.
+					MethodInvoker addAppendRow = delegate { AddAppendRow(); CurrentCellMoved?.Invoke(this, new GridCurrentCellMovedEventArgs()); };
+					if (IsHandleCreated) BeginInvoke(addAppendRow);
+					else addAppendRow();
 				}
 				return moved;
 			}
@@ -348,11 +350,13 @@ namespace Syncfusion.Windows.Forms.Grid
 			return CommitAppendRow(keyData) || base.ProcessDialogKey(keyData);
 		}
 
-		/// <summary>A click on a row header makes that row current (Mono's grid only selects it).</summary>
+		/// <summary>A click on a row header makes that row current (Mono's grid only selects it); a click on another cell does not write back
+		/// the current cell the user did not change (Mono's commit would, changing its row).</summary>
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			HitTestInfo hit = HitTest(e.X, e.Y);
 			if (hit.Type == DataGridViewHitTestType.RowHeader && CurrentCellAddress.X >= 0 && hit.RowIndex != CurrentCellAddress.Y) base.CurrentCell = Rows[hit.RowIndex].Cells[CurrentCellAddress.X];
+			if (hit.Type == DataGridViewHitTestType.Cell && (hit.RowIndex != CurrentCellAddress.Y || hit.ColumnIndex != CurrentCellAddress.X)) CancelUnchangedEdit();
 			base.OnMouseDown(e);
 		}
 
@@ -361,13 +365,19 @@ namespace Syncfusion.Windows.Forms.Grid
 		protected override void OnLeave(EventArgs e)
 		{
 			CommitAppendRow(Keys.Enter);
-			IDataGridViewEditingControl editor = EditingControl as IDataGridViewEditingControl;
-			IDataGridViewEditingCell cell = base.CurrentCell as IDataGridViewEditingCell;
-			if (editor != null ? !editor.EditingControlValueChanged : cell != null && !cell.EditingCellValueChanged) CancelEdit();
+			CancelUnchangedEdit();
 			base.OnLeave(e);
 			// The list's current item ends its edit, unless it is the append row (after a deletion it can be, while another row shows as current).
 			CurrencyManager list = CurrentRow == null ? null : (CurrencyManager)BindingContext[base.DataSource, DataMember ?? ""];
 			if (list != null && list.Position >= 0 && list.Current != _pending) list.EndCurrentEdit();
+		}
+
+		/// <summary>Cancels the current cell's edit when the user did not change it (an editor's value, or a check box).</summary>
+		private void CancelUnchangedEdit()
+		{
+			IDataGridViewEditingControl editor = EditingControl as IDataGridViewEditingControl;
+			IDataGridViewEditingCell cell = base.CurrentCell as IDataGridViewEditingCell;
+			if (editor != null ? !editor.EditingControlValueChanged : cell != null && !cell.EditingCellValueChanged) CancelEdit();
 		}
 
 		/// <summary>Enter or Down in the append row once it holds a value, or leaving the grid then: it becomes an item, and a new append row below is current.</summary>

@@ -138,7 +138,7 @@ namespace Enterprise.Tests.PayrollSetup
         }
 
         [Fact]
-        public void LeavingAnUntouchedAppendRowAsksForNoRequiredEntry()
+        public void AClickFromAnUntouchedAppendRowOntoAnEmployeeAsksForNoRequiredEntryAndEnablesDetails()
         {
             TestData.Insert(_folder, "PRM_MASTER_EMPLOYEE", "EMPID", "1001", "ENAME", "Baker; Ann", "ESSN", 123456789u, "EPGID", "W", "EWORK2", "CA", "EFSTAT", "S");
             using (Form window = new Form())
@@ -151,9 +151,14 @@ namespace Enterprise.Tests.PayrollSetup
                 Application.DoEvents();
                 DataGridView grid = (DataGridView)page.Controls.Find("_employeeGrid", true)[0];
 
-                grid.CurrentCell = grid.Rows[1].Cells[0];
-                grid.CurrentCell = grid.Rows[0].Cells[0];
+                grid.CurrentCell = grid.Rows[1].Cells[1];
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(1, 0, false);
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
+                Invoke(grid, "OnMouseDown", click);
+                Invoke(grid, "OnMouseUp", click);
                 Assert.Equal(0, grid.CurrentCell.RowIndex);
+                Application.DoEvents();
+                Assert.True(page.Controls.Find("_employeeDetailsButton", true)[0].Enabled);
             }
         }
 
