@@ -72,6 +72,7 @@ namespace Sage.CRE300.Accounting
             int ret = 0;
             do
             {
+                itemList = new StringBuilder(maxItemListLength);
                 ret = SafeNativeMethods.tclPInvokeWrapperGetCustomList(maxItemListLength, fieldCode, itemList, defCustomListItem);
                 maxItemListLength *= 2;
             }
