@@ -289,7 +289,7 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel
 							}
 
 							AppliedAmount = SourceCustomerPaymentsViewModel.SelectedCustomerInvoices.Sum(inv => inv.Equals(SourceCustomerPaymentInvoiceViewModel) ? 0 : inv.AppliedAmount) + Invoices[0].AppliedAmount;
-							RemainingAmount = 0;
+							RemainingAmount = SourceCustomerPaymentsViewModel.SpecifiedPaymentSelected ? SourceCustomerPaymentsViewModel.SpecifiedAmount - AppliedAmount : 0;
 						}
 						finally
 						{
