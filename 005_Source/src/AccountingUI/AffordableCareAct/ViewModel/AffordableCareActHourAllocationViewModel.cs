@@ -316,18 +316,18 @@ namespace Sage.CRE300.AccountingUI.AffordableCareAct.ViewModel
 		{
 			get
 			{
-				_allocatedUnits = (JanStatus == MonthStatus.Fulltime ? c_stdHours : JanuaryUnits)
-					+ (FebStatus == MonthStatus.Fulltime ? c_stdHours : FebruaryUnits)
-					+ (MarStatus == MonthStatus.Fulltime ? c_stdHours : MarchUnits)
-					+ (AprStatus == MonthStatus.Fulltime ? c_stdHours : AprilUnits)
-					+ (MayStatus == MonthStatus.Fulltime ? c_stdHours : MayUnits)
-					+ (JunStatus == MonthStatus.Fulltime ? c_stdHours : JuneUnits)
-					+ (JulStatus == MonthStatus.Fulltime ? c_stdHours : JulyUnits)
-					+ (AugStatus == MonthStatus.Fulltime ? c_stdHours : AugustUnits)
-					+ (SepStatus == MonthStatus.Fulltime ? c_stdHours : SeptemberUnits)
-					+ (OctStatus == MonthStatus.Fulltime ? c_stdHours : OctoberUnits)
-					+ (NovStatus == MonthStatus.Fulltime ? c_stdHours : NovemberUnits)
-					+ (DecStatus == MonthStatus.Fulltime ? c_stdHours : DecemberUnits);
+				_allocatedUnits = JanuaryUnitsDisplay
+					+ FebruaryUnitsDisplay
+					+ MarchUnitsDisplay
+					+ AprilUnitsDisplay
+					+ MayUnitsDisplay
+					+ JuneUnitsDisplay
+					+ JulyUnitsDisplay
+					+ AugustUnitsDisplay
+					+ SeptemberUnitsDisplay
+					+ OctoberUnitsDisplay
+					+ NovemberUnitsDisplay
+					+ DecemberUnitsDisplay;
 
 				return _allocatedUnits;
 			}
