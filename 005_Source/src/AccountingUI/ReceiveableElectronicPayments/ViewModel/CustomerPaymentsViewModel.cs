@@ -912,6 +912,7 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel
                                             try
                                             {
                                                 OnBusy(true);
+                                                UpdateARCashReceiptFromViewModels();
 												if (!UpFrontValidation())
 												{
 													return;
@@ -1258,7 +1259,8 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel
                                 AttachmentNotes = AttachmentNotes,
                                 AttachmentLinks = new ArrayList(AttachmentLinks),
                                 SelectedCustomer = SelectedCustomer,
-                                SelectedCustomerName = SelectedCustomerName
+                                SelectedCustomerName = SelectedCustomerName,
+                                SelectedCustomerGLPrefix = SelectedCustomerGLPrefix
                             };
                 foreach (CustomerPaymentInvoiceViewModel source in SelectedCustomerInvoices)
                 {
@@ -1282,6 +1284,7 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel
                 ManualProcessing = src.ManualProcessing;
                 SelectedCustomer = src.SelectedCustomer;
                 SelectedCustomerName = src.SelectedCustomerName;
+                SelectedCustomerGLPrefix = src.SelectedCustomerGLPrefix;
 				SelectedBankAccountName = src.SelectedBankAccountName;
                 SelectedDepositType = src.SelectedDepositType;
                 SelectedDepositItemType = src.SelectedDepositItemType;
