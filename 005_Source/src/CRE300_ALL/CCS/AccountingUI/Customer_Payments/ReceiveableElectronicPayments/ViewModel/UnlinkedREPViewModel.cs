@@ -863,6 +863,13 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel
 
                 task.ContinueWith(antecedent =>
                 {
+                    if (antecedent.IsFaulted)
+                    {
+                        SetLoadingData(true, false);
+                        if (View != null)
+                            View.HandleException(antecedent.Exception.GetBaseException());
+                        return;
+                    }
                     _rawRepList = new List<REPViewModel>(antecedent.Result.Select(r => new REPViewModel(r)));
                     FilterData(raiseEvents);
                     SetLoadingData(true, false);
@@ -894,6 +901,9 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel
 
         void FilterData(bool raiseEvents = true)
         {
+            if (_rawRepList == null)
+                return;
+
             bool doDateFilter = (ToDate.HasValue && FromDate.HasValue);
             bool doBankAccountFilter = ((SelectedBankAccount != null) && !string.IsNullOrEmpty(SelectedBankAccount.BankAccount));
 
