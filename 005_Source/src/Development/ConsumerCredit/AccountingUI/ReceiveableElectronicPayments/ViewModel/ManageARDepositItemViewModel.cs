@@ -89,6 +89,8 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments.ViewModel
                 {
                     _selectedDepositItem = value;
                     RaisePropertyChanged("SelectedDepositItem");
+                    if (_linkOrUnlinkCommand != null)
+                        _linkOrUnlinkCommand.RaiseCanExecuteChanged();
                 }
             }
         }
