@@ -112,7 +112,7 @@ namespace Sage.CRE300.AccountingUI.AffordableCareAct.ViewModel
                 }
                 else
                 {
-                    return this.ItemList[this.ItemListIndex];
+                    return this.ItemListIndex < 0 ? String.Empty : this.ItemList[this.ItemListIndex];
                 }
             }
         }
