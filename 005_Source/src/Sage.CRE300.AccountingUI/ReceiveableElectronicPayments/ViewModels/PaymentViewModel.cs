@@ -1350,6 +1350,7 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments
                     }
                     this.RefreshData();
                 }
+                return false;
             }
             catch (Exception e)
             {
@@ -1357,6 +1358,7 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments
                 {
                     this.View.HandleException(e);
                 }
+                return false;
             }
 
             return true;
