@@ -54,8 +54,8 @@ namespace Sage.CRE300.AccountingUI.Setup
 
             // Animate Option Column down to 0
             GridLengthAnimation gridLengthAnimation = new GridLengthAnimation();
-            gridLengthAnimation.From = new GridLength(0);
-            gridLengthAnimation.To = new GridLength(_optionColumnWidth*-1);
+            gridLengthAnimation.From = new GridLength(_optionColumnWidth);
+            gridLengthAnimation.To = new GridLength(0);
             gridLengthAnimation.Duration = new Duration(new TimeSpan(0, 0, 0, 0, 50));
             this.OptionColumn.BeginAnimation(ColumnDefinition.WidthProperty, gridLengthAnimation);
 
