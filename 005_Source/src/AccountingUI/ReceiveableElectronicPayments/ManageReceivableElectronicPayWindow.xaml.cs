@@ -54,8 +54,8 @@ namespace Sage.CRE300.AccountingUI.ReceiveableElectronicPayments
             OptionContentGrid.Visibility = Visibility.Hidden;
 
             GridLengthAnimation animation = new GridLengthAnimation();
-            animation.From = new GridLength(0);
-            animation.To = new GridLength(-1 * _optionColumnWidth);
+            animation.From = new GridLength(_optionColumnWidth);
+            animation.To = new GridLength(0);
             animation.Duration = new System.TimeSpan(0, 0, 0, 0, 50);
             this.OptionColumn.BeginAnimation(ColumnDefinition.WidthProperty, animation);
                         

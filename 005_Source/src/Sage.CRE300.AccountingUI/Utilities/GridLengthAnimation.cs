@@ -55,7 +55,7 @@ namespace Sage.CRE300.AccountingUI
             double num1 = ((GridLength) this.GetValue(GridLengthAnimation.FromProperty)).Value;
             double num2 = ((GridLength) this.GetValue(GridLengthAnimation.ToProperty)).Value;
             if (num1 > num2)
-                return (object) new GridLength((1.0 - animationClock.CurrentProgress.Value) * (num1 - num2) + num1, GridUnitType.Pixel);
+                return (object) new GridLength((1.0 - animationClock.CurrentProgress.Value) * (num1 - num2) + num2, GridUnitType.Pixel);
             else
                 return (object) new GridLength(animationClock.CurrentProgress.Value * (num2 - num1) + num1, GridUnitType.Pixel);
         }
