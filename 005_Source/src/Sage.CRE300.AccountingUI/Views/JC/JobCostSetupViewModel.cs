@@ -45,9 +45,10 @@ namespace Sage.CRE300.AccountingUI.JC
         public void LoadJob(string job)
         {
             _model = _jobAllFieldsRepository.Get(job);
+            JobIsLoaded = _model != null;
+            if (_model == null)
+                _model = new Sage.CRE300.AccountingCore.Entities.JobAllFields();
             _generalPageViewModel.JobModel = _model;
-            if (_model != null)
-                JobIsLoaded = true;
             SetTitle();
         }
 
