@@ -90,7 +90,7 @@ namespace Sage.CRE300.AccountingUI.JC
                 myView.SortDescriptions.Add(sd1);
                 myView.SortDescriptions.Add(sd2);
             }
-            else
+            else if (JobSetupSelectJobVM == null || !JobSetupSelectJobVM.GroupByType)
             {
                 myView.GroupDescriptions.Clear();
                 myView.SortDescriptions.Clear();
