@@ -119,6 +119,11 @@ namespace Sage.CRE300.AccountingUI.JC
         {
             // Get the model
             _model = _allFieldsRepository.Get(key);
+            if (_model == null)
+            {
+                InitializeModel();
+                return;
+            }
 
             _generalPageViewModel.JobModel = _model;
             _statusPageViewModel.JobModel = _model;
