@@ -46,6 +46,10 @@ namespace Sage.CRE300.AccountingUI.JC
                 {
                     _model = value;
                     RaisePropertyChanged("JobModel");
+                    RaisePropertyChanged("Job");
+                    RaisePropertyChanged("Description");
+                    RaisePropertyChanged("Address1");
+                    RaisePropertyChanged("Address2");
                 }
             }
         }
