@@ -553,7 +553,10 @@ namespace Sage.CRE300.AccountingUI.AffordableCareAct.ViewModel
 
                 if (index >= -1 && index < yearList.Count)
                 {
-                    prevYear = this.YearList[this.selectedYearListIndex];
+                    if (this.selectedYearListIndex >= 0 && this.selectedYearListIndex < this.YearList.Count)
+                    {
+                        prevYear = this.YearList[this.selectedYearListIndex];
+                    }
 
                     selectedYearListIndex = index;
                 }
