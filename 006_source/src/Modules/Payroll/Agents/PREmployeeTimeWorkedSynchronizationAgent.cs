@@ -130,7 +130,7 @@ namespace Sage.Business.CRE.Payroll.Agents
                     try
                     {
                         taxRow.BeginEdit();
-                        taxRow[PRSystemConstants.EmployeeTaxColumns.SUIHours] = Convert.ToDouble(stateRow[PRSystemConstants.EmployeeStatesColumns.SUIRegHours]) + Convert.ToDouble(stateRow[PRSystemConstants.EmployeeStatesColumns.SUIOTHours]);
+                        taxRow[PRSystemConstants.EmployeeTaxColumns.SUIHours] = (stateRow.IsNull(PRSystemConstants.EmployeeStatesColumns.SUIRegHours) ? 0.0 : Convert.ToDouble(stateRow[PRSystemConstants.EmployeeStatesColumns.SUIRegHours])) + (stateRow.IsNull(PRSystemConstants.EmployeeStatesColumns.SUIOTHours) ? 0.0 : Convert.ToDouble(stateRow[PRSystemConstants.EmployeeStatesColumns.SUIOTHours]));
                         taxRow[PRSystemConstants.EmployeeTaxColumns.SUIWeeks] = stateRow[PRSystemConstants.EmployeeStatesColumns.SUIWeeks];
                     }
                     finally
