@@ -36,6 +36,7 @@ namespace Sage.Business.CRE.Payroll
             }
 			catch(Exception)
 			{
+				return false;
 			}
 			return true;
 		}
@@ -44,7 +45,8 @@ namespace Sage.Business.CRE.Payroll
 
         public bool Load()
         {
-            _Init();
+            if (!_Init())
+                return false;
             ICompanyInfo companyInfo = new CompanyInfoServices().GetCompanyInfo(); 
             CompanyName = companyInfo.CompanyName;
             Sage.CRE300.Accounting.Domain.IPREFTSettings preftSettings = _prMasterRepository.GetPREFTSettings();
