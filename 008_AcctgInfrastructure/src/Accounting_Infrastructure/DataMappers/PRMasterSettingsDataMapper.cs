@@ -92,7 +92,7 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
             switch (fieldName)
             {
                case "CURYR":
-                  data.CurrentYear = (DateTime?)value;
+                  data.CurrentYear = value is DateTime ? (DateTime?)value : null;
                   break;
                case "DDEFCOD":
                   data.ACACoverageCode = (short)value;
