@@ -30,7 +30,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
 
         public IEnumerable<PREmployee> GetEmployees(PRMasterSettings defaultSettings)
         {
-            return GetEmployees(defaultSettings, 2013, false);
+            return GetEmployees(defaultSettings, defaultSettings.CurrentYear.GetValueOrDefault(DateTime.Now).Year, false);
         }
 
         public IEnumerable<PREmployee> GetEmployees(PRMasterSettings defaultSettings, int selectedYear, bool includeTerminated)
