@@ -61,7 +61,7 @@ public short FutureOrClosedGLPerWarn(DateTime acctgDate, string accountToValidat
                 return true;
             }
             bool result = ARGLAccountWrapper.GetGLAccounts(_armFileNum, _glmFileNum, customerGLPrefix, out accrualCreditAccount, out cashCreditAccount);
-            _cachedCustomerGLPrefix = customerGLPrefix;
+            _cachedCustomerGLPrefix = result ? customerGLPrefix : null;
             _cachedAccrualCreditAccount = accrualCreditAccount;
             _cachedCashCreditAccount = cashCreditAccount;
             return result;
