@@ -144,9 +144,12 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
                 var elecPayment = new GenericRecord<ReceivableElectronicPayment>(_fileNum, _dataFolder, 6, DataMapper);
                 elecPayment.Data = new ReceivableElectronicPayment();
                 bool success = elecPayment.FetchFirst(0);
-                while (success && elecPayment.Data.Linked)
+                while (success)
                 {
-                    payments.Add(elecPayment.Data);
+                    if (elecPayment.Data.Linked)
+                    {
+                        payments.Add(elecPayment.Data);
+                    }
                     elecPayment.Data = new ReceivableElectronicPayment();
                     success = elecPayment.FetchNext(0);
                 }
