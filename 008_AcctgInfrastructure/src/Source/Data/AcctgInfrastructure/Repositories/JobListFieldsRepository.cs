@@ -149,7 +149,8 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
             {
                 GenericRecord<JobListFields> gr = new GenericRecord<JobListFields>(_fileNum, _dataFolder, 1, DataMapper) { Data = new JobListFields() { Job = job } };
                 bool nav = gr.FetchGT(0);
-                while (nav)
+                int count = 0;
+                while (nav && count < take)
                 {
                     var data = gr.Data;
                     bool include = (openJobsOnly && data.Status != 3) || (closedJobsOnly && data.Status == 3 || !openJobsOnly && !closedJobsOnly);
@@ -158,7 +159,10 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
                     nav = gr.FetchNext(0);
 
                     if (include)
+                    {
+                        count++;
                         yield return data;
+                    }
 
                 }
             }
