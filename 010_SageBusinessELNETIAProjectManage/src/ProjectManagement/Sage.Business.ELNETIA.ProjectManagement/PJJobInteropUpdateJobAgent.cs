@@ -72,9 +72,15 @@ namespace Sage.Business.CRE.ProjectManagement
 					string jobNum = UnformatJob(jobRow["JNUM"].ToString());
 					PJJob.Load(jobNum);
 					((Interop.pjJobServer.ILockable)PJJob).Lock();
-					PutJobFields(jobRow);
-					PJJob.Save();
-					((Interop.pjJobServer.ILockable)PJJob).Unlock();
+					try
+					{
+						PutJobFields(jobRow);
+						PJJob.Save();
+					}
+					finally
+					{
+						((Interop.pjJobServer.ILockable)PJJob).Unlock();
+					}
 				}
 				catch (COMException ce)
 				{
@@ -83,6 +89,7 @@ namespace Sage.Business.CRE.ProjectManagement
 						PJBusinessResources pjResources = new PJBusinessResources();
 						throw new DataException(pjResources.GetString("PJJobInUseTryAgainLaterError"));
 					}
+					throw;
 				}
 			}
 			else if (jobRow.RowState == DataRowState.Unchanged)
