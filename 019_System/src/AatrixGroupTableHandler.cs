@@ -332,7 +332,7 @@ public partial class StoredProcedures
 		DataTable dtRet__ = null;
 
 
-		dtRet__ = dbconnection.ExecuteScan("__paramPRM_EmployeeTableName", " EWORK2 = __paramreportingState   AND   EHIRE >= __paramstartDate   AND   EHIRE <= __paramendDate   OR   EREHIRE >= __paramstartDate   AND   EREHIRE <= __paramendDate ", parameters, tablenamestoaliases, columnstobereturned, columnsToAliases, LockAction.None, "");
+		dtRet__ = dbconnection.ExecuteScan("__paramPRM_EmployeeTableName", " EWORK2 = __paramreportingState   AND   EHIRE >= __paramstartDate   AND   EHIRE <= __paramendDate   OR   EWORK2 = __paramreportingState   AND   EREHIRE >= __paramstartDate   AND   EREHIRE <= __paramendDate ", parameters, tablenamestoaliases, columnstobereturned, columnsToAliases, LockAction.None, "");
 	
 		dsRet__.Tables.Add(dtRet__);
 		if (dtRet__ != null)
