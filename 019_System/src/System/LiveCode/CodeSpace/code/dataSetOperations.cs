@@ -21,6 +21,7 @@ namespace Sage.LiveCode.CodeSpace
             {
                 DataTable original = dataSet.Tables[0];
                 Hashtable distinctRows = new Hashtable();
+                ArrayList distinctRowList = new ArrayList();
                 foreach (DataRow row in original.Rows)
                 {
                     object[] column = row.ItemArray;
@@ -33,12 +34,13 @@ namespace Sage.LiveCode.CodeSpace
                     if (!distinctRows.Contains(generatedKey))
                     {
                         distinctRows.Add(generatedKey, row);
+                        distinctRowList.Add(row);
                     }
                 }
 
                 DataTable originalClone = new DataTable(original.TableName);
                 originalClone = original.Clone();
-                foreach (DataRow dr in distinctRows.Values)
+                foreach (DataRow dr in distinctRowList)
                 {
                     originalClone.Rows.Add(dr.ItemArray);
                 }
@@ -89,12 +91,21 @@ namespace Sage.LiveCode.CodeSpace
             double average = 0;
             if (originalTable.Rows.Count != 0)
             {
+                int valueCount = 0;
                 foreach (DataRow dr in originalTable.Rows)
                 {
+                    if (dr[fieldName] == DBNull.Value)
+                    {
+                        continue;
+                    }
                     double currentValue = (double)Convert.ChangeType(dr[fieldName], typeof(double));
                     average += currentValue;
+                    valueCount++;
                 }
-                average = average / originalTable.Rows.Count;
+                if (valueCount != 0)
+                {
+                    average = average / valueCount;
+                }
             }
             UpdateDataSetWithValue(dataSet, "AVG_RESULTS", typeof(double), average);
         }
@@ -131,6 +142,10 @@ namespace Sage.LiveCode.CodeSpace
             double sum = 0;
             foreach (DataRow dr in originalTable.Rows)
             {
+                if (dr[fieldName] == DBNull.Value)
+                {
+                    continue;
+                }
                 double currentValue = (double)Convert.ChangeType(dr[fieldName], typeof(double));
                 sum += currentValue;
             }
@@ -179,7 +194,10 @@ namespace Sage.LiveCode.CodeSpace
             ArrayList minTable = new ArrayList();
             foreach (DataRow dr in originalTable.Rows)
             {
-                minTable.Add(dr[selectField]);
+                if (dr[selectField] != DBNull.Value)
+                {
+                    minTable.Add(dr[selectField]);
+                }
             }
 
             // Since the ArrayList does not know how to sort DataRows, we pull out the selected field
@@ -219,7 +237,10 @@ namespace Sage.LiveCode.CodeSpace
             ArrayList maxTable = new ArrayList();
             foreach (DataRow dr in originalTable.Rows)
             {
-                maxTable.Add(dr[selectField]);
+                if (dr[selectField] != DBNull.Value)
+                {
+                    maxTable.Add(dr[selectField]);
+                }
             }
             
             maxTable.Sort();
@@ -255,6 +276,7 @@ namespace Sage.LiveCode.CodeSpace
             bool isNumberType = false;
 
             if ((t == typeof(double)) ||
+                (t == typeof(decimal)) ||
                 (t == typeof(uint)) ||
                 (t == typeof(int)) ||
                 (t == typeof(ushort)) ||
