@@ -98,7 +98,7 @@ namespace AatrixUtility
             /// </summary>
             public static void UpdateFromDataTable(Hashtable parameters, DataTable table, WorkingSet ws)
             {
-                ExecuteNonQueryCommand((string)parameters["UpdateCmd"]);
+                Execute((string)parameters["UpdateCmd"], ws);
                 table.AcceptChanges();
             }
 
