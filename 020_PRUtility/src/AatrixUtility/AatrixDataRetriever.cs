@@ -113,6 +113,12 @@ namespace AatrixUtility
                 Database.Transaction = null;
             }
 
+            public static void RollbackTransaction()
+            {
+                Database.Transaction.Rollback();
+                Database.Transaction = null;
+            }
+
             private static object Execute(string command, WorkingSet ws)
             {
                 if (command.TrimStart().StartsWith("call ", StringComparison.OrdinalIgnoreCase))

@@ -13,20 +13,28 @@ namespace Sage.STO.AatrixQueryManager
 		public void SaveAatrixGroup(DataRow group, IEnumerable<KeyValuePair<string, short>> taxes)
 		{
 			PervasiveData.BeginTransaction();
-			DeleteAatrixGroupRecords(group.Field<string>("AXGRPID"));
-			DataTable groups = group.Table.Clone();
-			groups.Rows.Add(group.ItemArray);
-			PervasiveData.UpdateFromDataTable("INSERT INTO " + PRS_SYSTEM_AATRIX_GROUP + " (AXGRPID, AXGDESC, AXSTATE, AXTYPE, AXEMPID, AXW2DES, AXSUBJ, AXACTIV)", groups);
-			DataTable items = new DataTable();
-			items.Columns.Add("AIGRPID", typeof(string));
-			items.Columns.Add("AIPRID", typeof(string));
-			items.Columns.Add("AILEVEL", typeof(short));
-			foreach (KeyValuePair<string, short> tax in taxes)
+			try
 			{
-				items.Rows.Add(group.Field<string>("AXGRPID"), tax.Key, tax.Value);
+				DeleteAatrixGroupRecords(group.Field<string>("AXGRPID"));
+				DataTable groups = group.Table.Clone();
+				groups.Rows.Add(group.ItemArray);
+				PervasiveData.UpdateFromDataTable("INSERT INTO " + PRS_SYSTEM_AATRIX_GROUP + " (AXGRPID, AXGDESC, AXSTATE, AXTYPE, AXEMPID, AXW2DES, AXSUBJ, AXACTIV)", groups);
+				DataTable items = new DataTable();
+				items.Columns.Add("AIGRPID", typeof(string));
+				items.Columns.Add("AIPRID", typeof(string));
+				items.Columns.Add("AILEVEL", typeof(short));
+				foreach (KeyValuePair<string, short> tax in taxes)
+				{
+					items.Rows.Add(group.Field<string>("AXGRPID"), tax.Key, tax.Value);
+				}
+				PervasiveData.UpdateFromDataTable("INSERT INTO " + PRS_SYSTEM_AATRIX_GROUP_ITEM + " (AIGRPID, AIPRID, AILEVEL)", items);
+				PervasiveData.CommitTransaction();
 			}
-			PervasiveData.UpdateFromDataTable("INSERT INTO " + PRS_SYSTEM_AATRIX_GROUP_ITEM + " (AIGRPID, AIPRID, AILEVEL)", items);
-			PervasiveData.CommitTransaction();
+			catch
+			{
+				PervasiveData.RollbackTransaction();
+				throw;
+			}
 		}
 
 		/// <summary>
@@ -35,8 +43,16 @@ namespace Sage.STO.AatrixQueryManager
 		public void DeleteAatrixGroup(string groupId)
 		{
 			PervasiveData.BeginTransaction();
-			DeleteAatrixGroupRecords(groupId);
-			PervasiveData.CommitTransaction();
+			try
+			{
+				DeleteAatrixGroupRecords(groupId);
+				PervasiveData.CommitTransaction();
+			}
+			catch
+			{
+				PervasiveData.RollbackTransaction();
+				throw;
+			}
 		}
 
 		private void DeleteAatrixGroupRecords(string groupId)
