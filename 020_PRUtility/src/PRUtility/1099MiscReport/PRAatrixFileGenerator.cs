@@ -38,6 +38,7 @@ namespace PRUtility
             {
                 newEJWData = false;
                 iterate = true;
+                descr = string.Empty;
 
                 // 016108 - The pay rate is coming out of the DDRATE column and not
                 // from classRateTracker
@@ -203,8 +204,7 @@ namespace PRUtility
                         ejwData[key].EJWOvertimeHours6 += hourArray[5];
                         ejwData[key].EJWOvertimeHours7 += hourArray[6];
 
-                        ejwData[key].EJWOvertimeHourlyRate
-                            = classRateTracker[key].OvertimePay /
+                        double overtimeHours =
                             (ejwData[key].EJWOvertimeHours1
                             + ejwData[key].EJWOvertimeHours2
                             + ejwData[key].EJWOvertimeHours3
@@ -212,6 +212,11 @@ namespace PRUtility
                             + ejwData[key].EJWOvertimeHours5
                             + ejwData[key].EJWOvertimeHours6
                             + ejwData[key].EJWOvertimeHours7);
+                        if (overtimeHours != 0)
+                        {
+                            ejwData[key].EJWOvertimeHourlyRate
+                                = classRateTracker[key].OvertimePay / overtimeHours;
+                        }
 
                         ejwData[key].EJWCashFringeOTHourlyRate = checkDailyDistRow.Field<double>("DDFRATE");
                     }
