@@ -581,8 +581,8 @@ namespace PRUtility
                     return false;
                 }
 
-                startDate = beginDate.ToString("MM/dd/yyyy");
-                endingDate = endDate.ToString("MM/dd/yyyy");
+                startDate = beginDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                endingDate = endDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                 if (_year != endDate.Year)
                 {
@@ -693,7 +693,7 @@ namespace PRUtility
                 }
                 else
                 {
-                    startDate = DateTime.Today.ToString("MM/dd/yyyy");
+                    startDate = DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     endingDate = startDate;
 
                     var endDate = DateTime.Today;

@@ -148,7 +148,7 @@ namespace PRUtility
                 Int32.TryParse(txtYear.Substring(1), out currentReportingYear);
                 DateTime endOfFebruary = new DateTime(currentReportingYear, 3, 1).AddDays(-1);
                 string[,] reportDates = {{"01/01" + txtYear, "01/31" + txtYear},
-                                         {"02/01" + txtYear, endOfFebruary.ToString("MM/dd/yyyy")},
+                                         {"02/01" + txtYear, endOfFebruary.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture)},
                                          {"03/01" + txtYear, "03/31" + txtYear},
                                          {"04/01" + txtYear, "04/30" + txtYear},
                                          {"05/01" + txtYear, "05/31" + txtYear},
