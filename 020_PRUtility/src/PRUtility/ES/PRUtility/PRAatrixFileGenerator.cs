@@ -493,7 +493,11 @@ namespace PRUtility
                         esiData[strESIKey].ESIPayPeriodEnd = m_endDate;
                     }
 
-                    if (_bCurrentYear == true)
+                    if (strStartDate != string.Empty || strCheckDate != m_endDate)
+                    {
+                        BuildPeriodicESITotalsForTaxRow(strStartDate, strCheckDate, ref esiData, employeeRow, strTaxId, strESIKey, qm, _bCurrentYear);
+                    }
+                    else if (_bCurrentYear == true)
                     {
                         esiData[strESIKey].ESITotalWages += employeeTaxRow.Field<double>("ETYTXBL");
                         esiData[strESIKey].ESITaxableWages += employeeTaxRow.Field<double>("ETYSUBJ");
@@ -676,6 +680,7 @@ namespace PRUtility
                         string expression = "CKEMPID = '" + strEmployee + "' and CKDATE >= #" + startDate + "# and CKDATE <= #" + endDate + "#";
                         DataRow[] checksInRange = qm.CheckTable.Select(expression, "CKEMPID");
 
+                        bool addHours = true;
                         foreach (string taxIdValue in localCust.TaxIds)
                         {
                             try
@@ -716,13 +721,17 @@ namespace PRUtility
                                             convertedToUDF = true;
                                         }
 
-                                        esiData[esiKey].ESIHours += row.Field<double>("CKREGH") + row.Field<double>("CKOTH");
+                                        if (addHours)
+                                        {
+                                            esiData[esiKey].ESIHours += row.Field<double>("CKREGH") + row.Field<double>("CKOTH");
+                                        }
                                         esiData[esiKey].ESIDays = 0;
                                         esiData[esiKey].ESIWeeks = 0;
                                     }
                                 }
                             }
                             catch { }
+                            addHours = false;
                         }
                     }
                 }
