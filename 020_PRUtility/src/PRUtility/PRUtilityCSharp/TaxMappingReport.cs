@@ -191,6 +191,10 @@ namespace PRUtility
                         {
                             sectionItems.Columns["Description"].AddText(foundSys[0].Field<string>("TXDESC"), bodyDataFormat);
                         }
+                        else
+                        {
+                            sectionItems.Columns["Description"].AddText("  ");
+                        }
                     }
 
                     sectionItems.Columns["Tab"].AddText("  ");
