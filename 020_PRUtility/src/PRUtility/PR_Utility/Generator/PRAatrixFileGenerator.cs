@@ -166,8 +166,8 @@ namespace PRUtility
                     throw;
                 }
 
-                var key = checkDate + checkDate
-                	+ strEmployee.ToUpper() + strResidentState + "SWH";
+                var key = esiStateKey.Substring(0, esiStateKey.Length - taxId.Length)
+                	+ strResidentState + "SWH";
                 //114548 Updte for residence tax wh code from Employee state tax if available
                 uint nPIMID = GetPIMIDFromTaxID(strResidentState + "SWH");
                 if (nPIMID > 0)
