@@ -377,7 +377,8 @@ namespace PRUtility
                     auf.WriteAufRecord(strROEKey);
                 }
 
-                qm.UpdateEmployeeLastROEDate(m_endDate);
+                if (!IsCancelled)
+                    qm.UpdateEmployeeLastROEDate(m_endDate);
                 pi.Close();
 
                 roeMetaData.CloseFiles();
