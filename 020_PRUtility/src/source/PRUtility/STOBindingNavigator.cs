@@ -374,7 +374,7 @@ namespace PRUtility
 					{
 						string lookupItemString = BuildLookupItemString(item);
 						LookupToolStripComboBox.Items.Add(lookupItemString);
-						m_lookupHashTable.Add(lookupItemString, item[m_navigatorExtension.LookupValueMember()].ToString());
+						if ( !m_lookupHashTable.ContainsKey(lookupItemString) ) m_lookupHashTable.Add(lookupItemString, item[m_navigatorExtension.LookupValueMember()].ToString());
 					}
 
 					// Restore the sort order
