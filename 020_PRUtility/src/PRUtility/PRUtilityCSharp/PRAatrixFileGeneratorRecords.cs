@@ -460,7 +460,7 @@ namespace PRUtility
             foreach (DataRow employeeRow in qm.EmployeeTable.Select("", "EMPID"))
             {
                 string employee = Setup.MakeStringSafeForSQL(employeeRow.Field<string>("EMPID"));
-                EMPMap empMap = CreateEMPRecord(employee, qm.EmployeeTable, qm);
+                EMPMap empMap = CreateEMPRecord(employeeRow.Field<string>("EMPID"), qm.EmployeeTable, qm);
                 Dictionary<string, EJWData> ejwData = new Dictionary<string, EJWData>();
                 Dictionary<string, ClassRate> classRates = new Dictionary<string, ClassRate>();
                 Dictionary<string, EFBData> efbData = new Dictionary<string, EFBData>();

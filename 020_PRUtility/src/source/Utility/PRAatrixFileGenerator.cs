@@ -174,8 +174,6 @@ namespace PRUtility
                         string strEmployee = empRow.Field<string>("EMPID");
                         progIndicator.RefreshProgress(count, strEmployee);
 
-                        strEmployee = Setup.MakeStringSafeForSQL(strEmployee);
-
                         if (reportingState.ToUpper().Equals("LA") && actualFormName.ToUpper().Equals("LA_EFILE_LDOL-ES4_FORM"))
                         {
                             empRecordMap = CreateEMPRecordWithHourlyRate(strEmployee, qm.EmployeeTable, qm);

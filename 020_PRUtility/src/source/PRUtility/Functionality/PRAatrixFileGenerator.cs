@@ -84,7 +84,7 @@ namespace PRUtility
                     pi.RefreshProgress(counter, strEmployee);
 
                     // build the EMP and ROE records and add them to the AUF
-                    var empMap = CreateEMPRecord(strEmployee, qm.EmployeeTable, qm);
+                    var empMap = CreateEMPRecord(employee.Field<String>("EMPID"), qm.EmployeeTable, qm);
                     String strEmpData = Assembler.GenerateRecordFile(Assembler.eRecordType.EMP, empMap);
                     StripAndWriteEMPToAUF(auf, strEmpData);
 
