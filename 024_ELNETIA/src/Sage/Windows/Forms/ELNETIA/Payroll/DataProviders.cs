@@ -132,7 +132,7 @@ namespace Sage.Windows.Forms.CRE.Payroll
             dp.Command = String.Format("{0}:{1}", "PR_Entity_Commands", "GetPRCostCodeWorkersCompGroupList");
             dp.ReturnTableName = PRServiceConstants.PRCostCodeWorkersCompGroupTableName;
             dp.ValueMember = "PWGRP";
-            dp.SourceTableName = "PRS_SYSTEM_COST_CODE_WORKERS'_COMP";
+            dp.SourceTableName = "PRS_SYSTEM_COST_CODE_WORKERS_COMP";
 
             return dp;
         }
