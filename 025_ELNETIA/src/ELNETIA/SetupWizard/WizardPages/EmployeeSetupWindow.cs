@@ -1262,7 +1262,7 @@ namespace Sage.Windows.Forms.CRE.Payroll.SetupWizard.WizardPages
                         {
                             // The mask for the ESSN column is Literals Included. We need to account for these
                             // when trying to determine if a value was entered.
-                            if (Convert.ToInt32(si.CellValue) == 0)
+                            if (si.CellValue.ToString().Replace("-", "").Trim().TrimStart('0').Length == 0)
                             {
                                 throw new GridRowColumnException(e.RowIndex, GridUtility.GetColumnIndex(_employeeGrid, gbc.HeaderText), "This is a required entry.", RowColumnException.MessageType.Exclamation);
                             }
@@ -1522,7 +1522,7 @@ namespace Sage.Windows.Forms.CRE.Payroll.SetupWizard.WizardPages
                     strWhere.Append(" and ");
                 }
 
-                strWhere.AppendFormat( "{0}='{1}'", keyField, row[columnName].ToString().Replace("'", "''") );
+                strWhere.AppendFormat( "{0}='{1}'", keyField, row[columnName, row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default].ToString().Replace("'", "''") );
 
                 idx++;
             }
