@@ -29,7 +29,7 @@ namespace Sage.Business.CRE.Payroll.CanadaROE
         /// </summary>
         public static int GetMaxInsurableHours(DateTime firstDateWorked, DateTime date, int payPeriod)
         {
-            return (int)Math.Ceiling((date - firstDateWorked).TotalDays / 7.0) * 60;
+            return ((int)Math.Floor((date - firstDateWorked).TotalDays / 7.0) + 1) * 60;
         }
     }
 }
