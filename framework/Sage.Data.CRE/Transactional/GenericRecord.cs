@@ -253,6 +253,11 @@ namespace Sage.Data.CRE.Transactional
             {
                 RowId = Convert.ToInt64(command.ExecuteScalar(), CultureInfo.InvariantCulture);
             }
+            using (SqliteCommand command = _database.CreateCommand("SELECT * FROM [" + _table.Name + "] WHERE rowid = " + RowId))
+            using (SqliteDataReader reader = command.ExecuteReader())
+            {
+                _current = reader.Read() ? Enumerable.Range(0, reader.FieldCount).ToDictionary(i => reader.GetName(i), i => reader.GetValue(i), StringComparer.OrdinalIgnoreCase) : null;
+            }
         }
 
         internal void Update(object data)
