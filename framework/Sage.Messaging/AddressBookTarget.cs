@@ -27,7 +27,15 @@ namespace Sage.Messaging
             {
                 case "InsertCompany":
                     id = Guid.NewGuid().ToString().ToUpperInvariant();
-                    Execute(database, "INSERT INTO ABM_MASTER_COMPANY (CCTID, CNAME) VALUES (@1, @2)", id, company.GetAttribute("Name"));
+                    Execute(database, "INSERT INTO ABM_MASTER_COMPANY (CCTID, CNAME, CPRIPHN, CPRIFAX) VALUES (@1, @2, @3, @4)", id,
+                        company.GetAttribute("Name"), company.GetAttribute("PrimaryPhone"), company.GetAttribute("PrimaryFax"));
+                    XmlElement streetAddress = (XmlElement)company.SelectSingleNode("Address[@Type='Street']");
+                    if (streetAddress != null)
+                    {
+                        Execute(database, "INSERT INTO ABM_MASTER_ADDRESS (ACTID, ATYPE, AADD1, AADD2, AADD3, AADD4, ACITY, ASTATE, APSTLCD) VALUES (@1, @2, @3, @4, @5, @6, @7, @8, @9)",
+                            id, StreetAddressType, streetAddress.GetAttribute("Address1"), streetAddress.GetAttribute("Address2"), streetAddress.GetAttribute("Address3"),
+                            streetAddress.GetAttribute("Address4"), streetAddress.GetAttribute("City"), streetAddress.GetAttribute("State"), streetAddress.GetAttribute("PostalCode"));
+                    }
                     break;
                 case "UpdateCompany":
                     int updated = Execute(database, "UPDATE ABM_MASTER_COMPANY SET CNAME = @2, CPRIPHN = @3, CPRIFAX = @4 WHERE CCTID = @1", id,
