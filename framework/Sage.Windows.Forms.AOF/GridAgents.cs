@@ -325,7 +325,14 @@ namespace Sage.Windows.Forms.AOF
                     DataGridViewCell cell = grid.Rows[start.Y + r].Cells[start.X + c];
                     if (Editable(grid, cell))
                     {
-                        cell.Value = values[c].Length == 0 ? (object)DBNull.Value : Convert.ChangeType(values[c], Nullable.GetUnderlyingType(cell.ValueType) ?? cell.ValueType);
+                        try
+                        {
+                            cell.Value = values[c].Length == 0 ? (object)DBNull.Value : Convert.ChangeType(values[c], Nullable.GetUnderlyingType(cell.ValueType) ?? cell.ValueType);
+                        }
+                        catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                        {
+                            // a value that does not fit the column leaves the cell as it is
+                        }
                     }
                 }
             }
@@ -429,7 +436,8 @@ namespace Sage.Windows.Forms.AOF
     public class GridUndoAgent : GridAgent
     {
         private readonly Stack<KeyValuePair<DataGridViewCell, object>> _changes = new Stack<KeyValuePair<DataGridViewCell, object>>();
-        private object _before;
+        private static readonly object NoEdit = new object();
+        private object _before = NoEdit;
         private bool _undoing;
 
         public bool EnableUndo { get; set; }
@@ -444,12 +452,13 @@ namespace Sage.Windows.Forms.AOF
             }
             GridDataBoundGrid grid = GridControl;
             grid.CellBeginEdit += (sender, e) => _before = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            grid.CellEndEdit += (sender, e) => _before = NoEdit;
             grid.CellValueChanged += (sender, e) =>
             {
-                if (!_undoing && e.RowIndex >= 0 && !grid.Rows[e.RowIndex].IsNewRow)
+                if (!_undoing && _before != NoEdit && e.RowIndex >= 0 && !grid.Rows[e.RowIndex].IsNewRow)
                 {
                     _changes.Push(new KeyValuePair<DataGridViewCell, object>(grid.Rows[e.RowIndex].Cells[e.ColumnIndex], _before));
-                    _before = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                    _before = NoEdit;
                 }
             };
             AddMenuItem("&Undo", Keys.Control | Keys.Z, (sender, e) => Undo(grid));
