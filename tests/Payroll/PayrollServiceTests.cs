@@ -119,6 +119,9 @@ namespace Enterprise.Tests.Payroll
             state["E2QREGH"] = 40.0;
             state["E2QOTH"] = 5.0;
             Assert.Throws<RowColumnException>(() => state["E2QOTH"] = 99960.0);
+            state["E2QOTH"] = DBNull.Value;
+            Assert.Equal(40.0, data.Tables["PREmployeeTax"].Rows[0]["ETQSUIH"]);
+            state["E2QOTH"] = 5.0;
             Assert.Equal("Smith; Ann", state["ENAME"]);
             Assert.EndsWith("time worked totals: 1 changed", (string)_service.ExecuteAndReturn("PR_Entity_Commands:PRUpdateEmployeeStatesAndTaxesForEnteringTimeWorked", new Hashtable { { "PRData", data } }, "TimeWorkedChangeLog")["TimeWorkedChangeLog"]);
             Assert.Equal(45.0, Table("GetAllEmployeeTax", "PREmployeeTax").Rows[0]["ETQSUIH"]);
