@@ -89,6 +89,10 @@ namespace Enterprise.Tests.AcaHours
             Assert.Equal(140, Row("E1").JanuaryUnits);
             Assert.Equal(130, Row("E2").JanuaryUnitsDisplay);
             Assert.False(Row("E2").JanuaryUnitsEnabled);
+
+            Sql("UPDATE PRM_MASTER_PAYROLL_CONTROLS SET CURYR = NULL");
+            Run(_viewModel.LoadDataCommandAsync.ExecuteAsync(null));
+            Assert.Equal(new[] { "E1", "E2" }, _viewModel.EmployeeHourAllocations.Select(h => h.Employee));
         }
 
         [Fact]
