@@ -91,6 +91,11 @@ namespace Enterprise.Tests.Aatrix
         [Fact]
         public void StateQuarterlyFormHoldsEachEmployeesWagesAndStateTaxes()
         {
+            // Clark's id holds a quote: his record and checks are found all the same.
+            foreach (string[] idColumn in new[] { new[] { "PRM_MASTER_EMPLOYEE", "EMPID" }, new[] { "PRM_MASTER_EMPLOYEE_TAX", "ETEMPID" }, new[] { "PRT_CURRENT_CHECK", "CKEMPID" }, new[] { "PRT_CURRENT_CHECK_TAX", "CTEMPID" } })
+            {
+                TestData.Scalar(CRESessionFactory.GetCRESession().CompanyDataFolder, "UPDATE " + idColumn[0] + " SET " + idColumn[1] + " = 'E''3' WHERE " + idColumn[1] + " = 'E3'");
+            }
             new PRAatrixFileGenerator(Setup.DataFolderPath, _auf, "01/01/2026", "03/31/2026", 2026, 1, 0, "", AatrixMode.State).RunPayrollReport("CA", QueryManager(), "CA_DE9_FORM");
 
             Assert.Equal("Acme Builders", Records("CMP").Single()[1]);
