@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Sage.AOF;
 using Sage.Business.AOF;
@@ -135,6 +136,23 @@ namespace Enterprise.Tests.PayrollSetup
             Assert.True(page.OnElementDeactivate(ElementDeactivationDirection.Next));
             Assert.Equal("Baker; Ann", TestData.Scalar(_folder, "SELECT ENAME FROM PRM_MASTER_EMPLOYEE"));
             Assert.Equal("1001", TestData.Scalar(_folder, "SELECT EPEMPID FROM PRM_MASTER_EMPLOYEE_PAY WHERE EPPAYID = 'REG'"));
+        }
+
+        [Fact]
+        public void APayDeletedInTheDetailsDialogIsTakenFromTheEmployee()
+        {
+            TestData.Insert(_folder, "PRM_MASTER_EMPLOYEE", "EMPID", "1001", "ENAME", "Baker; Ann");
+            TestData.Insert(_folder, "PRM_MASTER_EMPLOYEE_PAY", "EPEMPID", "1001", "EPPAYID", "REG");
+            TestData.Insert(_folder, "PRM_MASTER_EMPLOYEE_PAY", "EPEMPID", "1001", "EPPAYID", "OT");
+            EmployeeSetupWindow page = new EmployeeSetupWindow(_workingSet);
+            page.OnOneTimePreActivate();
+
+            DataSet details = (DataSet)Invoke(page, "PrepareEmployeeDetailsData", "1001");
+            details.Tables["PREmployeePays"].Select("EPPAYID = 'OT'")[0].Delete();
+            Invoke(page, "SyncEmployeeDetailsData", "1001", details);
+
+            DataSet data = (DataSet)typeof(EmployeeSetupWindow).GetField("_prData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(page);
+            Assert.Equal(new object[] { "REG" }, data.Tables["PREmployeePays"].Select().Select(r => r["EPPAYID"]));
         }
 
         [Fact]
