@@ -29,12 +29,19 @@ namespace Enterprise.Tests.ElectronicPayments
 
                 var edited = new PaymentViewModel(unlinked.REPService.GetPayment(id), unlinked.REPService, unlinked.ARCustomerService, window.BankAccounts)
                     { PresentationMode = PaymentViewModel.Mode.EditManual, GetARCustomerDataSource = unlinked.GetARCustomerDataSource, View = window.View };
+                var stale = new PaymentViewModel(unlinked.REPService.GetPayment(id), unlinked.REPService, unlinked.ARCustomerService, window.BankAccounts)
+                    { PresentationMode = PaymentViewModel.Mode.EditManual, GetARCustomerDataSource = unlinked.GetARCustomerDataSource, View = window.View };
                 edited.Amount = 70;
                 Assert.True(edited.SaveOnClose());
 
                 Assert.Empty(window.View.Messages);
                 ReceivableElectronicPayment stored = window.Data.Payments.GetAllUnlinkedGTKey("", 10).Single();
                 Assert.Equal(new object[] { id, "C1", "1010", 70.0, "Check 12", "Paid by phone" }, new object[] { stored.ElectronicPaymentID, stored.Customer, stored.BankAccount, stored.Amount, stored.Reference1, stored.Notes });
+
+                // An edit of a payment deleted meanwhile is refused, and the dialog stays open.
+                TestData.Scalar(window.Data.Folder, "DELETE FROM ARA_ACTIVITY_ELECTRONIC_PAYMENT");
+                stale.Amount = 60;
+                Assert.False(stale.SaveOnClose());
             }
         }
     }
