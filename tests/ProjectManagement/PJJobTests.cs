@@ -44,6 +44,11 @@ namespace Enterprise.Tests.ProjectManagement
             Assert.Equal(DBNull.Value, read["JACTSDT"]);
 
             Assert.Throws<DataException>(() => Run("UpdatePJJob", "PJData", pjData));
+
+            // An edit of a job that is not stored (J-2) is not taken as saved.
+            DataSet edited = (DataSet)Run("GetPJJob", "PJJobID", "J-1", "PJData")["PJData"];
+            edited.Tables["PJJobTable"].Rows[0]["JNUM"] = "J-2";
+            Assert.ThrowsAny<Exception>(() => Run("UpdatePJJob", "PJData", edited));
         }
     }
 }
