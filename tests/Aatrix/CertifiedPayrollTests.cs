@@ -22,6 +22,8 @@ namespace Enterprise.Tests.Aatrix
             Add("PRS_SYSTEM_FRINGE", "FFRGID", "HW", "FDESC", "Health", "FTYPE", (short)2);
             Add("PRT_CURRENT_DAILY_DIST", "DDEMPID", "E2", "DDPEDT", end, "DDCSEQ", (short)1, "DDJOB", "2026-01", "DDCLASS", "CARP", "DDTYPE", (short)1, "DDRATE", 25.0,
                 "DDDATE", end, "DDDATE7", end, "DDHRS1", 8.0, "DDHRS2", 8.0, "DDHRS3", 8.0, "DDHRS4", 8.0, "DDHRS5", 8.0);
+            // An overtime line of the week without hours leaves the overtime rate at zero.
+            Add("PRT_CURRENT_DAILY_DIST", "DDEMPID", "E2", "DDPEDT", end, "DDCSEQ", (short)1, "DDJOB", "2026-01", "DDCLASS", "CARP", "DDTYPE", (short)2, "DDRATE", 37.5, "DDDATE", end, "DDDATE7", end);
             Add("PRT_CURRENT_DAILY_DIST", "DDEMPID", "E3", "DDPEDT", end, "DDCSEQ", (short)1, "DDJOB", "2026-02", "DDCLASS", "CARP", "DDTYPE", (short)1, "DDRATE", 25.0, "DDDATE", end, "DDDATE7", end);
             Add("PRT_CURRENT_TIME", "TEMPID", "E2", "TPEDT", end, "TCSEQ", (short)1, "TJOB", "2026-01", "TAMT", 1000.0, "TCFRG", 0.0);
             Add("PRT_CURRENT_CHECK_FRINGE", "CFEMPID", "E2", "CFPEDT", end, "CFCSEQ", (short)1, "CFFRGID", "HW", "CFAMT", 60.0, "CFBASIS", 40.0);
@@ -37,6 +39,7 @@ namespace Enterprise.Tests.Aatrix
             Assert.Equal("Baker", records[5][6]);
             Assert.Equal(new[] { "1", "03/28/2026", "Carpenter", "1000.00", "2000.00", "0.00", "200.00" }, records[6].Skip(1).Take(7));
             Assert.Equal(new[] { "25.00", "0.00", "8.00", "8.00", "8.00", "8.00", "8.00", "0.00" }, records[6].Skip(13).Take(8));
+            Assert.Equal("0.00", records[6][22]);
             Assert.Equal(new[] { "EFB", "1", "60.00", "40.00" }, records[7].Take(4));
         }
     }
