@@ -327,7 +327,7 @@ namespace Sage.Windows.Forms.AOF
                     {
                         try
                         {
-                            cell.Value = values[c].Length == 0 ? (object)DBNull.Value : Convert.ChangeType(values[c], Nullable.GetUnderlyingType(cell.ValueType) ?? cell.ValueType);
+                            cell.Value = values[c].Length == 0 ? DBNull.Value : Convert.ChangeType(values[c], Nullable.GetUnderlyingType(cell.ValueType) ?? cell.ValueType);
                         }
                         catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                         {

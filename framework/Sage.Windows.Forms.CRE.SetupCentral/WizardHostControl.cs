@@ -156,7 +156,7 @@ namespace Sage.Windows.Forms.CRE.SetupCentral
             configuration.Load(configPath);
             foreach (XmlElement page in configuration.SelectNodes("/*/Pages/Page"))
             {
-                _pages.Add((UIElementsBase)Activator.CreateInstance(Type.GetType(page.GetAttribute("Type"), true), (object)_workingSet));
+                _pages.Add((UIElementsBase)Activator.CreateInstance(Type.GetType(page.GetAttribute("Type"), true), _workingSet));
             }
             foreach (UIElementsBase page in _pages)
             {

@@ -60,7 +60,7 @@ namespace AatrixUtility
             {
                 DataTable table = GetDataTable(command, ws);
                 object value = table != null && table.Rows.Count > 0 ? table.Rows[0][0] : null;
-                return value is long ? (object)Convert.ToInt32(value) : value;
+                return value is long ? Convert.ToInt32(value) : value;
             }
 
             public static void ExecuteNonQueryCommand(string command)

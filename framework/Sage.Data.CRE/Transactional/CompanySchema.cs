@@ -183,7 +183,7 @@ namespace Sage.Data.CRE.Transactional
         /// </summary>
         public object EmptyValue()
         {
-            return Type == typeof(string) ? (object)string.Empty : Type == typeof(DateTime) ? (object)DateTime.MinValue : Activator.CreateInstance(Type);
+            return Type == typeof(string) ? string.Empty : Type == typeof(DateTime) ? DateTime.MinValue : Activator.CreateInstance(Type);
         }
     }
 }
