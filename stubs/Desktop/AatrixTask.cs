@@ -13,8 +13,8 @@ namespace Sage.Desktop
         public static int Run(string dataFolder)
         {
             string[] args = System.Environment.GetCommandLineArgs();
-            int option = Array.IndexOf(args, "--mode");
-            AatrixMode mode = option > 0 && option + 1 < args.Length ? (AatrixMode)Enum.Parse(typeof(AatrixMode), args[option + 1], true) : AatrixMode.Federal;
+            int modeIndex = Array.IndexOf(args, "--mode");
+            AatrixMode mode = modeIndex > 0 && modeIndex + 1 < args.Length ? (AatrixMode)Enum.Parse(typeof(AatrixMode), args[modeIndex + 1], true) : AatrixMode.Federal;
             Setup.pathToAatrixApp = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../AatrixForms/bin/Release"));
             new AatrixFormSelectionUI { AatrixMode = mode }.LaunchAatrixDialog();
             return 0;

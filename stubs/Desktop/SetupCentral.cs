@@ -49,8 +49,8 @@ namespace Sage.Desktop
         public static int SayTask(string dataFolder)
         {
             string[] args = System.Environment.GetCommandLineArgs();
-            int task = Array.IndexOf(args, "task");
-            Console.WriteLine("Desktop: asked for task {0} ({1}).", args[task + 1], args[task + 2]);
+            int taskIndex = Array.IndexOf(args, "task");
+            Console.WriteLine("Desktop: asked for task {0} ({1}).", args[taskIndex + 1], args[taskIndex + 2]);
             return 0;
         }
 

@@ -18,7 +18,7 @@ namespace Syncfusion.Windows.Forms.Grid
 		public GridStyleInfo(GridStyleInfo style) { foreach (KeyValuePair<string, object> kv in style._values) _values[kv.Key] = kv.Value; }
 
 		private T Get<T>(string name, T dflt) { object v; return _values.TryGetValue(name, out v) ? (T)v : dflt; }
-		private T Sub<T>(string name) where T : new() { object v; if (!_values.TryGetValue(name, out v)) _values[name] = v = new T(); return (T)v; }
+		private T GetOrAdd<T>(string name) where T : new() { object v; if (!_values.TryGetValue(name, out v)) _values[name] = v = new T(); return (T)v; }
 		private void Set(string name, object value) { _values[name] = value; }
 
 		/// <summary>Override copies every value set in <paramref name="style"/>; Merge only those not set here.</summary>
@@ -54,10 +54,10 @@ namespace Syncfusion.Windows.Forms.Grid
 		public object DataSource { get { return Get<object>("DataSource", null); } set { Set("DataSource", value); } }
 		public string DisplayMember { get { return Get<string>("DisplayMember", null); } set { Set("DisplayMember", value); } }
 		public string ValueMember { get { return Get<string>("ValueMember", null); } set { Set("ValueMember", value); } }
-		public GridCurrencyTextBoxInfo CurrencyEdit { get { return Sub<GridCurrencyTextBoxInfo>("CurrencyEdit"); } }
-		public GridMaskEditInfo MaskEdit { get { return Sub<GridMaskEditInfo>("MaskEdit"); } }
-		public GridCellValidateValueInfo ValidateValue { get { return Sub<GridCellValidateValueInfo>("ValidateValue"); } }
-		public GridFontInfo Font { get { return Sub<GridFontInfo>("Font"); } }
+		public GridCurrencyTextBoxInfo CurrencyEdit { get { return GetOrAdd<GridCurrencyTextBoxInfo>("CurrencyEdit"); } }
+		public GridMaskEditInfo MaskEdit { get { return GetOrAdd<GridMaskEditInfo>("MaskEdit"); } }
+		public GridCellValidateValueInfo ValidateValue { get { return GetOrAdd<GridCellValidateValueInfo>("ValidateValue"); } }
+		public GridFontInfo Font { get { return GetOrAdd<GridFontInfo>("Font"); } }
 	}
 
 	public class GridCurrencyTextBoxInfo

@@ -20,10 +20,10 @@ namespace Enterprise.Tests.AcctgInfrastructure
 
         public ElectronicPaymentTests()
         {
-            var port = new TcpListener(IPAddress.Loopback, 0);
-            port.Start();
-            SPSRequestor.GatewayUrl = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/sps/";
-            port.Stop();
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            SPSRequestor.GatewayUrl = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/sps/";
+            listener.Stop();
             _gateway = new Gateway(SPSRequestor.GatewayUrl, new Dictionary<string, string> { { "M1", "K1" } });
         }
 

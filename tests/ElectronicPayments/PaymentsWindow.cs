@@ -36,10 +36,10 @@ namespace Enterprise.Tests.ElectronicPayments
             Data.Sql("INSERT INTO ARM_MASTER_CUSTOMER (CUST, CNAME, CADD1, CCITY) VALUES ('C1', 'Acme', '1 Main St', 'Portland')");
             Data.Sql("INSERT INTO CMM_MASTER_MERCHANT_ACCOUNT (MAID, MASPSID, MASPSKY, MABANK, MADSTMP, MATSTMP) VALUES ('1', 'M1', 'K1', '1010', '2026-01-05', '2026-01-05 09:30:00')");
             Data.Sql("INSERT INTO TS_CUSTOM_LIST (FIELDCODE, ITEM, VALUE) VALUES (336, 1, 'Check'), (336, 2, 'Card')");
-            var port = new TcpListener(IPAddress.Loopback, 0);
-            port.Start();
-            SPSRequestor.GatewayUrl = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/sps/";
-            port.Stop();
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            SPSRequestor.GatewayUrl = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/sps/";
+            listener.Stop();
             _gateway = new Gateway(SPSRequestor.GatewayUrl, new Dictionary<string, string> { { "M1", "K1" }, { "M2", "K2" } });
             ViewModel = Launch(Data.Folder, Data.Cmm, Data.Ara, Data.Arm, DataFileHandles.Open(Data.Folder, "Setup.ARS"), DataFileHandles.Open(Data.Folder, "Master.JCM"),
                 DataFileHandles.Open(Data.Folder, "Master.CNC"), Data.Art, DataFileHandles.Open(Data.Folder, "Master.GLM"), View);

@@ -109,7 +109,7 @@ namespace Enterprise.Tests.PayrollSetup
             {
                 File.Delete(formulas);
             }
-            XmlDocumentAssert(Path.Combine(_folder, "PRSOverrides.xml"));
+            AssertTaxOverrides(Path.Combine(_folder, "PRSOverrides.xml"));
         }
 
         [Fact]
@@ -180,12 +180,12 @@ namespace Enterprise.Tests.PayrollSetup
             }
         }
 
-        private static object Invoke(object page, string method, params object[] arguments)
+        private static object Invoke(object target, string method, params object[] arguments)
         {
-            return page.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, arguments);
+            return target.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(target, arguments);
         }
 
-        private static void XmlDocumentAssert(string path)
+        private static void AssertTaxOverrides(string path)
         {
             var overrides = System.Xml.Linq.XDocument.Load(path).Root;
             Assert.Equal("TAX.PRX", overrides.Element("TAXES").Value);
