@@ -1,4 +1,4 @@
-// Stand-in for Setup Central hosting the AR setup wizard: the wizard class is not in the dump, so its host control
+// Stand-in for Setup Central hosting the AR setup wizard: the wizard class is not in this source, so its host control
 // shows the pages of its page list (ARSetupWizard.xml, shipped beside 012's pages) in Setup Central's content window,
 // with the working set keys Setup Central sets; the tasks its pages start go to the desktop (TaskElementLauncher).
 using System;

@@ -1,4 +1,4 @@
-// The report parameter kinds that the ReportParam contract knows; the dump holds only the Boolean one. They carry
+// The report parameter kinds that the ReportParam contract knows; this source holds only the Boolean one. They carry
 // what the base carries.
 using System.Runtime.Serialization;
 

@@ -1,4 +1,4 @@
-// The report parameter value kinds that the ReportParamValue contract knows; the dump holds only the Boolean one. They carry
+// The report parameter value kinds that the ReportParamValue contract knows; this source holds only the Boolean one. They carry
 // what the base carries.
 using System.Runtime.Serialization;
 

@@ -159,7 +159,7 @@ namespace Sage.STO.AatrixIntegration.Assemblers
         INSURABLE_EARNINGS_50, INSURABLE_EARNINGS_51, INSURABLE_EARNINGS_52, INSURABLE_EARNINGS_53
     }
 
-    /// <summary>Fields of the GEN record: none is set by any caller yet.</summary>
+    /// <summary>Fields of the GEN record (a check's totals), after the generator's GEN data.</summary>
     public enum eGEN
     {
         CHECK_DATE, TOTAL_HOURS, GROSS_PAY, NET_PAY, PAY_PERIOD_START, PAY_PERIOD_END, SOCIAL_WAGES, SOCIAL_WITHHELD,
@@ -167,7 +167,7 @@ namespace Sage.STO.AatrixIntegration.Assemblers
         FEDERAL_WITHHELD, FUTA_WAGES, TAXABLE_FUTA_WAGES, FUTA_LIABILITY, EIC, ADDL_MEDICARE_WAGES, ADDL_MEDICARE_TAX
     }
 
-    /// <summary>Fields of the AGG record: none is set by any caller yet.</summary>
+    /// <summary>Fields of the AGG record: none is set by any caller.</summary>
     public enum eAGG
     {
     }
@@ -188,7 +188,7 @@ namespace Sage.STO.AatrixIntegration.Assemblers
         CONTACT_PERSON, PAYMENT_METHOD
     }
 
-    /// <summary>Fields of the DGE record: none is set by any caller yet.</summary>
+    /// <summary>Fields of the DGE record: none is set by any caller.</summary>
     public enum eDGE
     {
     }

@@ -1,4 +1,4 @@
-// The dump's view models use the MVVM types below without a using of this namespace: one global using stands for it.
+// The product's view models use the MVVM types below without a using of this namespace: one global using stands for it.
 global using Sage.CRE300.AccountingUI.MvvmInfrastructure;
 
 using System.ComponentModel;

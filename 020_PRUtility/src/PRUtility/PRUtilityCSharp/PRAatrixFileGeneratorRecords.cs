@@ -13,8 +13,8 @@ using Sage.STO.AatrixQueryManager;
 namespace PRUtility
 {
     /// <summary>
-    /// The generator's GEN, ESI, ELI and CSI builders and writers, and its PIM lookups, as their callers in the
-    /// other slices use them.
+    /// The generator's GEN, ESI, ELI and CSI builders and writers, and its PIM lookups, as the generator's
+    /// other files call them.
     /// </summary>
     partial class PRAatrixFileGenerator : AatrixFileGenerator
     {

@@ -8,7 +8,7 @@ using Sage.LiveCode.CodeSpace;
 namespace Sage.Data.CRE.Payroll
 {
 	/// <summary>
-	/// The procedure that 020's query manager calls for the ACA form and no fragment defines, in the style of StoredProceduresGen.cs.
+	/// The procedure that 020's query manager calls for the ACA form and no other file defines, in the style of StoredProceduresGen.cs.
 	/// </summary>
 	public partial class StoredProcedures 
 	{
