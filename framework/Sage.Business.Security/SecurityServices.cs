@@ -16,8 +16,7 @@ namespace Sage.Business.Security
         public static bool AccessAllowed(string activityName)
         {
             CRESession session = CRESessionFactory.GetCRESession();
-            CompanyDatabase database = CompanyDatabase.Open(session.CompanyDataFolder);
-            using (var command = database.CreateCommand("SELECT COUNT(*), SUM(CASE WHEN [USERID] = @user AND [ADMIN] THEN 1 ELSE 0 END) FROM [QXM_MASTER_USER]"))
+            using (var command = CompanyDatabase.Open(session.CompanyDataFolder).CreateCommand("SELECT COUNT(*), SUM(CASE WHEN [USERID] = @user AND [ADMIN] THEN 1 ELSE 0 END) FROM [QXM_MASTER_USER]"))
             {
                 command.Parameters.AddWithValue("@user", session.UserName ?? string.Empty);
                 using (var reader = command.ExecuteReader())
