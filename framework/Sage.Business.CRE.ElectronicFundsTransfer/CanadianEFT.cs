@@ -27,7 +27,7 @@ namespace Sage.Business.CRE.ElectronicFundsTransfer
 
         uint SettlementBranchRoutingNumber { get; set; }
 
-        byte SettlementAccountNumber { get; set; }
+        string SettlementAccountNumber { get; set; }
 
         bool IncludeOptionalHardReturn { get; set; }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Sage.STO.AatrixIntegration;
 using Sage.STO.AatrixIntegration.Assemblers;
@@ -23,6 +24,13 @@ namespace Enterprise.Tests.Aatrix
             Assert.Equal("123456789", fields[20]);
             Assert.Equal("3", fields[28]);
             Assert.Equal(39, fields.Length);
+        }
+
+        [Fact]
+        public void EveryRecordTypeStartsWithItsDeclarator()
+        {
+            foreach (Assembler.eRecordType recordType in Enum.GetValues(typeof(Assembler.eRecordType)))
+                Assert.StartsWith(recordType.ToString(), Assembler.GenerateRecordFile(recordType, new AssemblerMap()));
         }
 
         [Fact]

@@ -210,7 +210,7 @@ namespace Enterprise.Tests.Payroll
         {
             Run("CreatePRM", null);
             Insert("TS_CONTROL_FILE", "APPABBR", "PR", "COMPANYNAME", "Maple Ltd");
-            Write("PRM_MASTER_PAYROLL_CONTROLS", QueryType.Update, "EFTORIG", "ORIG000123", "EFTDEST", 86900u, "EFTTRACE", true);
+            Write("PRM_MASTER_PAYROLL_CONTROLS", QueryType.Update, "EFTORIG", "ORIG000123", "EFTDEST", 86900u, "EFTSACCT", "0012345678901", "EFTTRACE", true);
 
             ICanadianEFT eft = new PRCanadianEFT().GetCanadianEFTPtr();
             Assert.True(eft.Settings.Load());
@@ -218,6 +218,7 @@ namespace Enterprise.Tests.Payroll
             Assert.Equal("Maple Ltd", eft.Settings.CompanyName);
             Assert.Equal("ORIG000123", eft.Settings.OriginatorsID);
             Assert.Equal(86900u, eft.Settings.DestinationDataCentre);
+            Assert.Equal("0012345678901", eft.Settings.SettlementAccountNumber);
             Assert.True(eft.Settings.IncludeItemTrace);
             Assert.Equal((ushort)200, eft.Settings.DefaultTransactionType);
         }

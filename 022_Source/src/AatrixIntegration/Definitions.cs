@@ -21,7 +21,9 @@ namespace Sage.STO.AatrixIntegration.Assemblers
     internal class PYR { internal static String[] Definition() { return new[] { "PYR" }; } }
     internal class RCP { internal static String[] Definition() { return new[] { "RCP" }; } }
     internal class RIG { internal static String[] Definition() { return new[] { "RIG" }; } }
+    internal class RIS { internal static String[] Definition() { return new[] { "RIS" }; } }
     internal class RDG { internal static String[] Definition() { return new[] { "RDG" }; } }
+    internal class RDS { internal static String[] Definition() { return new[] { "RDS" }; } }
     internal class RMG { internal static String[] Definition() { return new[] { "RMG" }; } }
     internal class RMS { internal static String[] Definition() { return new[] { "RMS" }; } }
     internal class T50 { internal static String[] Definition() { return new[] { "T50" }; } }

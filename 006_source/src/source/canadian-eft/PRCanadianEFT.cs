@@ -86,7 +86,7 @@ namespace Sage.Business.CRE.Payroll
         public ushort SettlementInstitutionID { get; set; }
         public uint SettlementBranchRoutingNumber { get; set; }
 
-        public byte SettlementAccountNumber { get; set; }
+        public string SettlementAccountNumber { get; set; }
 
         public bool IncludeOptionalHardReturn { get; set; }
 

@@ -105,7 +105,9 @@ namespace Sage.STO.AatrixIntegration
                 case eRecordType.PYR: { return PYR.Definition(); }
                 case eRecordType.RCP: { return RCP.Definition(); }
                 case eRecordType.RIG: { return RIG.Definition(); }
+                case eRecordType.RIS: { return RIS.Definition(); }
                 case eRecordType.RDG: { return RDG.Definition(); }
+                case eRecordType.RDS: { return RDS.Definition(); }
                 case eRecordType.RMG: { return RMG.Definition(); }
                 case eRecordType.RMS: { return RMS.Definition(); }
                 case eRecordType.ROE: { return ROE.Definition(); }                

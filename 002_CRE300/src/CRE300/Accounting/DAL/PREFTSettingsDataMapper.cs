@@ -97,7 +97,7 @@ namespace Sage.CRE300.Accounting.DAL
 						theIPREFTSettings.SettlementBranchRoutingNumber = (System.UInt32)value;
 						break;
 					case "EFTSACCT":
-						theIPREFTSettings.SettlementAccountNumber = (System.Byte)value;
+						theIPREFTSettings.SettlementAccountNumber = (System.String)value;
 						break;
 					case "EFTHRET":
 						theIPREFTSettings.IncludeOptionalHardReturn = (System.Boolean)value;

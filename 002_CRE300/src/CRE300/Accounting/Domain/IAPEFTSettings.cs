@@ -24,7 +24,7 @@ namespace Sage.CRE300.Accounting.Domain
 
         uint SettlementBranchRoutingNumber { get; set; }
 
-        byte SettlementAccountNumber { get; set; }
+        string SettlementAccountNumber { get; set; }
 
         bool IncludeOptionalHardReturn { get; set; }
 

@@ -20,7 +20,7 @@ namespace Sage.CRE300.Accounting.Domain
 
         uint SettlementBranchRoutingNumber { get; set; }
 
-        byte SettlementAccountNumber { get; set; }
+        string SettlementAccountNumber { get; set; }
 
         bool IncludeOptionalHardReturn { get; set; }
 
@@ -47,7 +47,7 @@ namespace Sage.CRE300.Accounting.Domain
 
         public uint SettlementBranchRoutingNumber { get; set; }
 
-        public byte SettlementAccountNumber { get; set; }
+        public string SettlementAccountNumber { get; set; }
 
         public bool IncludeOptionalHardReturn { get; set; }
 
